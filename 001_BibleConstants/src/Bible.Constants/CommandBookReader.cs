@@ -1,0 +1,7 @@
+namespace Bible.Constants
+{
+    public static class CommandBookReader
+    {
+        public const string Search = "event://CommandBookReader.Search";
+    }
+}

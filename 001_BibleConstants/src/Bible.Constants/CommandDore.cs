@@ -1,0 +1,7 @@
+namespace Bible.Constants
+{
+    public static class CommandDore
+    {
+        public const string ShowDore = "event://Command.ShowDore";
+    }
+}

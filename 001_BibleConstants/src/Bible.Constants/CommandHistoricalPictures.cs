@@ -1,0 +1,7 @@
+namespace Bible.Constants
+{
+    public static class CommandHistoricalPictures
+    {
+        public const string ShowPicture = "event://CommandHistoricalPictures.ShowPicture";
+    }
+}

@@ -1,0 +1,8 @@
+namespace Bible.Constants
+{
+    public static class CommandHolyLand
+    {
+        public const string SelectedAlbum = "event://CommandHolyLand.SelectedAlbum";
+        public const string Resize = "event://CommandHolyLand.Resize";
+    }
+}

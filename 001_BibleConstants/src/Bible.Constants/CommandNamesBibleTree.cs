@@ -1,0 +1,7 @@
+namespace Bible.Constants
+{
+    public static class CommandNamesBibleTree
+    {
+        public const string BibleTreeNodeSelected = "command://BibleTreeNodeSelected";
+    }
+}

@@ -1,0 +1,7 @@
+namespace Bible.Constants
+{
+    public static class CommandTopicGuide
+    {
+        public const string TopicSelected =  "command://CommandTopicGuide.TopicSelected";
+    }
+}

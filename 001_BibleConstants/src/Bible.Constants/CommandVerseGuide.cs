@@ -1,0 +1,7 @@
+namespace Bible.Constants
+{
+    public static class CommandVerseGuide
+    {
+        public const string TypedInReference =  "command://CommandVerseGuide.TypedInReference";
+    }
+}

@@ -1,0 +1,7 @@
+namespace Bible.Constants
+{
+    public class CommandsNote
+    {
+        public const string QuickSearch = "event://CommandsNote.QuickSearch";
+    }
+}

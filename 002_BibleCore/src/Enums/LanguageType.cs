@@ -1,0 +1,32 @@
+namespace Bible.Core.Enums
+{
+    public enum LanguageType
+    {
+        English,
+        Arabic,
+        Chinese,
+        Danish,
+        Dutch,
+        French,
+        German,
+        Italian,
+        Korean,
+        Norwegian,
+        Portuguese,
+        Russian,
+        Spanish,
+        Swedish,
+        Thai,
+        Finnish,
+        HebrewGreek,        //Hebrew - Greek
+
+        Latin,
+        Bulgarian,
+        Afrikaans,
+        Cebuano,
+        Haitian_Creole,
+        Hungarian,
+        Indonesian,
+        Maori,
+    }
+}

@@ -1,0 +1,8 @@
+namespace Bible.Core.Enums
+{
+    public enum NavigationDirection
+    {
+        Next,
+        Previous
+    }
+}

@@ -1,0 +1,11 @@
+namespace Bible.Core.Enums
+{
+    public enum ReligionsEnum
+    {
+        Christianity
+        ,BahaiFaith 
+        ,Islam
+        ,Hinduism
+        ,Buddhism
+    }
+}

@@ -1,0 +1,11 @@
+namespace Bible.Core.Enums
+{
+    public enum VerseDisplayFormat
+    {
+        OneVersePerLineReferencesHide,
+        OneVersePerLineReferencesFar,
+        OneVersePerLineReferencesUnder,
+        VersesInParagraph,
+        Interlinear
+    }
+}

@@ -1,0 +1,7 @@
+namespace Bible.SmartParts.Controls.CommunityLinksView
+{
+    public interface ICommunityLinks
+    {
+        void ShowRandomAd();
+    }
+}

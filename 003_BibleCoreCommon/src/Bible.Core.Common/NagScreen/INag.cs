@@ -1,0 +1,7 @@
+namespace Bible.SmartParts.Controls.NagScreen
+{
+    public interface INag
+    {
+        void SetRandomButton();
+    }
+}

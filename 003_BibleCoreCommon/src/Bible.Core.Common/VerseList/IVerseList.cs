@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+using Bible.Core.Binders;
+using BaseControls;
+using System.Collections.Generic;
+
+namespace Bible.SmartParts.Controls.VerseList
+{ 
+    public interface IVerseList
+    {
+        void SetVerseListDataSource(VerseListDataset Dataset);
+        void SetTLADataSource(List<StringValueDataItem> TLAs, String ChosenBibleName);
+        void CloseAllEditors();
+        void SetHTMLReport(String HTML);
+        void ShowBadFormattedBibleReference(String Message);
+        string BibleTLA { get;  }
+        string VersesToBeAdded { get; }
+        VerseListDataset.VerseListRow SelectedVerseList { get; }
+    }
+}
