@@ -28,5 +28,6 @@ namespace Bible.Core.Enums
         Hungarian,
         Indonesian,
         Maori,
+        Hebrew,             //Hebrew - right to left
     }
 }

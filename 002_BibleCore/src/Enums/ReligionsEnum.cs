@@ -7,5 +7,6 @@ namespace Bible.Core.Enums
         ,Islam
         ,Hinduism
         ,Buddhism
+        ,Judaism
     }
 }

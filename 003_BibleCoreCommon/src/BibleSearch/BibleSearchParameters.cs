@@ -14,7 +14,7 @@ namespace Bible.SmartParts.Controls.BibleSearchView
 		{
 			get
 			{
-				if (text != null) return text.Trim().Replace("'", "''");
+				if (text != null) return text.Trim();
 				return string.Empty;
 			}
 			set { text = value; }
@@ -33,7 +33,7 @@ namespace Bible.SmartParts.Controls.BibleSearchView
 		{
 			get
 			{
-				if (excludeText != null) return excludeText.Trim().Replace("'", "''");
+				if (excludeText != null) return excludeText.Trim();
 				return string.Empty;
 			}
 			set { excludeText = value; }

@@ -4,7 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 namespace Bible.Core.Common
 {
-    using Bible.WebService.Lib;
     public class HTML
     {
         public enum ResourceType { Bible, Ref, Com };

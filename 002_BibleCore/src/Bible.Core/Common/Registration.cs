@@ -4,7 +4,6 @@ using System.IO;
 
 namespace Bible.Core.Common
 {
-    using Bible.WebService.Lib;
     public class Registration
     {
         #region Properties

@@ -168,7 +168,7 @@ namespace Bible.SmartParts.Core.Common
         private void GetBookNumber( Match match ) 
         {
             string bookName = match.Groups[ "Book" ].Value.ToUpper();
-            int? ret = BibleBookNames.BibleBookNamesDictionary.GetZeroBasedBookID( bookName );
+            int? ret = Bible.Constants.BibleBookNames.BibleBookNamesDictionary.GetZeroBasedBookID( bookName );
 
             if ( ret.HasValue )
                 BookID = ret.Value;

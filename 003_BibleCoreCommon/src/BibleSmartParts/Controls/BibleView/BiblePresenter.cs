@@ -496,7 +496,7 @@ namespace Bible.SmartParts.Controls.BibleView
                     //nav to next chapter
                     case CommandClickType.NEXT:
                         //Go to next reference
-                        BibleReference nRef = item.GetNavigationReference(CurrentBibleReference, global::Bible.Core.Enums.NavigationDirection.Forward);
+                        BibleReference nRef = item.GetNavigationReference(CurrentBibleReference, global::Bible.Core.Enums.NavigationDirection.Next);
                         if (nRef != null)
                             CurrentBibleReference = nRef;
 
@@ -506,7 +506,7 @@ namespace Bible.SmartParts.Controls.BibleView
                     //nav to previous chapter
                     case CommandClickType.PREVIOUS:
                         //Go to prev reference
-                        BibleReference pRef = item.GetNavigationReference(CurrentBibleReference, global::Bible.Core.Enums.NavigationDirection.Reverse);
+                        BibleReference pRef = item.GetNavigationReference(CurrentBibleReference, global::Bible.Core.Enums.NavigationDirection.Previous);
                         if (pRef != null)
                             CurrentBibleReference = pRef;
 

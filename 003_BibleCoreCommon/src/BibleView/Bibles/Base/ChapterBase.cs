@@ -55,7 +55,7 @@ namespace Bible.SmartParts.Core.Bibles.Base
 				sb.AppendLine(bible.BibleInfo.MetaContentTypeTagForLanguage);
 				string bookName = BookNames.Default.LongBookNames(UserPrefs.Default.CurrentBibleLanguage)[bookID];
             	var mapNotice = "";
-            	if (GeoCodedMapsView.GeoCoderDomain.Instance().IsChapterHasGeoCodedMap(bibleReference))
+            	if (Controls.GeoCodedMapsView.GeoCoderDomain.Instance().IsChapterHasGeoCodedMap(bibleReference))
                 	mapNotice = HTML.MapNoticeButtonHTML();
 				var sql = string.Format(@"
 						select  Verse,Body,StartHighLight,LengthHighLight,ColorHighLight,StartRed,LengthRed 
@@ -64,7 +64,7 @@ namespace Bible.SmartParts.Core.Bibles.Base
 
 				switch (VerseDisplayFormat)
 				{
-					case VerseDisplayFormat.InterlinearCompare:
+					case VerseDisplayFormat.Interlinear:
 						var dtMain = GetDataTable(sql);
 						var bible2 = BibleList.Instance.GetByShortName(UserPrefs.Default.CompareToBibleShortName);
 						var dtBible2 = bible2.GetDataTable(sql);
@@ -166,10 +166,10 @@ namespace Bible.SmartParts.Core.Bibles.Base
 				
 				switch (VerseDisplayFormat)
 				{
-				case VerseDisplayFormat.InLine:
+				case VerseDisplayFormat.OneVersePerLineReferencesHide:
 					line = lineStart + "<b>{0}</b>&nbsp;{1}</span><br>";
 					break;
-				case VerseDisplayFormat.InterlinearVersesSideBySide:
+				case VerseDisplayFormat.OneVersePerLineReferencesFar:
 					if (IsRightToLeft)
 						line = "<tr><td width=20%>{2}</td><td>" + lineStart + "{1}</span></td><td><b>{0}</b></td></tr>";
 					else
@@ -177,7 +177,7 @@ namespace Bible.SmartParts.Core.Bibles.Base
 					verse_pics_HTML_list = VerseMatrix.Instance.LinkHTML(bookID, chapterID);
 					sb.AppendLine("<table>");
 					break;
-				case VerseDisplayFormat.InterlinearVersesStacked:
+				case VerseDisplayFormat.OneVersePerLineReferencesUnder:
 					if (IsRightToLeft)
 						line = "<tr><td>" + lineStart + "{1}</span><br><span dir=ltr>{2}</span></td><td><b>{0}</b></td></tr>";
 					else
@@ -185,7 +185,7 @@ namespace Bible.SmartParts.Core.Bibles.Base
 					verse_pics_HTML_list = VerseMatrix.Instance.LinkHTML(bookID, chapterID);
 					sb.AppendLine("<table>");
 					break;
-				case VerseDisplayFormat.SuperScripted:
+				case VerseDisplayFormat.VersesInParagraph:
 					line = "<sup><b>{0}</b></sup>&nbsp;{1}&nbsp;";
 					break;
 				}
@@ -199,8 +199,8 @@ namespace Bible.SmartParts.Core.Bibles.Base
 						var bibleReference = string.Format("{0}+{1}:{2}", BookNames.Default.ShortBookNames[bookID], chapterID + 1, verse);
 						Body = string.Format("<a class='nodecoration' name='#{0}' BibleReference='{1}'>{2}</a>",verse.ToString(), bibleReference, Body);
 						var geo_verse_pic = "";
-						if(VerseDisplayFormat == VerseDisplayFormat.InterlinearVersesSideBySide ||
-							VerseDisplayFormat == VerseDisplayFormat.InterlinearVersesStacked)
+						if(VerseDisplayFormat == VerseDisplayFormat.OneVersePerLineReferencesFar ||
+							VerseDisplayFormat == VerseDisplayFormat.OneVersePerLineReferencesUnder)
 							if (verse_pics_HTML_list != null)
 								if (verse_pics_HTML_list.ContainsKey(verse-1))
 									geo_verse_pic = verse_pics_HTML_list[verse-1];
@@ -208,8 +208,8 @@ namespace Bible.SmartParts.Core.Bibles.Base
 						sb.AppendFormat(line, verse_anchor, Body, geo_verse_pic);
 					} 
 				}
-				if(VerseDisplayFormat == VerseDisplayFormat.InterlinearVersesSideBySide ||
-					VerseDisplayFormat == VerseDisplayFormat.InterlinearVersesStacked)
+				if(VerseDisplayFormat == VerseDisplayFormat.OneVersePerLineReferencesFar ||
+					VerseDisplayFormat == VerseDisplayFormat.OneVersePerLineReferencesUnder)
 					sb.AppendLine("</table>");
 			}
 			return sb.ToString();

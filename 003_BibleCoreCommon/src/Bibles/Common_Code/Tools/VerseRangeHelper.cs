@@ -112,13 +112,13 @@ namespace Bible.SmartParts.Core.Bibles.VerseRangeHelpers
 
             switch (referenceDelimiterType)
             {
-                case BibleReferenceDelimiterType.Parentheses:
+                case BibleReferenceDelimiterType.Round:
                     {
                         GT = "(";
                         LT = ")";
                         break;
                     }
-                case BibleReferenceDelimiterType.SquareBrackets:
+                case BibleReferenceDelimiterType.Square:
                     {
                         GT = "[";
                         LT = "]";

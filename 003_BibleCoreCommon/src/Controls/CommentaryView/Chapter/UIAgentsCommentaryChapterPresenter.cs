@@ -134,7 +134,7 @@ namespace Bible.SmartParts.Controls.CommentaryView.Chapter
                                         {
                                             CurrentBibleReference = BibleReference.GetBibleReference(Bible.SmartParts.Properties.UserPrefs.Default.Book, Bible.SmartParts.Properties.UserPrefs.Default.Chapter);
                                         }
-                                        BibleReference nBR = item.GetNavigationReference(this.CurrentBibleReference, NavigationDirection.Forward);                                        
+                                        BibleReference nBR = item.GetNavigationReference(this.CurrentBibleReference, NavigationDirection.Next);                                        
                                         if (!bwGetHTML.IsBusy)
                                             bwGetHTML.RunWorkerAsync(nBR);
                                         break;
@@ -144,7 +144,7 @@ namespace Bible.SmartParts.Controls.CommentaryView.Chapter
                                         {
                                             CurrentBibleReference = BibleReference.GetBibleReference(Bible.SmartParts.Properties.UserPrefs.Default.Book, Bible.SmartParts.Properties.UserPrefs.Default.Chapter);
                                         }
-                                        BibleReference pBR = item.GetNavigationReference(this.CurrentBibleReference, NavigationDirection.Backward);
+                                        BibleReference pBR = item.GetNavigationReference(this.CurrentBibleReference, NavigationDirection.Previous);
                                         if (!bwGetHTML.IsBusy)
                                             bwGetHTML.RunWorkerAsync(pBR);
                                         break;

@@ -4,7 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Data;
-using Bible.Core.Domain;
 using Bible.Core.Common;
 using Bible.SmartParts.Core.Common;
 using Bible.Core.Binders;

@@ -4,7 +4,6 @@ namespace Bible.SmartParts.Core.Bibles
   using System.Data.OleDb;
   using System.Text;
   using Bible.Core.Enums;
-  using Bible.SmartParts.Controls.SettingsView;
   using Bible.SmartParts.Core.Bibles.Base;
   using Bible.SmartParts.Properties;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Bible.Core.Enums;
-using Bible.Core.Web;
 using Bible.Core.Binders;
 using Bible.SmartParts.Core.Bibles.Base;
 
@@ -45,7 +44,7 @@ namespace Bible.SmartParts.Core.Bibles
             {
                 switch (language)
                 {
-                    case LanguageType.BigFive:	//Big5
+                    case LanguageType.Chinese:	//Big5
                         Add(new ChapterBig5(connection, bible, bookID, index, language));
                         break;
                     case LanguageType.Korean:	//Korean
@@ -60,10 +59,9 @@ namespace Bible.SmartParts.Core.Bibles
                     case LanguageType.Thai:
                         Add(new ChapterThai(connection, bible, bookID, index, language));
                         break;
-                    case LanguageType.Greek:
+                    case LanguageType.HebrewGreek:
                         Add(new ChapterGreekHebrew(connection, bible, bookID, index, language));
                         break;
-                    case LanguageType.Unknown:
                     default:
                         Add(new ChapterBase(connection, bible, bookID, index, language));
                         break;

@@ -28,7 +28,7 @@ namespace Bible.SmartParts.Core.Bibles.BibleSearchHelpers
 					_where += OrAndWords(OrAnd.AND);
 					break;
 				case SearchContainingEnum.AnyWord:
-					_where += OrAndWords(OrAnd.OR);
+					_where += "(" + OrAndWords(OrAnd.OR) + ")";
 					break;
 				case SearchContainingEnum.Phrase:
 					_where += Phrase();

@@ -109,7 +109,7 @@ namespace Bible.SmartParts.Controls.Devotionals
             switch (religionsEnum)
             {
                 case ReligionsEnum.Christianity: returnValue = "Christianity"; break;
-                case ReligionsEnum.Bahai: returnValue = "Baha'i Faith"; break;
+                case ReligionsEnum.BahaiFaith: returnValue = "Baha'i Faith"; break;
                 case ReligionsEnum.Buddhism: returnValue = "Buddhism"; break;
                 case ReligionsEnum.Hinduism: returnValue = "Hinduism"; break;
                 case ReligionsEnum.Judaism: returnValue = ":"; break;

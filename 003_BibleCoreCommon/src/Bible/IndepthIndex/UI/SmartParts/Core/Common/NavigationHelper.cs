@@ -20,7 +20,7 @@ namespace Bible.SmartParts.Core.Common
             string sqlCont = "";
             switch (navigationDirection)
             {
-                case NavigationDirection.Forwards:
+                case NavigationDirection.Next:
                     sqlCont = String.Format(@"
                     select top 1 Book,chapter from vwVerseTopic 
                     where id= 
@@ -36,7 +36,7 @@ namespace Bible.SmartParts.Core.Common
                      , reference.ChapterID + 1
                      , (int)NormalReference.Author);
                     break;
-                case NavigationDirection.Backwards:
+                case NavigationDirection.Previous:
                     sqlCont = String.Format(@"
                     select top 1 Book,chapter from vwVerseTopic 
                     where id= 
@@ -96,7 +96,7 @@ namespace Bible.SmartParts.Core.Common
             string sqlCont = "";
             switch (navigationDirection)
             {
-                case NavigationDirection.Forwards:
+                case NavigationDirection.Next:
                     sqlCont = String.Format(@"
                     select top 1 Book,chapter from {0} 
                     where id= 
@@ -109,7 +109,7 @@ namespace Bible.SmartParts.Core.Common
                        )
                     )", tableName, reference.BookID + 1, reference.ChapterID + 1);
                     break;
-                case NavigationDirection.Backwards:
+                case NavigationDirection.Previous:
                     sqlCont = String.Format(@"
                     select top 1 Book,chapter from {0} 
                     where id= 

@@ -1,0 +1,15 @@
+#!/bin/bash
+# Builds BibleMax, installs the sample data into the data folder when it is not there, and starts the program.
+set -e
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+export XDG_DATA_HOME="${XDG_DATA_HOME:-$HOME/.local/share}"
+dotnet build BibleMax.csproj -nologo -v q
+DATA="$XDG_DATA_HOME/BibleMax"
+if [ -x data/install.sh ] && [ ! -d "$DATA/bibles" ]; then
+    data/install.sh "$DATA"
+fi
+if [ -z "$DISPLAY" ]; then
+    exec xvfb-run -a mono bin/Debug/net48/BibleMax.exe
+fi
+exec mono bin/Debug/net48/BibleMax.exe

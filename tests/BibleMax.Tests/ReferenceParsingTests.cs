@@ -1,0 +1,77 @@
+using Bible.Constants.BibleBookNames;
+using Bible.Core.Common;
+using Bible.SmartParts.Core.Common;
+using Xunit;
+
+namespace BibleMax.Tests
+{
+    /// <summary>
+    /// The rules the go-to box, the links and the search pages rest on
+    /// </summary>
+    public class ReferenceParsingTests
+    {
+        [Theory]
+        [InlineData("GENESIS", 0)]
+        [InlineData("PSA", 18)]
+        [InlineData("1JOHN", 61)]
+        [InlineData("REV", 65)]
+        public void BookNamesGiveZeroBasedIds(string name, int id)
+        {
+            Assert.Equal(id, BibleBookNamesDictionary.GetZeroBasedBookID(name));
+        }
+
+        [Fact]
+        public void UnknownOrLowerCaseBookNameGivesNull()
+        {
+            Assert.Null(BibleBookNamesDictionary.GetZeroBasedBookID("XYZ"));
+            Assert.Null(BibleBookNamesDictionary.GetZeroBasedBookID("john"));
+        }
+
+        [Theory]
+        [InlineData("John 3", 42, 2)]
+        [InlineData("ps 23", 18, 22)]
+        [InlineData("Gen+2", 0, 1)]
+        [InlineData("1John,4", 61, 3)]
+        [InlineData("COM|MHC-John+3:16", 42, 2)]
+        [InlineData("file:///C:/temp/Rev+22", 65, 21)]
+        public void ReferenceFormsGiveBookAndChapter(string text, int book, int chapter)
+        {
+            BibleReference reference = BibleReference.GetBibleReference(text);
+            Assert.Equal(book, reference.BookID);
+            Assert.Equal(chapter, reference.ChapterID);
+        }
+
+        [Fact]
+        public void VersesAreZeroBasedSingleListOrRange()
+        {
+            Assert.Equal(new[] { 15 }, BibleReference.GetBibleReference("John 3:16").Verses);
+            Assert.Equal(new[] { 0, 2, 4 }, BibleReference.GetBibleReference("Gen 1:5,1,3").Verses);
+            Assert.Equal(new[] { 15, 16, 17 }, BibleReference.GetBibleReference("John 3:16-18").Verses);
+        }
+
+        [Theory]
+        [InlineData("hello world")]
+        [InlineData("Xyz 3")]
+        [InlineData("John")]
+        [InlineData("")]
+        public void TextThatIsNoReferenceGivesNull(string text)
+        {
+            Assert.Null(BibleReference.GetBibleReference(text));
+        }
+
+        [Fact]
+        public void StripperRemovesTagsAndUnwrapsBody()
+        {
+            Assert.Equal("In the beginning", HTMLStripper.StripHTMLTags("<b>In</b> the <i class='x'>beginning</i>"));
+            Assert.Equal("God created", HTMLStripper.GetInnerBodyHTML("<HTML><BODY><P>God created&nbsp;</P></BODY></HTML>"));
+        }
+
+        [Fact]
+        public void ExtractorBoldsEachTermInItsContext()
+        {
+            string result = SearchTermExtractor.GetSearchTermInContextAndBold(new[] { "loved", "world" }, " For God so loved the world, that he gave ");
+            Assert.Contains("<span class=emphasis>loved</span>", result);
+            Assert.Contains("<span class=emphasis>world</span>", result);
+        }
+    }
+}
