@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Bible.Core.Events;
+using Microsoft.Practices.CompositeUI.EventBroker;
+using Xunit;
+
+namespace BibleMax.Tests
+{
+    /// <summary>
+    /// The start as Program.Main runs it, without Application.Run: the shell built by ShellApplication
+    /// through the CAB stand-in, and the go-to box of the main window
+    /// </summary>
+    public class StartTests
+    {
+        public class ChapterListener
+        {
+            public readonly List<ChapterSelectedArgs> Chapters = new List<ChapterSelectedArgs>();
+
+            [EventSubscription("event://Core.NewChapterSelected")]
+            public void OnChapterSelected(object sender, ChapterSelectedArgs e)
+            {
+                Chapters.Add(e);
+            }
+        }
+
+        [Fact]
+        public void ShellRegistersItsFiveWorkspacesByName()
+        {
+            ShellApplication app = new ShellApplication();
+            app.Start();
+            using (app.Shell)
+            {
+                foreach (string name in new[] { "BibleWorkSpace", "ComWorkSpace", "RefWorkSpace", "NavigationWorkSpace", "CommunityWorkSpace" })
+                {
+                    Assert.NotNull(app.RootWorkItem.Workspaces[name]);
+                }
+            }
+        }
+
+        [Fact]
+        public void GoToBoxPublishesTheChapterOrSaysItCannotParse()
+        {
+            ShellApplication app = new ShellApplication();
+            app.Start();
+            using (app.Shell)
+            {
+                app.Shell.Show();
+                ChapterListener listener = app.RootWorkItem.Items.AddNew<ChapterListener>();
+                TextBox goTo = GoToBox(app.Shell);
+
+                Assert.Null(TypeAndPressEnter(goTo, "John 3"));
+                ChapterSelectedArgs chosen = Assert.Single(listener.Chapters);
+                Assert.Equal(42, chosen.Book);
+                Assert.Equal(2, chosen.Chapter);
+
+                Assert.Equal("Can't Parse Reference", TypeAndPressEnter(goTo, "not a verse"));
+                Assert.Single(listener.Chapters);
+            }
+        }
+
+        /// <summary>The text box after the "Go To:" caption on the main window's tool bar</summary>
+        private static TextBox GoToBox(Form shell)
+        {
+            foreach (ToolStrip strip in AllControls(shell).OfType<ToolStrip>())
+            {
+                for (int i = 0; i < strip.Items.Count - 1; i++)
+                {
+                    ToolStripControlHost host = strip.Items[i + 1] as ToolStripControlHost;
+                    if (strip.Items[i].Text.StartsWith("Go To") && host != null)
+                        return (TextBox)host.Control;
+                }
+            }
+            throw new InvalidOperationException("no Go To box");
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in AllControls(child))
+                    yield return grandChild;
+            }
+        }
+
+        /// <summary>Types the text and presses Enter; gives the title of the message box that came up, closing it</summary>
+        private static string TypeAndPressEnter(TextBox box, string text)
+        {
+            string messageTitle = null;
+            Timer closer = new Timer { Interval = 200 };
+            closer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (form.Modal)
+                    {
+                        messageTitle = form.Text;
+                        form.Close();
+                    }
+                }
+            };
+            closer.Start();
+            box.Text = text;
+            box.Modified = true;
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+            closer.Stop();
+            return messageTitle;
+        }
+    }
+}
