@@ -33,7 +33,7 @@ namespace CABDevExpress.Workspaces
             get
             {
                 List<object> list = new List<object>();
-                foreach (TabPage page in TabPages)
+                foreach (TabPage page in Pages)
                 {
                     object smartPart = SmartPartOn(page);
                     if (smartPart != null)
@@ -67,7 +67,7 @@ namespace CABDevExpress.Workspaces
                 page.Controls.Add(control);
                 pages.Add(control, page);
                 Apply(page, smartPartInfo);
-                TabPages.Add(page);
+                Pages.Add(page);
             }
             else if (smartPartInfo != null)
             {
@@ -86,9 +86,9 @@ namespace CABDevExpress.Workspaces
         public void Hide(object smartPart)
         {
             XtraTabPage page = PageOf(smartPart);
-            if (SelectedTab == page && TabPages.Count > 1)
+            if (SelectedTab == page && Pages.Count > 1)
             {
-                SelectedIndex = TabPages.IndexOf(page) == 0 ? 1 : 0;
+                SelectedIndex = Pages.IndexOf(page) == 0 ? 1 : 0;
             }
         }
 
@@ -108,7 +108,7 @@ namespace CABDevExpress.Workspaces
             Control control = (Control)smartPart;
             pages.Remove(control);
             page.Controls.Remove(control);
-            TabPages.Remove(page);
+            Pages.Remove(page);
             page.Dispose();
             if (activated == smartPart)
             {
@@ -121,6 +121,12 @@ namespace CABDevExpress.Workspaces
         {
             base.OnSelectedIndexChanged(e);
             RaiseActivated(ActiveSmartPart);
+        }
+
+        /// <summary>The WinForms page collection (whatever TabPages the DevExpress stand-in exposes).</summary>
+        private TabControl.TabPageCollection Pages
+        {
+            get { return ((TabControl)this).TabPages; }
         }
 
         private static void Apply(XtraTabPage page, ISmartPartInfo info)

@@ -53,7 +53,7 @@ namespace Bible.SmartParts.Core.References
 
           
                 sb.AppendFormat("{0}&nbsp;", dr["Verse"]);
-                for (int i = 0; i < intYoungStrongs.Count-1; i++)
+                for (int i = 0; i < intYoungStrongs.Count; i++)
                 {
                     if (intYoungStrongs.Count > i &&  strWords.Count > i)
                         sb.AppendFormat(@"<a href='{0}'>{1}</a> ", intYoungStrongs[i], strWords[i]);

@@ -1,4 +1,3 @@
-using BaseControls;
 using System.Windows.Forms;
 using System.Data;
 

@@ -6,8 +6,6 @@ using System.Diagnostics;
 using Bible.Core.Common;
 using Bible.SmartParts.Core.Common;
 using Bible.SmartParts.Core.References.Base;
-using Bible.SmartParts.Core.Interfaces;
-using Bible.SmartParts.Enums;
 using Bible.SmartParts.Properties;
 
 namespace Bible.SmartParts.Core.References

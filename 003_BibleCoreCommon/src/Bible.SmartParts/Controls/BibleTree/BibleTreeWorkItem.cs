@@ -2,14 +2,10 @@ using System;
 
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.SmartParts;
-using Bible.SmartParts.Controls.GNConceptTree;
 
 using Microsoft.Practices.CompositeUI.EventBroker;
-using Bible.SmartParts.Controls.ExWb;
 using System.Windows.Forms;
-using Bible.Constants.WorkItems;
 using DevExpress.XtraEditors;
-using Bible.SmartParts.DataSheet;
 using Bible.Core.CommonUI.Interfaces;
 
 namespace Bible.SmartParts.Controls.BibleTree

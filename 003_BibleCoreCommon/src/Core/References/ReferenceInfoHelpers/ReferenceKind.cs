@@ -1,5 +1,8 @@
 namespace Bible.SmartParts.Core.References.ReferenceInfoHelpers
 {
+    /// <summary>
+    /// This describes the Kind of Reference that is currently on display. 
+    /// </summary>
     public enum ReferenceKind
     {
         Chapter,  //chapter based work - e.g. commentary

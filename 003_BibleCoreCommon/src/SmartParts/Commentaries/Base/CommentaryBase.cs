@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.OleDb;
 
 using Bible.Core.Data;
-using Bible.Core.Interfaces;
 using Bible.SmartParts.Core.Commentaries.CommentaryInfoHelpers;
 using System.Text;
 using Bible.Core.Common;
@@ -243,7 +242,7 @@ namespace Bible.SmartParts.Core.Commentaries.Base
 			string BookName = BookNames.Default.ShortBookNames[Reference.BookID];
 			int VerseID = 1;
 			if (Reference.Verses.Count > 0)
-				VerseID = Reference.Verses[0];
+				VerseID = Reference.Verses[0] + 1;
 			string ID = string.Format("{0}+{1}:{2}", BookName, Reference.ChapterID + 1, VerseID);
 					
 			if (VerseMatrixLinkType == VerseMatrixLinkType.FullName)

@@ -6,7 +6,6 @@ using System.Text;
 using Bible.Core.Common;
 using Bible.Core.Data;
 using Bible.Core.Enums;
-using Bible.Core.Interfaces;
 using Bible.SmartParts.Core.Common;
 using Bible.SmartParts.Core.References.ReferenceInfoHelpers;
 using Bible.SmartParts.Properties;

@@ -59,7 +59,7 @@ namespace Bible.SmartParts.Core.References.Base
             string SQL = string.Format(@"Select distinct ucase(word) from tblMain");
             foreach (DataRow dr in GetDataTable(SQL).Rows)
             {
-                tops.Add((string)dr["word"]);
+                tops.Add((string)dr[0]);
             }
             return tops;
         }

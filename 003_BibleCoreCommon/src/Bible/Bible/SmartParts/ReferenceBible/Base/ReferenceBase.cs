@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using Bible.Core.Common;
 using Bible.Core.Data;
 using Bible.Core.Enums;
-using Bible.Core.Interfaces;
 using Bible.SmartParts.Core.Common;
 using Bible.SmartParts.Core.References.ReferenceInfoHelpers;
 
@@ -87,7 +86,7 @@ namespace Bible.SmartParts.Core.References.Base
             string BookName = Bible.SmartParts.Properties.BookNames.Default.ShortBookNames[Reference.BookID];
             int VerseID = 1;
             if (Reference.Verses.Count > 0)
-                VerseID = Reference.Verses[0];
+                VerseID = Reference.Verses[0] + 1;
             string ID = string.Format("{0}+{1}:{2}", BookName, Reference.ChapterID + 1, VerseID);
             
             if (VerseMatrixLinkType == VerseMatrixLinkType.FullName)
