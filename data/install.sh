@@ -29,6 +29,7 @@ Data data
 InterFaith interfaith
 Data/personal.mdb Personal.mdb
 References/VerseMatrix.bix versematrix.BIX
+maps/dore.bix Dore.bix
 "
 
 mkdir -p "$DEST"
@@ -60,6 +61,17 @@ find . -mindepth 2 -type f | sort | while read -r file; do
         cp -f "$file" "$DEST/$file"
         ;;
     esac
+done
+
+# Blank placeholder pictures (a white 64x48 JPEG) where the code reads picture files: the historical picture maps
+# (maps/*.jpg, one with an upper-case extension as Windows names some) and two Holy Land albums (maps/HolyLand/<album>/).
+PLACEHOLDER=/9j/2wBDAAEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQH/wAALCAAwAEABAREA/8QAFQAAAgAAAAAAAAAAAAAAAAAAAAr/xAAUEAEAAAAAAAAAAAAAAAAAAAAA/9oACAEBAAA/AH+AAAAAAAAAAAAAAAAAAAAAAAA//9k=
+PICTURES="maps/Ancient_Jerusalem.jpg maps/The_Holy_Land_in_the_Time_of_Christ.jpg maps/Journeys_of_Paul.JPG
+maps/HolyLand/Jerusalem/Dome_of_the_Rock.jpg maps/HolyLand/Jerusalem/Mount_of_Olives.jpg maps/HolyLand/Jerusalem/Western_Wall.jpg
+maps/HolyLand/Galilee/Sea_of_Galilee.jpg maps/HolyLand/Galilee/Capernaum.jpg"
+for picture in $PICTURES; do
+    mkdir -p "$DEST/$(dirname "$picture")"
+    echo "$PLACEHOLDER" | base64 -d > "$DEST/$picture"
 done
 
 # Make each other spelling a symbolic link to the one created (relative, so DEST can move).

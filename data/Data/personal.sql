@@ -11,4 +11,15 @@ INSERT INTO tblInfo VALUES ('My Personal Notes', 'NOTES', 'English', 'Your own n
 CREATE TABLE tblMain (ID INTEGER PRIMARY KEY, Book INT NOT NULL, Chapter INT NOT NULL, Body TEXT NOT NULL);
 INSERT INTO tblMain (ID, Book, Chapter, Body) VALUES
 (1, 1, 1, '<p><b>Genesis 1.</b> Each day of creation closes with <i>and God saw that it was good</i> (vv. 10, 12, 18, 21, 25), and the sixth with <i>very good</i> (v. 31).</p>'),
-(2, 43, 3, '<p><b>John 3.</b> Nicodemus comes by night (v. 2). Compare <i>born again</i> (v. 3) with John 1:12, 13, and read v. 16 beside 1 John 4:9.</p>');
+(2, 43, 3, '<p><b>John 3.</b> Nicodemus comes by night (v. 2). Compare <i>born again</i> (v. 3) with John 1:12, 13, and read v. 16 beside 1 John 4:9.</p>'),
+(3, 19, 23, '<p><b>Psalm 23.</b> Read with John 10:11, 14: <i>I am the good shepherd</i>.</p><ul><li>v. 1 the shepherd</li><li>v. 5 the host</li></ul>');
+
+-- Bookmark: the reader's chapter bookmarks (BookmarkDataSet). ItemType 0 is a folder (Book and Chapter -1), 1 a bookmark;
+-- ParentID is the ID of the folder holding it, 0 the top; Book and Chapter are zero based. ID is SQLite's rowid (an
+-- AutoNumber: BookmarkDataSet.Save inserts without it and reads max(ID) back).
+CREATE TABLE Bookmark (ID INTEGER PRIMARY KEY, ParentID INT NOT NULL, Book INT NOT NULL, Chapter INT NOT NULL, Title TEXT,
+  Comment TEXT, BibleTLA TEXT, Verses TEXT, Link TEXT, ItemType INT NOT NULL);
+INSERT INTO Bookmark (ID, ParentID, Book, Chapter, Title, Comment, ItemType) VALUES
+(1, 0, -1, -1, 'Beginnings', 'The first chapters', 0),
+(2, 1, 0, 0, 'Creation', 'Genesis 1: the six days', 1),
+(3, 0, 42, 2, 'Born again', 'John 3: Nicodemus', 1);

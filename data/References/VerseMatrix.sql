@@ -186,3 +186,13 @@ INSERT INTO tblMain (ID, Book, Chapter, Verse, EBD, HBD, NTB, TTT, SBD) VALUES
 (178,43,3,34,0,0,0,0,0),
 (179,43,3,35,0,0,0,0,0),
 (180,43,3,36,0,0,0,0,0);
+
+-- The Strong's concordance (STR, strongs.bix) and the KJV dictionary (KJD, kjvdictionary.bix): their verse links lead to
+-- the chapter page of that work (REF|STR-GE+1:1).
+ALTER TABLE tblMain ADD COLUMN STR BIT NOT NULL DEFAULT 0;
+ALTER TABLE tblMain ADD COLUMN KJD BIT NOT NULL DEFAULT 0;
+UPDATE tblMain SET STR = 1 WHERE (Book = 1 AND Chapter = 1 AND Verse <= 5) OR (Book = 43 AND Chapter = 1 AND Verse <= 4)
+  OR (Book = 43 AND Chapter = 3 AND Verse IN (1, 16));
+UPDATE tblMain SET KJD = 1 WHERE (Book = 1 AND Chapter = 1 AND Verse IN (2, 6, 11, 26, 28, 29)) OR (Book = 1 AND Chapter = 2 AND Verse IN (6, 18, 24))
+  OR (Book = 19 AND Chapter = 23 AND Verse IN (2, 5)) OR (Book = 40 AND Chapter = 1 AND Verse IN (2, 18))
+  OR (Book = 43 AND Chapter = 1 AND Verse IN (5, 14)) OR (Book = 43 AND Chapter = 3 AND Verse IN (3, 19));

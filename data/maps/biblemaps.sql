@@ -47,4 +47,19 @@ INSERT INTO Reference (ID, BookID, ChapterID, LocationID) VALUES
 -- John 3
 (14,43,3,14),
 (15,43,3,15),
-(16,43,3,10);
+(16,43,3,16),
+(17,43,3,10);
+
+-- Matthew 2: no sample chapter of the Bibles, but the Live Bible Maps tab (GeoCodedMapWorkItem.Show) opens on it.
+INSERT INTO Location (LocationID, LocationName, LocationModernName, Description, Latitude, Longitude) VALUES
+(17,'Bethlehem','Bethlehem, West Bank','Jesus was born in Bethlehem of Judaea in the days of Herod the king (Matt. 2:1).','31.705','35.200'),
+(18,'Egypt','Egypt','Joseph took the young child and his mother by night, and departed into Egypt (Matt. 2:14).','30.05','31.23'),
+(19,'Rama','Er-Ram, West Bank','In Rama was there a voice heard, Rachel weeping for her children (Matt. 2:18).','31.850','35.231');
+INSERT INTO Reference (ID, BookID, ChapterID, LocationID) VALUES
+(18,40,2,17),
+(19,40,2,8),
+(20,40,2,14),
+(21,40,2,18),
+(22,40,2,19),
+(23,40,2,11),
+(24,40,2,13);

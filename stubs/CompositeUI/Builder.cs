@@ -188,17 +188,15 @@ namespace Microsoft.Practices.CompositeUI
 
         /// <summary>
         /// A WorkItem type: the nearest of that type up the chain, else a child of that type, else a new child.
-        /// Any other type: an item of that type in the work item, else a new one added to it.
+        /// Any other type: a service of that type the work item holds, else an item of that type in it,
+        /// else a new one added to it.
         /// </summary>
         private static object ResolveDependency(Type type, WorkItem workItem)
         {
-            if (typeof(WorkItem).IsAssignableFrom(type))
+            object found = typeof(WorkItem).IsAssignableFrom(type) ? ResolveService(type, workItem) : workItem.Services.GetLocal(type);
+            if (found != null)
             {
-                object found = ResolveService(type, workItem);
-                if (found != null)
-                {
-                    return found;
-                }
+                return found;
             }
             WorkItem.Entry entry = workItem.Snapshot(e => type.IsInstanceOfType(e.Item)).Find(e => true);
             return entry != null ? entry.Item : workItem.AddNewItem(type, null, false, null);

@@ -161,7 +161,7 @@ namespace Microsoft.Practices.CompositeUI.Collections
             }
         }
 
-        private object GetLocal(Type serviceType)
+        internal object GetLocal(Type serviceType)
         {
             Type type;
             lock (WorkItem.Sync)

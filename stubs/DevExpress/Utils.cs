@@ -52,20 +52,84 @@ namespace DevExpress.Utils
         public bool UseFont { get; set; }
 
         public bool UseBackColor { get; set; }
+
+        public bool UseForeColor { get; set; }
+
+        public bool UseBorderColor { get; set; }
+
+        public bool UseImage { get; set; }
+
+        public bool UseTextOptions { get; set; }
+    }
+
+    public class TextOptions
+    {
+        public HorzAlignment HAlignment { get; set; }
     }
 
     /// <summary>Look of an item or editor; kept, not painted.</summary>
     public class AppearanceObject
     {
         private readonly AppearanceOptions options = new AppearanceOptions();
+        private readonly TextOptions textOptions = new TextOptions();
 
         public Font Font { get; set; }
 
         public Color BackColor { get; set; }
 
+        public Color BackColor2 { get; set; }
+
+        public Color ForeColor { get; set; }
+
+        public Color BorderColor { get; set; }
+
+        public Image Image { get; set; }
+
         public AppearanceOptions Options
         {
             get { return options; }
+        }
+
+        public TextOptions TextOptions
+        {
+            get { return textOptions; }
+        }
+    }
+
+    /// <summary>The pictures of an image collection as a designer's resources hold them (none are shipped: null).</summary>
+    [Serializable]
+    public class ImageCollectionStreamer
+    {
+    }
+
+    /// <summary>A list of images, as an ImageList keeps them; the bars take an item's ImageIndex from it.</summary>
+    public class ImageCollection : Component, ISupportInitialize
+    {
+        private readonly List<Image> images = new List<Image>();
+
+        public ImageCollection()
+        {
+        }
+
+        public ImageCollection(IContainer container)
+        {
+            container.Add(this);
+        }
+
+        public List<Image> Images
+        {
+            get { return images; }
+        }
+
+        /// <summary>Kept; the stand-in reads no pictures from it.</summary>
+        public ImageCollectionStreamer ImageStream { get; set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 
@@ -158,15 +222,20 @@ namespace DevExpress.Utils
         /// <summary>False: no hints are shown.</summary>
         public bool Active { get; set; }
 
-        /// <summary>The text of the hint shown now, or null.</summary>
+        /// <summary>The text of the hint shown now (also when no form is shown to hold it), or null.</summary>
         internal string ShownText { get; private set; }
 
         public void ShowHint(ToolTipControllerShowEventArgs e, Point cursorPosition)
         {
             HideHint();
             string text = e.SuperTip != null ? e.SuperTip.ToString() : null;
+            if (!Active || string.IsNullOrEmpty(text))
+            {
+                return;
+            }
+            ShownText = text;
             Form form = FormAt(cursorPosition);
-            if (!Active || string.IsNullOrEmpty(text) || form == null)
+            if (form == null)
             {
                 return;
             }
@@ -174,7 +243,6 @@ namespace DevExpress.Utils
             point.Offset(0, 20);
             toolTip.Show(text, form, point, ShowTime);
             shownOn = form;
-            ShownText = text;
         }
 
         public void HideHint()
@@ -187,21 +255,26 @@ namespace DevExpress.Utils
             ShownText = null;
         }
 
-        /// <summary>The shown form whose bounds hold the point (the active form first).</summary>
+        /// <summary>The shown form whose bounds hold the point (the active form first), else the active or any shown form.</summary>
         private static Form FormAt(Point point)
         {
             if (Form.ActiveForm != null && Form.ActiveForm.Bounds.Contains(point))
             {
                 return Form.ActiveForm;
             }
+            Form shown = Form.ActiveForm;
             foreach (Form form in Application.OpenForms)
             {
                 if (form.Visible && form.Bounds.Contains(point))
                 {
                     return form;
                 }
+                if (shown == null && form.Visible)
+                {
+                    shown = form;
+                }
             }
-            return Form.ActiveForm;
+            return shown;
         }
 
         protected override void Dispose(bool disposing)
@@ -218,15 +291,6 @@ namespace DevExpress.Utils
     public class DefaultToolTipController : Component
     {
         private readonly ToolTipController defaultController = new ToolTipController();
-
-        public DefaultToolTipController()
-        {
-        }
-
-        public DefaultToolTipController(IContainer container)
-        {
-            container.Add(this);
-        }
 
         public ToolTipController DefaultController
         {

@@ -1,5 +1,7 @@
 // Stand-in for DevExpress WinForms (DevExpress.XtraTab), written from the program's calls.
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -35,29 +37,126 @@ namespace DevExpress.XtraTab
         public Image Image { get; set; }
     }
 
-    /// <summary>A TabControl whose pages are XtraTabPages.</summary>
+    /// <summary>The pages of an XtraTabControl, in tab order (the TabControl's own pages).</summary>
+    public class XtraTabPageCollection : IEnumerable<XtraTabPage>
+    {
+        private readonly TabControl.TabPageCollection pages;
+
+        internal XtraTabPageCollection(TabControl.TabPageCollection pages)
+        {
+            this.pages = pages;
+        }
+
+        public int Count
+        {
+            get { return pages.Count; }
+        }
+
+        public XtraTabPage this[int index]
+        {
+            get { return (XtraTabPage)pages[index]; }
+        }
+
+        public void Add(XtraTabPage page)
+        {
+            pages.Add(page);
+        }
+
+        /// <summary>Adds a new page titled text.</summary>
+        public XtraTabPage Add(string text)
+        {
+            XtraTabPage page = new XtraTabPage();
+            page.Text = text;
+            pages.Add(page);
+            return page;
+        }
+
+        public void AddRange(XtraTabPage[] newPages)
+        {
+            foreach (XtraTabPage page in newPages)
+            {
+                pages.Add(page);
+            }
+        }
+
+        public void Insert(int index, XtraTabPage page)
+        {
+            pages.Insert(index, page);
+        }
+
+        public void Remove(XtraTabPage page)
+        {
+            pages.Remove(page);
+        }
+
+        public void RemoveAt(int index)
+        {
+            pages.RemoveAt(index);
+        }
+
+        public void Clear()
+        {
+            pages.Clear();
+        }
+
+        public bool Contains(XtraTabPage page)
+        {
+            return pages.Contains(page);
+        }
+
+        public int IndexOf(XtraTabPage page)
+        {
+            return pages.IndexOf(page);
+        }
+
+        public IEnumerator<XtraTabPage> GetEnumerator()
+        {
+            foreach (TabPage page in pages)
+            {
+                yield return (XtraTabPage)page;
+            }
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
+    }
+
+    /// <summary>
+    /// A TabControl whose pages are XtraTabPages. Selecting a page from code raises SelectedPageChanged
+    /// (and SelectedIndexChanged) also before the control is shown, as DevExpress does.
+    /// </summary>
     public class XtraTabControl : TabControl, ISupportInitialize
     {
+        private readonly XtraTabPageCollection tabPages;
         private XtraTabPage previousPage;
         private DefaultBoolean multiLine;
+        private bool selectionRaised;
 
         public XtraTabControl()
         {
             ShowToolTips = true;
+            tabPages = new XtraTabPageCollection(base.TabPages);
         }
 
         public event TabPageChangedEventHandler SelectedPageChanged;
 
+        public new XtraTabPageCollection TabPages
+        {
+            get { return tabPages; }
+        }
+
         public XtraTabPage SelectedTabPage
         {
             get { return SelectedTab as XtraTabPage; }
-            set { SelectedTab = value; }
+            set { SelectPage(delegate { SelectedTab = value; }); }
         }
 
         public int SelectedTabPageIndex
         {
             get { return SelectedIndex; }
-            set { SelectedIndex = value; }
+            set { SelectPage(delegate { SelectedIndex = value; }); }
         }
 
         /// <summary>True: tabs wrap onto more rows when they do not fit.</summary>
@@ -81,13 +180,30 @@ namespace DevExpress.XtraTab
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            selectionRaised = true;
             base.OnSelectedIndexChanged(e);
             XtraTabPage page = SelectedTabPage;
             XtraTabPage prev = previousPage;
+            if (page == prev)
+            {
+                return;
+            }
             previousPage = page;
             if (SelectedPageChanged != null)
             {
                 SelectedPageChanged(this, new TabPageChangedEventArgs(prev, page));
+            }
+        }
+
+        /// <summary>Makes the selection and raises the change when Windows Forms did not (before the handle exists).</summary>
+        private void SelectPage(Action select)
+        {
+            XtraTabPage before = SelectedTabPage;
+            selectionRaised = false;
+            select();
+            if (!selectionRaised && SelectedTabPage != before)
+            {
+                OnSelectedIndexChanged(EventArgs.Empty);
             }
         }
     }

@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
+using System.Configuration;
 using System.IO;
+using System.Reflection;
 
 namespace BibleMax.Tests
 {
@@ -36,33 +38,40 @@ namespace BibleMax.Tests
                 string dataFolder = Path.Combine(home, "BibleMax");
                 Run("bash", Quote(Path.Combine(RepositoryRoot(), "data/install.sh")) + " " + Quote(dataFolder));
 
-                // The chapter page asks GeoCoderDomain about maps/biblemaps.bix, which warns in a modal box when the
-                // file is missing: until the sample data has maps, give it an empty one (no chapter has a map).
-                string maps = Path.Combine(dataFolder, "maps/biblemaps.bix");
-                if (!File.Exists(maps))
-                    Run("sqlite3", Quote(maps) + " \"CREATE TABLE Reference (ID INT PRIMARY KEY, BookID INT, ChapterID INT, LocationID INT);"
-                        + " CREATE TABLE Location (LocationID INT PRIMARY KEY, LocationName TEXT, LocationModernName TEXT,"
-                        + " Description TEXT, Latitude TEXT, Longitude TEXT);\"");
-
                 Environment.SetEnvironmentVariable("XDG_DATA_HOME", home);
                 string seen = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
                 if (Path.GetFullPath(seen).TrimEnd('/') != Path.GetFullPath(home).TrimEnd('/'))
                     throw new InvalidOperationException(string.Format(
                         "The runtime keeps LocalApplicationData at {0} though XDG_DATA_HOME is now {1}", seen, home));
 
+                UseProgramSettings();
                 dataHome = home;
                 return dataHome;
             }
         }
 
+        /// <summary>
+        /// The tests run in the test host's own application domain (xunit.runner.json), whose settings are the
+        /// host's: point Mono's configuration at BibleMax.exe.config, as the program reads it
+        /// </summary>
+        private static void UseProgramSettings()
+        {
+            string config = Path.Combine(Path.GetDirectoryName(typeof(DataFixture).Assembly.Location), "BibleMax.exe.config");
+            BindingFlags hidden = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic;
+            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", hidden).GetValue(AppDomain.CurrentDomain);
+            setup.ConfigurationFile = config;
+            object configSystem = typeof(ConfigurationManager).GetField("configSystem", hidden).GetValue(null);
+            configSystem.GetType().GetField("cfg", hidden).SetValue(configSystem, null);
+        }
+
         /// <summary>The folder holding data/install.sh, up from the test assembly</summary>
         private static string RepositoryRoot()
         {
-            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            DirectoryInfo dir = new DirectoryInfo(Path.GetDirectoryName(typeof(DataFixture).Assembly.Location));
             while (dir != null && !File.Exists(Path.Combine(dir.FullName, "data/install.sh")))
                 dir = dir.Parent;
             if (dir == null)
-                throw new InvalidOperationException("data/install.sh not found above " + AppDomain.CurrentDomain.BaseDirectory);
+                throw new InvalidOperationException("data/install.sh not found above " + typeof(DataFixture).Assembly.Location);
             return dir.FullName;
         }
 

@@ -3,6 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Bible.Core.Events;
+using Bible.SmartParts.Core.Commentaries;
+using Bible.SmartParts.Core.References;
+using Bible.SmartParts.Controls.BibleView;
+using Bible.SmartParts.Controls.BookReader;
+using Bible.SmartParts.Core.Bibles;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Xunit;
 
@@ -12,7 +17,7 @@ namespace BibleMax.Tests
     /// The start as Program.Main runs it, without Application.Run: the shell built by ShellApplication
     /// through the CAB stand-in, and the go-to box of the main window
     /// </summary>
-    public class StartTests
+    public class StartTests : IClassFixture<DataFixture>
     {
         public class ChapterListener
         {
@@ -25,25 +30,41 @@ namespace BibleMax.Tests
             }
         }
 
-        [Fact]
-        public void ShellRegistersItsFiveWorkspacesByName()
+        /// <summary>Starts the program as Program.Main does, closing the windows the start opens (registration)</summary>
+        public static ShellApplication StartProgram()
         {
             ShellApplication app = new ShellApplication();
-            app.Start();
+            using (new ModalCloser())
+            {
+                app.Start();
+            }
+            return app;
+        }
+
+        [Fact]
+        public void StartFillsTheWorkspacesWithATabPerBibleCommentaryAndReference()
+        {
+            ShellApplication app = StartProgram();
             using (app.Shell)
             {
-                foreach (string name in new[] { "BibleWorkSpace", "ComWorkSpace", "RefWorkSpace", "NavigationWorkSpace", "CommunityWorkSpace" })
-                {
+                foreach (string name in new[] { "NavigationWorkSpace", "CommunityWorkSpace" })
                     Assert.NotNull(app.RootWorkItem.Workspaces[name]);
-                }
+                Assert.Equal(BibleList.Instance.Count, SmartParts(app, "BibleWorkSpace").OfType<BibleView>().Count());
+                Assert.Single(SmartParts(app, "BibleWorkSpace").OfType<BookReaderView>());
+                Assert.Equal(CommentaryList.Instance.Count, SmartParts(app, "ComWorkSpace").Count);
+                Assert.Equal(ReferenceList.Instance.Count, SmartParts(app, "RefWorkSpace").Count);
             }
+        }
+
+        private static IList<object> SmartParts(ShellApplication app, string workspace)
+        {
+            return app.RootWorkItem.Workspaces[workspace].SmartParts;
         }
 
         [Fact]
         public void GoToBoxPublishesTheChapterOrSaysItCannotParse()
         {
-            ShellApplication app = new ShellApplication();
-            app.Start();
+            ShellApplication app = StartProgram();
             using (app.Shell)
             {
                 app.Shell.Show();

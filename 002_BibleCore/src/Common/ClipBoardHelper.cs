@@ -23,7 +23,7 @@ namespace Bible.Core.Common
 
                 string end = "<!--EndFragment-->\r\n</body>\r\n</html>\r\n";
 
-                int prefixLen = enc.GetByteCount(start);
+                int prefixLen = enc.GetByteCount(String.Format(start, 0, 0, 0, 0));
                 int stylesheetLen = enc.GetByteCount(stylesheet);
                 int htmlLen = enc.GetByteCount(html);
                 int endLen = enc.GetByteCount(end);

@@ -1,5 +1,4 @@
 using System;
-using HTMLControl;
 
 namespace Bible.SmartParts.Controls.BookReader
 {
@@ -47,7 +46,7 @@ namespace Bible.SmartParts.Controls.BookReader
                                BookReaderItem BookReader)
         {
             this.Scope = Scope;
-            this.SearchText = SearchText.Replace("'","''");
+            this.SearchText = SearchText;
             this.BookReader = BookReader;
         }
 

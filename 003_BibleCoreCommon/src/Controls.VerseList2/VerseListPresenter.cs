@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Bible.Core;
-using Bible.Core.CommonUI.Communication;
 using Bible.Core.Events;
 using DevExpress.XtraEditors;
 using Microsoft.Practices.ObjectBuilder;
@@ -67,7 +66,7 @@ namespace Bible.SmartParts.Controls.VerseList
 				if(!View.SelectedVerseList.IsDescriptionNull())sb.AppendLine(View.SelectedVerseList.Description);
 				if (dataset.VerseListDetail != null)
 				{
-					foreach (DataRow rec in dataset.VerseListDetail.Rows)
+					foreach (DataRow rec in View.SelectedVerseList.GetVerseListDetailRows())
 					{
 						sb.AppendFormat("{0}\t{1}\n", rec["DisplayReference"], rec["DisplayText"]);
 						sb.AppendLine();
@@ -98,8 +97,8 @@ namespace Bible.SmartParts.Controls.VerseList
 				{
 					foreach(var verse in reference.Verses)
 					{
-						var checkExists = String.Format("Book={0} and Chapter={1} and Verse={2}",
-									reference.BookID, reference.ChapterID, verse);
+						var checkExists = String.Format("Book={0} and Chapter={1} and Verse={2} and ListFK='{3}'",
+									reference.BookID, reference.ChapterID, verse, View.SelectedVerseList == null ? Guid.Empty : View.SelectedVerseList.ListPK);
 
 						if (dataset.VerseListDetail.Select(checkExists).Length == 0)
 						{

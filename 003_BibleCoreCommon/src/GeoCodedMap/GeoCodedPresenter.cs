@@ -35,9 +35,15 @@ namespace Bible.SmartParts.Controls.GeoCodedMapsView
 
         [CommandHandler("command://GeoConstants.GoButtonChosen")]
         [CommandHandler("command://GeoConstants.ChapterChosen")]
-        [CommandHandler("command://GeoConstants.Bookchosen")]
          public void OnChooseBookChapter(object sender, EventArgs e)
         {
+            ShowBibleReferenceMap();
+        }
+
+        [CommandHandler("command://GeoConstants.Bookchosen")]
+        public void OnChooseBook(object sender, EventArgs e)
+        {
+            PopulateChapters();
             ShowBibleReferenceMap();
         }
 

@@ -25,7 +25,7 @@ namespace Bible.Core.Error
             {
                 return true;
             }
-            else if (e.StackTrace.ToUpper().Contains(Text.ToUpper())) 
+            else if (e.StackTrace != null && e.StackTrace.ToUpper().Contains(Text.ToUpper())) 
             {
                 return true;
             }

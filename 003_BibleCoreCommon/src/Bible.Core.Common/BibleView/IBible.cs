@@ -19,5 +19,6 @@ namespace Bible.SmartParts.Controls.BibleView
         void ShowWarningMessage(string Message);
         void ShowInfoMessage(string Message);
         void ShowSuccessMessage(string Message);
+        void HighlightVerses(List<int> list);
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using HTMLControl;
 using Bible.SmartParts.Core.Common;
 
 namespace Bible.SmartParts.Controls.BookReader

@@ -1,5 +1,4 @@
 using Bible.Core.CommonUI.Interfaces;
-using Bible.Core.Commons;
 using Bible.Core.Enums;
 using Bible.SmartParts.Core.Common;
 

@@ -1,11 +1,7 @@
 using System.Data;
 using Bible.SmartParts.Core;
 using Bible.SmartParts.Core.Common;
-using Bible.SmartParts.Core.Constants;
 using Bible.SmartParts.Core.Delgates;
-using Bible.SmartParts.Core.Extensions;
-using Bible.SmartParts.Presenters;
-using BaseControls;
 using Bible.Core.Events;
 
 namespace Bible.SmartParts.Controls.GospelStories

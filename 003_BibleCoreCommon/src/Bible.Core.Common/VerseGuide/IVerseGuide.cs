@@ -1,7 +1,5 @@
 using Bible.Core.Binders;
-using BaseControls;
 using Bible.SmartParts.Core.Common;
-using Bible.SmartParts.Presenters;
 using Bible.Core.Events;
 using System.Collections.Generic;
 namespace Bible.SmartParts.Controls.VerseGuide

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Bible.Core.Binders;
-using BaseControls;
 using System.Collections.Generic;
 
 namespace Bible.SmartParts.Controls.VerseList

@@ -154,13 +154,13 @@ namespace Bible.SmartParts.Controls.ReferenceView.Lookup
                     {
                         if (linkAnalyzer.LinkType == LinkType.REF)
                         {
-                            base.View.LoadHtmlIntoBrowserViaLocalFile(item.GetTopicEntry(linkAnalyzer.ReferenceID));
-                            hasDisplayedAtLeastOnce = true;
-
                             if (base.View != smartPart)
                             {
                                 Workspace.Activate(base.View);
                             }
+
+                            base.View.LoadHtmlIntoBrowserViaLocalFile(item.GetTopicEntry(linkAnalyzer.ReferenceID));
+                            hasDisplayedAtLeastOnce = true;
                         }
                     }
 

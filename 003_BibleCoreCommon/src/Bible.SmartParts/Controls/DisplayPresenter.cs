@@ -4,7 +4,6 @@ using Microsoft.Practices.CompositeUI.EventBroker;
 using Bible.Core.Common;
 using Bible.Core.CommonUI.CAB;
 using Bible.Core.Events;
-using Bible.Core.Interfaces;
 using Bible.SmartParts.Core.Commentaries;
 using Bible.SmartParts.Core.Bibles;
 using Bible.SmartParts.Core.Common;

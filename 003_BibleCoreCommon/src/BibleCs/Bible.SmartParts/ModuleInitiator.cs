@@ -17,15 +17,12 @@ using Bible.Core.Error;
 using Bible.Core.Events;
 using Bible.Core.Desktop;
 using Bible.Core.Properties;
-using Bible.SmartParts.Core.WordList;
 using Bible.SmartParts.Core.Commentaries;
-using Bible.SmartParts.Core.Monkey;
 using Bible.SmartParts.Core.Bibles;
 using Bible.SmartParts.Core.Bibles.Base;
 using Bible.SmartParts.Core.Commentaries.Base;
 using Bible.SmartParts.Core.References.Base;
 using Bible.SmartParts.Core.References;
-using Bible.SmartParts.Core.BookNamess;
 using Bible.SmartParts.Core.Common;
 using Bible.SmartParts.Properties;
 
@@ -45,7 +42,6 @@ using Bible.SmartParts.Controls.AdCenter;
 using Bible.SmartParts.Controls.HolyLand;
 using Bible.SmartParts.Controls.ReferenceView;
 using Bible.SmartParts.Controls.RegisterProgram;
-using Bible.SmartParts.Core.Entries;
 using Bible.SmartParts.Controls.NagScreen;
 using Bible.Core.CommonUI.Splash;
 

@@ -9,7 +9,6 @@ using Microsoft.Practices.CompositeUI.SmartParts;
 using Bible.Core.Events;
 using Microsoft.Practices.CompositeUI.Services;
 using Bible.Constants;
-using Bible.Core.UserControls;
 using System.Windows.Forms;
 using Bible.Core.Common;
 namespace Bible.SmartParts.Controls.AdCenter
@@ -53,7 +52,7 @@ namespace Bible.SmartParts.Controls.AdCenter
                 {
                     if (!con.InvokeRequired)
                     {
-                        if (View != (IAdCenter)Workspace.ActiveSmartPart)
+                        if (View != Workspace.ActiveSmartPart as IAdCenter)
                         {
                             Workspace.Activate(this.View);
                         }
@@ -81,7 +80,7 @@ namespace Bible.SmartParts.Controls.AdCenter
         {
             try
             {
-                if (View == (IAdCenter)Workspace.ActiveSmartPart)
+                if (View == Workspace.ActiveSmartPart as IAdCenter)
                 {
                     Workspace.Activate(Workspace.SmartParts[0]);
                     System.Threading.Thread.Sleep(100); //Provide a split-second delay to allow workspace to sync properly.

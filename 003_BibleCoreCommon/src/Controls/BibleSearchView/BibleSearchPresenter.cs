@@ -4,7 +4,6 @@ using Bible.SmartParts.Core;
 using Bible.SmartParts.Core.Bibles;
 using Bible.SmartParts.Core.Delgates;
 using Bible.SmartParts.Core.Events;
-using Bible.SmartParts.Core.Verses;
 using Bible.SmartParts.Controls.BibleSearchView.SearchResult;
 using Bible.SmartParts.Properties;
 using Bible.WebService.Spell;

@@ -55,7 +55,7 @@ namespace Bible.SmartParts.Controls.HistoricalMaps
 
                     //Check that our list does not have this yet!
                     if (!this.files.ContainsKey(shortDescription) && !string.IsNullOrEmpty(shortDescription))
-                        if (file.Extension == ".jpg" || file.Extension == ".gif")
+                        if (file.Extension.ToLowerInvariant() == ".jpg" || file.Extension.ToLowerInvariant() == ".gif")
                             this.files.Add(shortDescription, file);
                 }
 
@@ -65,7 +65,7 @@ namespace Bible.SmartParts.Controls.HistoricalMaps
         
         private string CleanFile(FileInfo file)
         {
-            string shortDescription = file.Name.Replace(".jpg", "").Replace(".gif", "");
+            string shortDescription = Path.GetFileNameWithoutExtension(file.Name);
 
             shortDescription = shortDescription.Replace(".", " ");
 

@@ -12,7 +12,7 @@ using Bible.Core.Error;
 using Bible.Core.CommonUI.CAB;
 using Bible.SmartParts.Properties;
 using Bible.SmartParts.Core.Events;
-using Bible.SmartParts.Controls.Commands;
+using Bible.Constants;
 using Bible.Core.Common;
 
 namespace Bible.SmartParts.Controls.OldMaps
@@ -34,7 +34,7 @@ namespace Bible.SmartParts.Controls.OldMaps
             set { domain = value; }
         }
 
-        [EventSubscription( Topics.CommandOldMap )]
+        [EventSubscription( CommandOldMap.ShowOldMap )]
         public void OnOldMap( object sender, Bible.Core.Events.SimpleIDArgs e )
         {
             try

@@ -1,6 +1,6 @@
 namespace Bible.SmartParts.Controls.RegisterProgram
 {
-    public partial class RegisterProgramView : Core.CommonUI.BaseControls.BibleUserControl, IRegisterProgram
+    public partial class RegisterProgramView : Bible.Core.CommonUI.BaseControls.BibleUserControl, IRegisterProgram
     {
         private DevExpress.XtraEditors.ListBoxControl lstVerses;
         private DevExpress.XtraEditors.SimpleButton btnOK;

@@ -6,7 +6,6 @@ using Bible.SmartParts.Controls.Devotionals;
 using Bible.Core.Properties;
 using Bible.WebService.RegisterUser;
 using Bible.Core.Common;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
 using System.ComponentModel;
 using System.IO;
@@ -17,7 +16,7 @@ namespace Bible.SmartParts.Controls.RegisterProgram
     public partial class RegisterProgramView : BibleUserControl, IRegisterProgram
     {
         private RegisterProgramPresenter presenter;
-        private DevotionalWorkItem workItem;
+        private RegisterProgramWorkItem workItem;
 
         public RegisterProgramView()
         {
@@ -30,7 +29,7 @@ namespace Bible.SmartParts.Controls.RegisterProgram
             {
                 wbSignup.Left = -500;
                 presenter.OnViewReady();
-                wbSignup.Navigate2(Core.Common.Config.EmmaSignUp);
+                wbSignup.Navigate2(Bible.Core.Common.Config.EmmaSignUp);
                 txtEmail.Focus();
             }
             catch (Exception exp)
@@ -49,7 +48,7 @@ namespace Bible.SmartParts.Controls.RegisterProgram
             }
         }
         [Microsoft.Practices.ObjectBuilder.Dependency]
-        public DevotionalWorkItem WorkItem
+        public RegisterProgramWorkItem WorkItem
         {
             get { return workItem; }
             set { workItem = value; }
@@ -76,7 +75,7 @@ namespace Bible.SmartParts.Controls.RegisterProgram
             }
             catch (Exception exc)
             {
-                Core.Error.ReportError.Show("Unable to contact register server, that's ok though. Enjoy the program!", exc);
+                Bible.Core.Error.ReportError.Show("Unable to contact register server, that's ok though. Enjoy the program!", exc);
             }
 
             PersonalInfoSettings.Default.Email = this.txtEmail.Text;

@@ -4,8 +4,6 @@ using Bible.Core.CommonUI.CAB;
 using Microsoft.Practices.CompositeUI.Commands;
 
 using Bible.SmartParts.Core.References;
-using Bible.SmartParts.Core.Verses;
-using Bible.SmartParts.Core.Terms;
 using Microsoft.Practices.CompositeUI.Services;
 using Bible.SmartParts.Core.Common;
 using Microsoft.Practices.CompositeUI.UIElements;

@@ -297,7 +297,7 @@ namespace Bible.SmartParts.Core.Common
             {
                 int VerseID = 1; //default to first verse
                 if ( verses.Count > 0 )
-                    VerseID = verses[ 0 ];
+                    VerseID = verses[ 0 ] + 1;
 
                 return string.Format( "{0}+{1}:{2}", Bible.SmartParts.Properties.BookNames.Default.ShortBookNames[BookID], ChapterID + 1, VerseID );
             }

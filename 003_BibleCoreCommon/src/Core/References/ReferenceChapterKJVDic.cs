@@ -46,7 +46,7 @@ order by book,chapter,verse", ZeroBasedBookID + 1, ZeroBasedChapterID + 1);
                     sbBody.AppendLine(string.Format(@"
 						<tr>
 						 <td valign=top><a href='{0}+{1}:{2}'>{1}:{2}</a></td>   
-						 <td>""<b>{3}<b>"": {4}<br><i>{5}</i></td>
+						 <td>""<b>{3}</b>"": {4}<br><i>{5}</i></td>
 						</tr>
 						", shortName, ZeroBasedChapterID + 1, row["verse"], row["Word"], row["definition"], row["body"]));
                 }
@@ -60,6 +60,34 @@ order by book,chapter,verse", ZeroBasedBookID + 1, ZeroBasedChapterID + 1);
             sbBody.Append(Bible.Core.Common.HTML.NavButtonsHTML());
             return sbBody.ToString();
         }
+
+        /// <summary>
+        /// Gets the HTML of a word: its definition and each verse it stands in (the Topic Guide links here)
+        /// </summary>
+        public override string GetTopicEntry(string Topic)
+        {
+            StringBuilder sbBody = new StringBuilder("<meta http-equiv='content-type' content='text/html; charset=utf-8'>");
+            string qry = string.Format(@"select WORD,Body, Definition, Book , Chapter, Verse 
+from tblMain 
+where Word = '{0}' 
+order by book,chapter,verse", Topic.Replace("'", "''"));
+
+            sbBody.Append(string.Format("<h2><span>{0}</span><br>{1}</h2>", this.ReferenceInfo.LongName, Topic));
+            sbBody.Append("<table>");
+            foreach (DataRow row in this.GetDataTable(qry).Rows)
+            {
+                string shortName = BookNames.Default.ShortBookNames[Convert.ToInt32(row["book"]) - 1];
+                sbBody.AppendLine(string.Format(@"
+						<tr>
+						 <td valign=top><a href='{0}+{1}:{2}'>{0} {1}:{2}</a></td>   
+						 <td>""<b>{3}</b>"": {4}<br><i>{5}</i></td>
+						</tr>
+						", shortName, row["chapter"], row["verse"], row["Word"], row["definition"], row["body"]));
+            }
+            sbBody.AppendLine("</table>");
+            return sbBody.ToString();
+        }
+
         public override string GetSearch(string SearchText)
         {
             StringBuilder sbBody = new StringBuilder("<meta http-equiv='content-type' content='text/html; charset=utf-8'>");

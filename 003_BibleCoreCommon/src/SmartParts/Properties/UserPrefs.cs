@@ -81,7 +81,7 @@ namespace Bible.SmartParts.Properties
             set { this["CurrentHighlightColor"] = value; }
         }
 
-        [UserScopedSetting, DefaultSettingValue("#FFFF00,#00FF00,#00FFFF,#FF00FF,#FFA500")]
+        [UserScopedSetting, DefaultSettingValue("00FFFF,00FF00,FFFF00,FF00FF,00A5FF")]
         public string HighLightColors
         {
             get { return (string)this["HighLightColors"]; }

@@ -391,6 +391,7 @@ namespace Bible.SmartParts.BaseControls.HTMLEditors
             // 
             // bbTable
             // 
+            this.bbTable.Caption = "Table";
             this.bbTable.Id = 21;
             this.bbTable.Name = "bbTable";
             this.bbTable.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.Caption;
@@ -507,7 +508,6 @@ namespace Bible.SmartParts.BaseControls.HTMLEditors
 										if (m_HTMLTablePicker.m_Result == DialogResult.OK)
 										{
 												//Set the inserted table's properties with those selected by the user
-												if (m_Htmledit.DOM == null)
 												{
 														IHTMLDocument2 doc = browser.WebbrowserObject.Document as IHTMLDocument2;
 														m_Htmledit.DOM = doc;

@@ -1,5 +1,6 @@
 using Bible.BibleMax;
 using Bible.Core.CommonUI.Splash;
+using Bible.SmartParts;
 using Microsoft.Practices.CompositeUI.WinForms;
 
 namespace BibleMax
@@ -11,11 +12,11 @@ namespace BibleMax
 	{
 		/// <summary>
 		/// Loads the module, as CAB's module loader would.
-		/// ModuleInitiator joins the build once every class it names compiles.
 		/// </summary>
 		protected override void AfterShellCreated()
 		{
 			base.AfterShellCreated();
+			RootWorkItem.Items.AddNew<ModuleInitiator>().Load();
 			BibleMaxSplashForm.HideSplashScreen();
 		}
 	}

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using GIEID;
 using Bible.Core.CommonUI.Interfaces;
 using Bible.SmartParts.Core.Common;
 using csExWB;

@@ -10,5 +10,6 @@ namespace Bible.SmartParts.Controls.CommentaryView.Notes
         void SetDesignModeOn();
         void SetDesignModeOff();
         void AddTextToNote(string TextAsHTML);
+        string GetHTML();
     }
 }

@@ -7,7 +7,6 @@ using Bible.Core.Common;
 using DevExpress.XtraBars;
 using csExWB;
 using Bible.Core.Events;
-using Bible.Core.Raptor;
 using Bible.Core.CommonUI;
 using Bible.Core.CommonUI.Interfaces;
 using Microsoft.Practices.CompositeUI.UIElements;
@@ -572,7 +571,7 @@ namespace Bible.SmartParts.Controls.BibleView
                 VerseFormatDisplay.ChangeToInterlinearIcon(btnFormatting);
 
                 // save / remember user settings for the next time they load this app
-                UserPrefs.Default.VerseDisplayFormat = VerseDisplayFormat.InterlinearHebrewGreek;
+                UserPrefs.Default.VerseDisplayFormat = VerseDisplayFormat.Interlinear;
                 
                 // force a reload of current chapter
                 ChapterSelected(this, new ChapterSelectedArgs(UserPrefs.Default.Book, UserPrefs.Default.Chapter));

@@ -170,11 +170,11 @@ namespace Bible.SmartParts.Controls.CopyVerse
         { 
             string ABookName = (string)cboBookFrom.Properties.GetDataSourceValue("ShortBookName", Book);
             this.cboBookFrom.EditValue = ABookName;
-            this.cboChapterFrom.EditValue = ABookName;
+            this.cboChapterFrom.EditValue = Chapter + 1;
 
             ABookName = (string)cboBookTo.Properties.GetDataSourceValue("ShortBookName", Book);
             this.cboBookTo.EditValue = ABookName;
-            this.cboChapterTo.EditValue = ABookName;
+            this.cboChapterTo.EditValue = Chapter + 1;
 
             cboVerseTo.Properties.ForceInitialize();
             if (this.cboVerseTo != null)

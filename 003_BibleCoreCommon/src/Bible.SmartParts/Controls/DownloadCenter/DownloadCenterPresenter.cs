@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using Bible.ResourceDownloadService;
 using Bible.Core.CommonUI.CAB;
 using System.Diagnostics;
 using Microsoft.Practices.CompositeUI.EventBroker;

@@ -3,15 +3,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Data;
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
-using DevExpress.XtraLayout;
 using DevExpress.XtraEditors; 
 using Bible.SmartParts.Core.Common;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
-using Bible.SmartParts.Core.Utils;
 
 namespace Bible.SmartParts.Controls.DownloadCenter
 {

@@ -31,6 +31,8 @@ namespace Bible.SmartParts.Controls.GeoCodedMapsView
 
         public void Show(IWorkspace Workspace)
         {
+            if (IsInstalled)
+            {
             GeoCodedMapView view = new GeoCodedMapView();
             try
             {
@@ -41,8 +43,6 @@ namespace Bible.SmartParts.Controls.GeoCodedMapsView
             {
             }
 
-            if (IsInstalled)
-            {
                 view.Presenter.BibleReference = new BibleReference(39, 1);
 
                 // Show view in workspace.
@@ -56,6 +56,8 @@ namespace Bible.SmartParts.Controls.GeoCodedMapsView
         }
         public void ShowInWindow(BibleReference bibleReference)
         {
+            if (IsInstalled)
+            {
             GeoCodedMapView view = new GeoCodedMapView();
             try
             {
@@ -65,8 +67,6 @@ namespace Bible.SmartParts.Controls.GeoCodedMapsView
             catch
             {
             }
-            if (IsInstalled)
-            {
                 view.Presenter.BibleReference = bibleReference;
                 XtraWindowSmartPartInfo smartPartInfo = new XtraWindowSmartPartInfo();
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Bible.Core.CommonUI.BaseControls;
-using Bible.Core.Constants;
 using System.Data;
 using System.Text;
 using DevExpress.XtraBars;

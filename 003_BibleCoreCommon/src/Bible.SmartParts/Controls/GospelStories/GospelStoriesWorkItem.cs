@@ -8,7 +8,6 @@ using Bible.SmartParts.Controls.DownloadCenter;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
-using Bible.SmartParts.Controls.HTMLEditor;
 using csExWB;
 using Bible.SmartParts.Properties;
 using Microsoft.Practices.CompositeUI.WinForms;

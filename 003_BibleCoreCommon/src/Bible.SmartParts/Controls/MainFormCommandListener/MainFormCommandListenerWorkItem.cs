@@ -59,7 +59,7 @@ namespace Bible.SmartParts.Controls.MainFormCommandListener
                         break;
 
                     case "Command://ShellCommands.FILE.Iphone":
-                        string ip = "http://app.example/iPhone/";
+                        string ip = Config.WebSite + "iPhone/";
                         GeneralTools.InternetRun(ip);
                         break;
 

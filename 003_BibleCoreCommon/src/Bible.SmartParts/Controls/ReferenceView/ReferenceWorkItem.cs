@@ -1,17 +1,14 @@
 using System;
 using System.Windows.Forms;
-using DevExpress.XtraTabbedMdi;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.WinForms;
 using Microsoft.Practices.CompositeUI.Collections;
 using Microsoft.Practices.CompositeUI.Configuration;
 using Microsoft.Practices.CompositeUI.SmartParts;
-using Bible.SmartParts.Controls.Core.Root;
 using Bible.SmartParts.Controls.ReferenceView.Lookup;
 using Bible.SmartParts.Controls.ReferenceView.Chapter;
 using Bible.SmartParts.Core.References.Base;
 using CABDevExpress.SmartPartInfos;
-using Bible.SmartParts.Controls.Commentaries;
 using Bible.Core.Error;
 
 

@@ -8,7 +8,6 @@ using CABDevExpress.SmartPartInfos;
 using CABDevExpress.Workspaces;
 using Bible.Core;
 using Bible.SmartParts.Properties;
-using Bible.Core.CommandHandlers;
 
 namespace Bible.SmartParts.Controls.TopicGuide
 {

@@ -136,7 +136,10 @@ namespace Bible.SmartParts.Controls.VerseList
         {
             dataset = Dataset;
             bsListItem.DataSource = dataset;
+            bsListItem.DataMember = "VerseList";
+            bsListItemDetail.DataMember = "VerseListDetail";
             gridVerseList.ForceInitialize();
+            gridVerses.ForceInitialize();
 
             DetermineIfVersesShouldBeEnabled();
         }

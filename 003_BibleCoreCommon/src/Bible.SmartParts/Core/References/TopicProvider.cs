@@ -6,8 +6,6 @@ using Microsoft.Practices.CompositeUI.SmartParts;
 using Bible.Core.Binders;
 using Bible.SmartParts.Core.References.Base;
 using Bible.SmartParts.Core.Common;
-using Bible.SmartParts.Core.History;
-using Bible.Core.Interfaces.References;
 
 namespace Bible.SmartParts.Core.References
 {
@@ -32,12 +30,17 @@ namespace Bible.SmartParts.Core.References
                 {
                     if (!foundTopicable)
                     {
-                        foreach (string Topic in referenceBase.GetTopicList())
+                        // a reference that cannot list its topics (Strong's, a chapter work) adds none
+                        try
                         {
-                            var item = new StringDataItem(Topic);
-                            if (!topics.Contains(item))
-                                topics.Add(item);
+                            foreach (string Topic in referenceBase.GetTopicList())
+                            {
+                                var item = new StringDataItem(Topic);
+                                if (!topics.Contains(item))
+                                    topics.Add(item);
+                            }
                         }
+                        catch { }
                     }
                     if (referenceBase is ReferenceNormalBase)
                         foundTopicable = true;

@@ -15,19 +15,19 @@ namespace Bible.SmartParts.Controls.BibleView
         {
             switch (UserPrefs.Default.VerseDisplayFormat)
             {
-                case Bible.Core.Enums.VerseDisplayFormat.Paragraph:
+                case Bible.Core.Enums.VerseDisplayFormat.VersesInParagraph:
                     button.Glyph = Resources.VerseParagraph;
                     break;
 
-                case Bible.Core.Enums.VerseDisplayFormat.OneLinePerVerseReferenceFar:
+                case Bible.Core.Enums.VerseDisplayFormat.OneVersePerLineReferencesFar:
                     button.Glyph = Resources.LinePerVerseReferenceFar;
                     break;
 
-                case Bible.Core.Enums.VerseDisplayFormat.None:
+                case Bible.Core.Enums.VerseDisplayFormat.OneVersePerLineReferencesHide:
                     button.Glyph = Resources.LinePerVerseNoReferences;
                     break;
 
-                case Bible.Core.Enums.VerseDisplayFormat.OneLinePerVerseReferenceUnder:
+                case Bible.Core.Enums.VerseDisplayFormat.OneVersePerLineReferencesUnder:
                     button.Glyph = Resources.LinePerVerseReferenceUnder;
                     break;
 

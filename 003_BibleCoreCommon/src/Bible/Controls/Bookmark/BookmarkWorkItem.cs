@@ -1,6 +1,5 @@
 using System;
 using DevExpress.XtraTab;
-using Bible.Core.UIManagement;
 using Microsoft.Practices.CompositeUI;
 using CABDevExpress.Workspaces;
 using Microsoft.Practices.CompositeUI.WinForms;
@@ -9,7 +8,6 @@ using CABDevExpress;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using CABDevExpress.SmartPartInfos;
 using System.Windows.Forms;
-using Bible.SmartParts.Controls.Announcement;
 
 namespace Bible.SmartParts.Controls.Bookmark
 {

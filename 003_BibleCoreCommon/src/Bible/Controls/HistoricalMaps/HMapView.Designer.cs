@@ -4,13 +4,11 @@ using DevExpress.XtraBars;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 
-using Bible.SmartParts.Controls.Verses;
 using Bible.SmartParts.BaseControls;
 using System.Collections.Generic;
 using Bible.Core.CommonUI.BaseControls;
 using DevExpress.XtraEditors;
 using Bible.Core.Common;
-using Bible.Core.Bible;
 
 namespace Bible.SmartParts.Controls.HistoricalMaps
 {

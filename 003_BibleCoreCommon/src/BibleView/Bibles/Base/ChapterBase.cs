@@ -258,7 +258,7 @@ namespace Bible.SmartParts.Core.Bibles.Base
 						part2 = line.Substring(start);
 					else
 					{
-						part2 = line.Substring(start, length - 1);
+						part2 = line.Substring(start, length);
 						if( start + length < line.Length)
 							part3 = line.Substring(start+length);
 					}

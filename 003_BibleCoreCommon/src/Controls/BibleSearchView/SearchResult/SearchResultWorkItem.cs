@@ -9,14 +9,11 @@ using Microsoft.Practices.CompositeUI.Configuration;
 using CABDevExpress;
 using CABDevExpress.SmartPartInfos;
 using CABDevExpress.Workspaces;
-using DevExpress.XtraNavBar;
-using DevExpress.XtraTabbedMdi;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 
 using Bible.Core.Error;
-using Bible.Core.DataInterface;
 using Bible.SmartParts.Properties;
 
 namespace Bible.SmartParts.Controls.BibleSearchView.SearchResult

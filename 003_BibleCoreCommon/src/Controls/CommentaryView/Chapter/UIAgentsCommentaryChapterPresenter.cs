@@ -7,7 +7,6 @@ using System.ComponentModel;
 using Microsoft.Practices.CompositeUI.Commands;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Bible.SmartParts.Factories;
 using Bible.SmartParts.Controls.TopicGuide;
 using Bible.Core.Events;
 using System.Data;

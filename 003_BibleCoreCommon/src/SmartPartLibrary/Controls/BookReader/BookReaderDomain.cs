@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Bible.Core.Data;
-using Bible.SmartParts.Controls.ChapterView;
-using Bible.Core.Domain;
 using System.Windows.Forms;
 using Bible.Core.Common;
 using Bible.SmartParts.Core.Common;

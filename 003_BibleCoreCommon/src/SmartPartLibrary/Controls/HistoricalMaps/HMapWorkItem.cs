@@ -5,7 +5,6 @@ using CABDevExpress.SmartPartInfos;
 using Microsoft.Practices.ObjectBuilder;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using CABDevExpress.Workspaces;
-using Bible.SmartParts.Core.Utils;
 using System.IO;
 using System.Windows.Forms;
 

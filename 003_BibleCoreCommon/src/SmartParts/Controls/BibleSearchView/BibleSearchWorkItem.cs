@@ -1,6 +1,4 @@
 using System;
-using Bible.Core.MasterForm;
-using Bible.SmartParts.Controls.Pickers.Commands.ChangeChapter;
 using Bible.SmartParts.Properties;
 using Microsoft.Practices.CompositeUI.Commands;
 using Microsoft.Practices.CompositeUI.WinForms;

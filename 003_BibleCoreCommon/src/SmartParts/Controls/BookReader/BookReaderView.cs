@@ -11,7 +11,6 @@ using Printing = System.Drawing.Printing;
 using Bible.SmartParts.Core.Common;
 using Bible.Core.Common;
 using Bible.Core.CommonUI.BaseControls;
-using Bible.Core.Domain;
 using System.Configuration;
 
 namespace Bible.SmartParts.Controls.BookReader

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using CABDevExpress;
 using CABDevExpress.Workspaces;
 using CABDevExpress.SmartPartInfos;
-using Bible.SmartParts.Common;
 using Bible.SmartParts.Controls.DoreWoodCarving;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.SmartParts;

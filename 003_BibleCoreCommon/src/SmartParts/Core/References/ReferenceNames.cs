@@ -76,7 +76,7 @@ namespace Bible.SmartParts.Core.References
             foreach (DataRow dr in dt.Rows)
             {
                 Name = (string)dr[0];
-                TopicLinks.Add(Name, GetHref(Name, VerseMatrixLinkType.FullName));
+                TopicLinks.Add(Name.ToUpper(), GetHref(Name, VerseMatrixLinkType.FullName));
             }
             return TopicLinks;
         }

@@ -2,9 +2,7 @@ using System;
 using Bible.Core.CommonUI.CAB;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.Commands;
-using Bible.SmartParts.Controls.BookText;
 using Bible.SmartParts.Controls.BibleView;
-using Bible.SmartParts.Controls.BibleText;
 using Microsoft.Practices.ObjectBuilder;
 
 namespace Bible.SmartParts.Controls.GospelStories

@@ -104,7 +104,6 @@ namespace Bible.SmartParts.Controls.CommentaryView.Notes
 
         #region OnForceChapterSelected
         //  ======================================================================
-        [EventSubscription("event://Core.ForceBookChapterSelected", ThreadOption.UserInterface)]
         public void OnForceChapterSelected(object sender, ChapterSelectedArgs e)
         {
             //  Get HTML from Comentary
@@ -365,6 +364,8 @@ namespace Bible.SmartParts.Controls.CommentaryView.Notes
                         View.LoadHtmlIntoBrowser((string) e.Result);
                     else
                         View.LoadHtmlIntoBrowser("");
+                    if (CurrentDisplaySource == DisplaySource.CurrentReference)
+                        View.SetDesignModeOn();
 
                     UpdateStatusMessageOnNoteDisplay();
 

@@ -6,9 +6,7 @@ using Microsoft.Practices.CompositeUI.WinForms;
 using Microsoft.Practices.ObjectBuilder;
 using Microsoft.Practices.CompositeUI;
 using Bible.Core.CommonUI.BaseControls;
-using Bible.Core.CommonUI.BaseForms;
 using Bible.Core.Common;
-using Bible.Core.CommonUI.Utilities;
 using Bible.Core.Binders;
 using System.Collections.Generic;
 

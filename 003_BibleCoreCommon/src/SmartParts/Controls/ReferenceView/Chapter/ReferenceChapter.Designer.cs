@@ -15,9 +15,7 @@ using Bible.Core.CommonUI.Interfaces;
 using Bible.Core.Common;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.ObjectBuilder;
-using Bible.SmartParts.Core.References.Services;
 using Bible.SmartParts.Core.Common;
-using Bible.SmartParts.Enums;
 using Bible.SmartParts.Properties;
 
 namespace Bible.SmartParts.Controls.ReferenceView.Chapter

@@ -87,7 +87,7 @@ namespace Bible.SmartParts.Core.Commentaries.CommentaryInfoHelpers
       this.Path = Path;
       this.Connection = Connection;
       this.LongName = LongName;
-      this.TLA = ShortName;
+      this.TLA = ShortName.ToUpper();
       this.Language = Language;
       this.Description = Description;
     }

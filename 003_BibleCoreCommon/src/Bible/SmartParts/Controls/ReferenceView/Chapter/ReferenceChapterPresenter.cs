@@ -108,15 +108,15 @@ namespace Bible.SmartParts.Controls.ReferenceView.Chapter
                             {
                                 hasDisplayedAtLeastOnce = true;
 
-                                if (LA.BibleReference != null)
-                                    View.LoadHtmlIntoBrowserViaLocalFile(item.GetChapter(LA.BibleReference.BookID, LA.BibleReference.ChapterID));
-                                else if (LA.ReferenceID != null)
-                                    View.LoadHtmlIntoBrowserViaLocalFile(item.GetTopicEntry(LA.ReferenceID));
-
                                 if (View != currentSmartPart)
                                 {
                                     Workspace.Activate(View);
                                 }
+
+                                if (LA.BibleReference != null)
+                                    View.LoadHtmlIntoBrowserViaLocalFile(item.GetChapter(LA.BibleReference.BookID, LA.BibleReference.ChapterID));
+                                else if (LA.ReferenceID != null)
+                                    View.LoadHtmlIntoBrowserViaLocalFile(item.GetTopicEntry(LA.ReferenceID));
                             }
                         }
                         FireOnStatusMessage("Ready");

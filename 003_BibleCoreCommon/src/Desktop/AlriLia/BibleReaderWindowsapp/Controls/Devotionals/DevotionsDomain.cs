@@ -112,7 +112,8 @@ namespace Bible.SmartParts.Controls.Devotionals
                 case ReligionsEnum.BahaiFaith: returnValue = "Baha'i Faith"; break;
                 case ReligionsEnum.Buddhism: returnValue = "Buddhism"; break;
                 case ReligionsEnum.Hinduism: returnValue = "Hinduism"; break;
-                case ReligionsEnum.Judaism: returnValue = ":"; break;
+                case ReligionsEnum.Judaism: returnValue = "Judaism"; break;
+                case ReligionsEnum.Islam: returnValue = "Islam"; break;
             }
 
             return returnValue;

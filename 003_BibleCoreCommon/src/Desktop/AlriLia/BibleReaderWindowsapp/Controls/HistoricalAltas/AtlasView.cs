@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using DevExpress.XtraPrinting;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
@@ -18,7 +17,6 @@ using Bible.Core.Events;
 using Bible.Core.CommonUI;
 using Bible.Core.CommonUI.BaseControls;
 
-using Bible.SmartParts.Resources;
 using Bible.SmartParts.Core.Delgates;
 using Bible.SmartParts.Properties;
 using DevExpress.XtraEditors.Controls;

@@ -458,7 +458,7 @@ namespace Bible.SmartParts.Controls.DownloadCenter
 			{
 				lblDownloadStatus.Text = "Done";
 				lblReady.Caption = "Ready.";
-				progressBar.EditValue = 100;
+				progressBar.EditValue = progressBar.Properties.Maximum;
 				SetDownloadPageToDownloadLinks();
 				presenter.ExtractDownloadedResource( e.m_SavedFileNamePath );
 			}
@@ -574,7 +574,7 @@ namespace Bible.SmartParts.Controls.DownloadCenter
 			if ( e.url.ToUpper() == ConfigurationManager.AppSettings["DownloadResourcesURL"].ToUpper() )
 				return;
 
-			string lastThreeChars = e.url.ToUpper().Substring( e.url.Length - 3 );
+			string lastThreeChars = e.url.Length < 3 ? e.url.ToUpper() : e.url.ToUpper().Substring( e.url.Length - 3 );
 
 			switch ( lastThreeChars )
 			{

@@ -1,6 +1,5 @@
 using System;
 using Microsoft.Practices.CompositeUI;
-using Bible.SmartParts.Services;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Bible.SmartParts.Core.Bibles;
 using Bible.SmartParts.Core.Bibles.Base;
@@ -12,6 +11,7 @@ using Bible.Core;
 using Bible.SmartParts.Controls.CopyVerse;
 using Bible.SmartParts.Controls.VerseGuide;
 using Bible.Core.Common;
+using Bible.SmartParts.Core.Common;
 using System.ComponentModel;
 using Microsoft.Practices.CompositeUI.Commands;
 using Bible.SmartParts.Core.Delgates;

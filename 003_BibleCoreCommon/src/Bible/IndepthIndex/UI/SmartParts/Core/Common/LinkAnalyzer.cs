@@ -2,7 +2,6 @@ using System;
 using System.Text.RegularExpressions;
 using Bible.SmartParts.Properties;
 using Bible.Core;
-using Bible.Core.Conventions;
 
 namespace Bible.SmartParts.Core.Common
 {

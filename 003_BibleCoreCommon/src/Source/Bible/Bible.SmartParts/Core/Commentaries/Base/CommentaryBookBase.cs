@@ -89,8 +89,8 @@ namespace Bible.SmartParts.Core.Commentaries.Base
             string sql;
 		
             SearchedBookID=-1;
-            SearchedChapterID=-1;
-            SearchedVerseID=-1;
+            SearchedChapterID=1;
+            SearchedVerseID=1;
 		
             //--Top is required, else infinite loop--
             sql=string.Format(@"

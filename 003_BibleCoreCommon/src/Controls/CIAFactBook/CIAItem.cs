@@ -1,0 +1,18 @@
+using System;
+using System.Drawing;
+
+namespace Bible.SmartParts.Controls.CIAFactBook
+{
+    public class CIAItem
+    {
+        public string Title;
+        public Image Image;
+        public String Details;
+        public int ID;
+
+        public override string ToString()
+        {
+            return Title;
+        }
+    }
+}
