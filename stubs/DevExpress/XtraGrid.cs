@@ -35,6 +35,7 @@ namespace DevExpress.XtraGrid
         private readonly GridControlNavigator embeddedNavigator = new GridControlNavigator();
         private BaseView mainView;
         private IBindingList boundList;
+        private string boundFields;
         private int focusedHandle = GridView.InvalidRowHandle;
 
         public GridControl()
@@ -150,6 +151,7 @@ namespace DevExpress.XtraGrid
             base.DataSource = dataSource;
             base.DataMember = dataMember ?? string.Empty;
             HookList();
+            boundFields = FieldsOf(boundList);
         }
 
         /// <summary>Writes the rows as tab-separated text, one line a row (the captions first when the view prints headers).</summary>
@@ -228,6 +230,22 @@ namespace DevExpress.XtraGrid
         {
             base.OnDataMemberChanged(e);
             HookList();
+        }
+
+        /// <summary>
+        /// Mono's CurrencyManager reads its old position while a binding source changes its list, and throws
+        /// (IndexOutOfRangeException, "list position") when the grid moves its current cell then; that move is dropped.
+        /// </summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            try
+            {
+                return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            }
+            catch (IndexOutOfRangeException)
+            {
+                return false;
+            }
         }
 
         protected override void OnCurrentCellChanged(EventArgs e)
@@ -351,6 +369,21 @@ namespace DevExpress.XtraGrid
             return rtf.ToString();
         }
 
+        /// <summary>The names of the fields of the rows of a list, or null.</summary>
+        private static string FieldsOf(IList list)
+        {
+            if (list == null)
+            {
+                return null;
+            }
+            StringBuilder names = new StringBuilder();
+            foreach (PropertyDescriptor field in ListBindingHelper.GetListItemProperties(list))
+            {
+                names.Append(field.Name).Append('|');
+            }
+            return names.ToString();
+        }
+
         /// <summary>Follows the rows of the data source, to raise InitNewRow for a row the user starts.</summary>
         private void HookList()
         {
@@ -372,6 +405,14 @@ namespace DevExpress.XtraGrid
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {
+            // Rows of another kind (a binding source given its data at last): the columns are bound to their fields again,
+            // which Mono's DataGridView does not do itself.
+            if ((e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
+                && boundFields != null && FieldsOf(boundList) != boundFields)
+            {
+                ForceInitialize();
+                return;
+            }
             if (e.ListChangedType != ListChangedType.ItemAdded || View == null || e.NewIndex < 0 || e.NewIndex >= boundList.Count)
             {
                 return;

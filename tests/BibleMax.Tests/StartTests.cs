@@ -2,7 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using System.IO;
+using System.Reflection;
+using Bible.Constants.EventArgs;
+using Bible.Core.Common;
 using Bible.Core.Events;
+using Bible.SmartParts.Controls.TopicGuide;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Docking;
 using Bible.SmartParts.Core.Commentaries;
 using Bible.SmartParts.Core.References;
 using Bible.SmartParts.Controls.BibleView;
@@ -79,6 +86,54 @@ namespace BibleMax.Tests
                 Assert.Equal("Can't Parse Reference", TypeAndPressEnter(goTo, "not a verse"));
                 Assert.Single(listener.Chapters);
             }
+        }
+
+        public class ShellCommandPublisher
+        {
+            [EventPublication("event://Core.ShellCommand", PublicationScope.Global)]
+            public event EventHandler<CommandArgs> OnShellCommand;
+
+            public void Run(string command)
+            {
+                OnShellCommand(this, new CommandArgs(command));
+            }
+        }
+
+        [Fact]
+        public void MenuCommandThroughTheBrokerOpensItsWindow()
+        {
+            ShellApplication app = StartProgram();
+            using (app.Shell)
+            using (new ModalCloser())
+            {
+                app.RootWorkItem.Items.AddNew<ShellCommandPublisher>().Run("Command://ShellCommands.TOOLS.TOOLS_TopicGuide");
+                Assert.Single(app.RootWorkItem.WorkItems.OfType<TopicGuideWorkItem>());
+            }
+        }
+
+        [Fact]
+        public void ViewMenuLayoutsAndClosingClearTheTemporaryFolder()
+        {
+            ShellApplication app = StartProgram();
+            string temporary = Path.Combine(FolderHelper.LocalApplicationData, "oktodelete", "page.html");
+            File.WriteAllText(temporary, "<p>");
+            app.Shell.Show();
+            Click(app.Shell, "btnViewJustBible");
+            Assert.Equal(DockVisibility.AutoHide, Field<DockPanel>(app.Shell, "pnlCommentaries").Visibility);
+            Click(app.Shell, "btnViewEverything");
+            Assert.Equal(DockVisibility.Visible, Field<DockPanel>(app.Shell, "pnlReferences").Visibility);
+            app.Shell.Close();
+            Assert.False(File.Exists(temporary));
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        private static void Click(Form shell, string item)
+        {
+            Field<BarButtonItem>(shell, item).PerformClick();
         }
 
         /// <summary>The text box after the "Go To:" caption on the main window's tool bar</summary>
