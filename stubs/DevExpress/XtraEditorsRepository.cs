@@ -265,12 +265,14 @@ namespace DevExpress.XtraEditors.Repository
     /// A drop-down list of the rows of DataSource showing DisplayMember; EditValue is the chosen row's ValueMember.
     /// With TextEditStyle Standard the text can be typed: Enter or leaving picks the row showing that text, and a
     /// text no row shows raises ProcessNewValue, whose handler may add a row for it (Handled).
+    /// The editors are filled again when the DataSource or its list (a BindingSource given its data) changes.
     /// </summary>
     public class RepositoryItemLookUpEdit : RepositoryItemPopupBase
     {
         private readonly List<LookUpColumnInfo> columns = new List<LookUpColumnInfo>();
         private readonly List<LookUpCombo> combos = new List<LookUpCombo>();
         private object dataSource;
+        private IBindingList boundList;
         private string displayMember = string.Empty;
         private string valueMember = string.Empty;
         private int updateCount;
@@ -308,6 +310,19 @@ namespace DevExpress.XtraEditors.Repository
             set
             {
                 dataSource = value;
+                IBindingList list = value != null ? ListBindingHelper.GetList(value) as IBindingList : null;
+                if (list != boundList)
+                {
+                    if (boundList != null)
+                    {
+                        boundList.ListChanged -= OnListChanged;
+                    }
+                    boundList = list;
+                    if (boundList != null)
+                    {
+                        boundList.ListChanged += OnListChanged;
+                    }
+                }
                 RefreshEditors();
             }
         }
@@ -536,6 +551,25 @@ namespace DevExpress.XtraEditors.Repository
             {
                 Fill(combo);
             }
+        }
+
+        /// <summary>Rows added, removed or changed, or a new list: the editors list the rows again (a row moved in a BindingSource is not a change).</summary>
+        private void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.ItemMoved || e.OldIndex != e.NewIndex)
+            {
+                RefreshEditors();
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && boundList != null)
+            {
+                boundList.ListChanged -= OnListChanged;
+                boundList = null;
+            }
+            base.Dispose(disposing);
         }
 
         /// <summary>Lists the rows of the data source in the combo and selects its value again.</summary>

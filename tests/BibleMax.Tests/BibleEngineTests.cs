@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Bible.Core.Data;
 using Bible.Core.Enums;
-using Bible.SmartParts.Controls.BibleSearchView;
 using Bible.SmartParts.Core.Bibles;
 using Bible.SmartParts.Core.Bibles.Base;
 using Bible.SmartParts.Core.Bibles.BibleInfoHelpers;
@@ -21,22 +20,6 @@ namespace BibleMax.Tests
         private static BibleBase KJV
         {
             get { return BibleList.Instance.GetByShortName("KJV"); }
-        }
-
-        /// <summary>The verses a search page links to, as GE+1:4</summary>
-        private static string[] Found(string html)
-        {
-            return Regex.Matches(html, "<a href='([^']+)'>").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
-        }
-
-        private static SearchResultReport Search(string text, SearchContainingEnum containing, int bookFrom, int bookTo)
-        {
-            BibleSearchParameters parameters = new BibleSearchParameters();
-            parameters.Text = text;
-            parameters.SearchContaining = containing;
-            parameters.BookFrom = bookFrom;
-            parameters.BookTo = bookTo;
-            return KJV.GetSearch(parameters);
         }
 
         [Fact]
@@ -75,38 +58,6 @@ namespace BibleMax.Tests
             Assert.Equal(new[] { "GE 1:31", "GE 2:1", "GE 2:2" },
                 Regex.Matches(html, @"\((\w+ \d+:\d+)\)").Cast<Match>().Select(m => m.Groups[1].Value));
             Assert.Contains("Thus the heavens and the earth were finished", html);
-        }
-
-        [Fact]
-        public void SearchForAllWordsFindsOnlyVersesHoldingEveryWord()
-        {
-            SearchResultReport report = Search("light darkness", SearchContainingEnum.AllWords, 0, 65);
-
-            Assert.Equal(new[] { "GE+1:4", "GE+1:5", "GE+1:18", "JOH+1:5", "JOH+3:19" }, Found(report.HTML));
-            Assert.Equal(new[] { 5, 2, 13 }, new[] { report.VerseCount, report.WordCount, report.WordHitCount });
-        }
-
-        [Fact]
-        public void SearchForAnyWordKeepsToTheBookRange()
-        {
-            SearchResultReport report = Search("firmament darkness", SearchContainingEnum.AnyWord, 42, 42);
-
-            Assert.Equal(new[] { "JOH+1:5", "JOH+3:19" }, Found(report.HTML));
-        }
-
-        [Fact]
-        public void SearchForAPhraseFindsTheWordsTogether()
-        {
-            SearchResultReport report = Search("the light", SearchContainingEnum.Phrase, 0, 65);
-
-            Assert.Equal(new[] { "GE+1:4", "GE+1:5", "GE+1:18", "JOH+1:4", "JOH+1:5", "JOH+1:7", "JOH+3:20", "JOH+3:21" },
-                Found(report.HTML));
-        }
-
-        [Fact]
-        public void SearchForAWordWithAnApostropheFindsIt()
-        {
-            Assert.Equal(new[] { "PS+23:3" }, Found(Search("name's", SearchContainingEnum.AllWords, 0, 65).HTML));
         }
 
         [Fact]

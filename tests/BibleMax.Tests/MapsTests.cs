@@ -67,8 +67,7 @@ namespace BibleMax.Tests
         {
             using (ModalCloser closer = new ModalCloser())
             {
-                ShellApplication app = new ShellApplication();
-                app.Start();
+                ShellApplication app = StartTests.StartProgram();
                 using (app.Shell)
                 {
                     int before = closer.Closed.Count;
@@ -117,8 +116,7 @@ namespace BibleMax.Tests
         [Fact]
         public void ChoosingABookOffersItsChaptersAndMapsTheFirst()
         {
-            ShellApplication app = new ShellApplication();
-            app.Start();
+            ShellApplication app = StartTests.StartProgram();
             using (app.Shell)
             {
                 GeoCodedPresenter presenter = app.RootWorkItem.WorkItems.AddNew<GeoCodedMapWorkItem>().Items.AddNew<GeoCodedPresenter>();
@@ -136,8 +134,7 @@ namespace BibleMax.Tests
         [Fact]
         public void MapCoordinatesKeepTheirDecimalPointInACommaCulture()
         {
-            ShellApplication app = new ShellApplication();
-            app.Start();
+            ShellApplication app = StartTests.StartProgram();
             using (app.Shell)
             {
                 CultureInfo culture = Thread.CurrentThread.CurrentCulture;
@@ -157,8 +154,7 @@ namespace BibleMax.Tests
         [Fact]
         public void DoreShowsTheFirstWoodcutWithItsVersesAndAnotherWhenItsTitleIsClicked()
         {
-            ShellApplication app = new ShellApplication();
-            app.Start();
+            ShellApplication app = StartTests.StartProgram();
             using (app.Shell)
             {
                 DoreWorkItem dore = app.RootWorkItem.WorkItems.AddNew<DoreWorkItem>();
@@ -180,8 +176,7 @@ namespace BibleMax.Tests
         [Fact]
         public void HistoricalAtlasOpensOnAncientPalestineAndShowsAClickedMap()
         {
-            ShellApplication app = new ShellApplication();
-            app.Start();
+            ShellApplication app = StartTests.StartProgram();
             using (app.Shell)
             {
                 AtlasWorkItem atlas = app.RootWorkItem.WorkItems.AddNew<AtlasWorkItem>();
@@ -201,8 +196,7 @@ namespace BibleMax.Tests
         [Fact]
         public void HistoricalPictureMapsListsThePicturesOfMapsAndShowsAClickedOne()
         {
-            ShellApplication app = new ShellApplication();
-            app.Start();
+            ShellApplication app = StartTests.StartProgram();
             using (app.Shell)
             {
                 HMapWorkItem pictures = app.RootWorkItem.WorkItems.AddNew<HMapWorkItem>();
@@ -221,8 +215,7 @@ namespace BibleMax.Tests
         [Fact]
         public void LarkinChartsShowTheFirstChartByTitleAndAClickedOne()
         {
-            ShellApplication app = new ShellApplication();
-            app.Start();
+            ShellApplication app = StartTests.StartProgram();
             using (app.Shell)
             {
                 LarkinWorkItem larkin = app.RootWorkItem.WorkItems.AddNew<LarkinWorkItem>();
@@ -242,8 +235,7 @@ namespace BibleMax.Tests
         [Fact]
         public void CIAFactBookShowsIsraelFirstAndAClickedCountry()
         {
-            ShellApplication app = new ShellApplication();
-            app.Start();
+            ShellApplication app = StartTests.StartProgram();
             using (app.Shell)
             {
                 CIAWorkItem cia = app.RootWorkItem.WorkItems.AddNew<CIAWorkItem>();
@@ -263,8 +255,7 @@ namespace BibleMax.Tests
         [Fact]
         public void OldMapsShowTheGardenOfEdenFirstAndAClickedMap()
         {
-            ShellApplication app = new ShellApplication();
-            app.Start();
+            ShellApplication app = StartTests.StartProgram();
             using (app.Shell)
             {
                 OldMapWorkItem oldMaps = app.RootWorkItem.WorkItems.AddNew<OldMapWorkItem>();
@@ -283,8 +274,7 @@ namespace BibleMax.Tests
         [Fact]
         public void HolyLandTabShowsTheAlbumsAndTheChosenAlbumsPictures()
         {
-            ShellApplication app = new ShellApplication();
-            app.Start();
+            ShellApplication app = StartTests.StartProgram();
             using (app.Shell)
             {
                 HolyLandWorkItem holyLand = app.RootWorkItem.WorkItems.AddNew<HolyLandWorkItem>();
@@ -349,8 +339,7 @@ namespace BibleMax.Tests
             using (new MovedAway("maps/CharlesLarkinCharts.bix"))
             using (ModalCloser closer = new ModalCloser())
             {
-                ShellApplication app = new ShellApplication();
-                app.Start();
+                ShellApplication app = StartTests.StartProgram();
                 using (app.Shell)
                 {
                     int before = closer.Closed.Count;
@@ -369,8 +358,7 @@ namespace BibleMax.Tests
             using (new MovedAway("maps/biblemaps.bix"))
             using (ModalCloser closer = new ModalCloser())
             {
-                ShellApplication app = new ShellApplication();
-                app.Start();
+                ShellApplication app = StartTests.StartProgram();
                 using (app.Shell)
                 {
                     int before = closer.Closed.Count;

@@ -37,7 +37,7 @@ namespace BibleMax.Tests
             }
         }
 
-        /// <summary>Starts the program as Program.Main does, closing the windows the start opens (registration)</summary>
+        /// <summary>Starts the program as Program.Main does, closing the windows the start opens (registration, the nag)</summary>
         public static ShellApplication StartProgram()
         {
             ShellApplication app = new ShellApplication();
@@ -45,7 +45,32 @@ namespace BibleMax.Tests
             {
                 app.Start();
             }
+            AwaitNag();
             return app;
+        }
+
+        /// <summary>Lets the nag offering the CD come (NagWorkItem shows it a few seconds after the start) and closes it</summary>
+        public static void AwaitNag()
+        {
+            bool seen = false;
+            using (Timer closer = new Timer { Interval = 50 })
+            {
+                closer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.Text.Contains("Bible CD")).ToList())
+                    {
+                        seen = true;
+                        form.Close();
+                    }
+                };
+                closer.Start();
+                DateTime end = DateTime.Now.AddSeconds(10);
+                while (!seen && DateTime.Now < end)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+            }
         }
 
         [Fact]

@@ -502,6 +502,7 @@ namespace BibleMax.Tests
         public RunningProgram()
         {
             application.Start();
+            StartTests.AwaitNag();
         }
 
         public WorkItem RootWorkItem

@@ -24,7 +24,7 @@ namespace Bible.SmartParts.Controls.BibleSearchView
 		{
 			get
 			{
-				return Text.Split(' ');
+				return Text.Split(new char[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries);
 			}
 
 		}

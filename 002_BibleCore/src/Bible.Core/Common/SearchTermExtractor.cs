@@ -15,11 +15,11 @@ namespace Bible.Core.Common
         {
             foreach (string term in SearchTerms)
             {
-                string pat = @"^{0,1}\W.?.{0,900}(" + term + ").{0,900}\\W${0,1}";
+                string pat = @"^{0,1}(?:^|\W).?.{0,900}(" + Regex.Escape(term) + ").{0,900}\\W${0,1}";
                 Match m = Regex.Match(FullText, pat, RegexOptions.IgnoreCase);
                 if (m.Success)
                 {
-                    FullText = Regex.Replace(m.Value, term, string.Format("<span class=emphasis>{0}</span>", term));
+                    FullText = Regex.Replace(m.Value, Regex.Escape(term) + "(?![^<]*>)", string.Format("<span class=emphasis>{0}</span>", term));
                 }
             }
 

@@ -18,7 +18,9 @@ namespace Bible.SmartParts.Core.Common
             {
                 foreach (string SearchWord in SearchWords)
                 {
-                    string find = string.Format("([a-zA-Z]*{0}[a-zA-Z]*)", SearchWord);
+                    if (string.IsNullOrEmpty(SearchWord)) continue;
+                    // the word in the text only, never inside a tag or its attributes
+                    string find = string.Format("([a-zA-Z]*{0}[a-zA-Z]*)(?![^<]*>)", Regex.Escape(SearchWord));
                     string replace = "<span class='highlight'>$1</span>";
 
                     Regex regEx = new Regex(find, RegexOptions.Compiled

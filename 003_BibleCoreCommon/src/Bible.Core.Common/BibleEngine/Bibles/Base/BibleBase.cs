@@ -250,7 +250,7 @@ namespace Bible.SmartParts.Core.Bibles.Base
             string[] terms = isPhrase ? new string[] { Parameters.Text } : Parameters.Words;
 
             BuildSQL sql = new BuildSQL(Parameters);
-            DataTable dt = GetDataTable(sql.GetSQL());
+            DataTable dt = (Parameters.Words.Length == 0) ? new DataTable() : GetDataTable(sql.GetSQL()); // a blank search finds nothing
 
             SearchResultReport report = new SearchResultReport();
             report.HTML = SearchResultFormatter.FormatResultTable(dt, terms, BibleInfo.MetaContentTypeTagForLanguage);

@@ -75,8 +75,8 @@ namespace Bible.SmartParts.Controls.BibleSearchView
         public void SetInitialValuesFromPassedInSearch(BibleSearchParameters Parameters)
         {
             mruSearch.Text = Parameters.Text;
-            cboSearchFrom.EditValue = Parameters.BookFrom;
-            cboSearchTo.EditValue = Parameters.BookTo;
+            cboSearchFrom.EditValue = bookNames[Parameters.BookFrom].ShortBookName;
+            cboSearchTo.EditValue = bookNames[Parameters.BookTo].ShortBookName;
 
             btnSearch.Enabled = true;
         }

@@ -83,6 +83,7 @@ namespace Bible.SmartParts.Controls.BibleSearchView.SearchResult
         private void WireUpCommands()
         {
             WorkItem.Commands["event://CommandsSearchResultView.Copy"].AddInvoker(btnCopy, "ItemClick");
+            WorkItem.Commands["event://CommandsSearchResultView.Print"].AddInvoker(btnPrint, "ItemClick");
             WorkItem.Commands["event://CommandsSearchResultView.CopyVerseRange"].AddInvoker(btnCopyVerseRange, "ItemClick");
             WorkItem.Commands["event://CommandsSearchResultView.CopyFromVerseToChapterEnd"].AddInvoker(btnCopyFromVerseToEnd, "ItemClick");
             WorkItem.Commands["event://CommandsSearchResultView.CopySelectedVerse"].AddInvoker(btnCopySelectedVerse, "ItemClick");

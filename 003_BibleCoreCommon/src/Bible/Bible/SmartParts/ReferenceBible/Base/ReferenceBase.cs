@@ -18,7 +18,10 @@ namespace Bible.SmartParts.Core.References.Base
         {
             try
             {
-                DataSet ds = SqlHelper.ExecuteDataset(Connection, CommandType.Text, SQL);
+                DataSet ds;
+                // a tab's page and its chapter picker are read at once, by two background workers, on this one connection
+                lock (Connection)
+                    ds = SqlHelper.ExecuteDataset(Connection, CommandType.Text, SQL);
                 if (ds != null && ds.Tables.Count > 0)
                     return ds.Tables[0];
                 else
@@ -34,7 +37,8 @@ namespace Bible.SmartParts.Core.References.Base
         {
             try
             {
-                return SqlHelper.ExecuteScalar(Connection, CommandType.Text, SQL);
+                lock (Connection)
+                    return SqlHelper.ExecuteScalar(Connection, CommandType.Text, SQL);
             }
             catch (Exception innerE)
             {

@@ -62,12 +62,12 @@ namespace Bible.SmartParts.Core.Bibles.BibleSearchHelpers
 		private string AddExcludeClause(string where)
 		{
 			var sb = new StringBuilder();
-			var words = parameters.ExcludeText.Split(' ');
+			var words = parameters.ExcludeText.Split(new char[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries);
 
 			foreach (
 				var word in words)
 			{
-				sb.AppendFormat("and  not (body like '%[!a-z]{0}[!a-z]%') ",
+				sb.AppendFormat("and  not (body like '%[!a-z]{0}[!a-z]%' or body like '{0}[!a-z]%' or body like '%[!a-z]{0}') ",
 												word.Replace("'", "''"));
 			}
 
@@ -96,10 +96,10 @@ namespace Bible.SmartParts.Core.Bibles.BibleSearchHelpers
 					break;
 			}
 
-			var words = parameters.Text.Split(' ');
+			var words = parameters.Words;
 			foreach (var word in words)
 			{
-				_where += string.Format(" body like '%{1}{0}{1}%' {2}", word.Replace("'", "''"), escape, opword);
+				_where += string.Format(" (body like '%{1}{0}{1}%' or body like '{0}{1}%' or body like '%{1}{0}') {2}", word.Replace("'", "''"), escape, opword);
 			}
 
 			// if true: remove N characters from the end string

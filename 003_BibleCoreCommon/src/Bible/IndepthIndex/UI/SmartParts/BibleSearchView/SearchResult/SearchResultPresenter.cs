@@ -65,11 +65,17 @@ namespace Bible.SmartParts.Controls.BibleSearchView.SearchResult
             {
                 if (!control.InvokeRequired)
                 {
-                    SearchResultReport report = e.Result as SearchResultReport;
+                    SearchResultReport report = (e.Error == null) ? e.Result as SearchResultReport : null;
                     if (report != null)
                     {
                         View.ShowResultsStatusMessage(report);
                         View.ShowHTML(report.HTML);
+                    }
+                    else
+                    {
+                        string message = (e.Error == null) ? e.Result as string : "Unable to search. Please try again.";
+                        View.ShowResultsStatusMessage(message);
+                        View.ShowHTML(message);
                     }
                 }
                 else
