@@ -102,11 +102,9 @@ namespace DevExpress.Utils
     {
     }
 
-    /// <summary>A list of images, as an ImageList keeps them; the bars take an item's ImageIndex from it.</summary>
+    /// <summary>A list of images; nothing shows them, so it keeps only its (empty) stream.</summary>
     public class ImageCollection : Component, ISupportInitialize
     {
-        private readonly List<Image> images = new List<Image>();
-
         public ImageCollection()
         {
         }
@@ -114,11 +112,6 @@ namespace DevExpress.Utils
         public ImageCollection(IContainer container)
         {
             container.Add(this);
-        }
-
-        public List<Image> Images
-        {
-            get { return images; }
         }
 
         /// <summary>Kept; the stand-in reads no pictures from it.</summary>

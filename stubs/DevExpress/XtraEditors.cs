@@ -148,8 +148,6 @@ namespace DevExpress.XtraEditors
     public enum LabelAutoSizeMode
     {
         Default,
-        None,
-        Horizontal,
         Vertical
     }
 
@@ -176,7 +174,7 @@ namespace DevExpress.XtraEditors
             set
             {
                 autoSizeMode = value;
-                AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal;
+                AutoSize = value != LabelAutoSizeMode.Vertical;
                 FitHeight();
             }
         }
@@ -501,12 +499,6 @@ namespace DevExpress.XtraEditors
             get { return properties; }
         }
 
-        public object EditValue
-        {
-            get { return Text; }
-            set { Text = value == null ? string.Empty : value.ToString(); }
-        }
-
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
@@ -611,18 +603,6 @@ namespace DevExpress.XtraEditors
             set { EditValue = properties.GetDataSourceValue(properties.ValueMember, value); }
         }
 
-        /// <summary>The text shown for the value.</summary>
-        public override string Text
-        {
-            get { return editor != null ? editor.Text : base.Text; }
-            set { base.Text = value; }
-        }
-
-        public new bool Focus()
-        {
-            return editor.Focus();
-        }
-
         protected virtual void OnEditValueChanged()
         {
             if (EditValueChanged != null)
@@ -683,8 +663,6 @@ namespace DevExpress.XtraEditors
             properties.PropertiesChanged += delegate { Text = properties.Caption; };
         }
 
-        public event EventHandler EditValueChanged;
-
         public RepositoryItemCheckEdit Properties
         {
             get { return properties; }
@@ -696,14 +674,6 @@ namespace DevExpress.XtraEditors
             set { Checked = value is bool ? (bool)value : value != null && value.ToString().Equals(bool.TrueString, StringComparison.OrdinalIgnoreCase); }
         }
 
-        protected override void OnCheckedChanged(EventArgs e)
-        {
-            base.OnCheckedChanged(e);
-            if (EditValueChanged != null)
-            {
-                EditValueChanged(this, EventArgs.Empty);
-            }
-        }
     }
 
     /// <summary>A panel of radio buttons, one per item of Properties.Items (in a row when it is wider than it is tall for them); EditValue is the chosen item's Value.</summary>
@@ -727,8 +697,6 @@ namespace DevExpress.XtraEditors
         }
 
         public event EventHandler SelectedIndexChanged;
-
-        public event EventHandler EditValueChanged;
 
         public RepositoryItemRadioGroup Properties
         {
@@ -764,10 +732,6 @@ namespace DevExpress.XtraEditors
                 if (SelectedIndexChanged != null)
                 {
                     SelectedIndexChanged(this, EventArgs.Empty);
-                }
-                if (EditValueChanged != null)
-                {
-                    EditValueChanged(this, EventArgs.Empty);
                 }
             }
         }
@@ -875,8 +839,6 @@ namespace DevExpress.XtraEditors
         /// <summary>Raised when the link is clicked; the stand-in opens nothing itself.</summary>
         public event OpenLinkEventHandler OpenLink;
 
-        public event EventHandler EditValueChanged;
-
         public RepositoryItemHyperLinkEdit Properties
         {
             get { return properties; }
@@ -888,13 +850,8 @@ namespace DevExpress.XtraEditors
             get { return editValue; }
             set
             {
-                bool changed = !Equals(editValue, value);
                 editValue = value;
                 ShowText();
-                if (changed && EditValueChanged != null)
-                {
-                    EditValueChanged(this, EventArgs.Empty);
-                }
             }
         }
 
@@ -938,11 +895,7 @@ namespace DevExpress.XtraEditors
         internal ProgressBarControl(RepositoryItemProgressBar properties)
         {
             this.properties = properties;
-            properties.PropertiesChanged += delegate
-            {
-                Minimum = Math.Min(properties.Minimum, properties.Maximum);
-                Maximum = properties.Maximum;
-            };
+            properties.PropertiesChanged += delegate { Maximum = Math.Max(1, properties.Maximum); };
         }
 
         public RepositoryItemProgressBar Properties

@@ -27,22 +27,19 @@ namespace DevExpress.XtraEditors.Controls
     public enum TextEditStyles
     {
         Standard,
-        DisableTextEditor,
-        HideTextEditor
+        DisableTextEditor
     }
 
     public enum ShowDropDown
     {
         SingleClick,
-        DoubleClick,
         Never
     }
 
     public enum SearchMode
     {
-        OnlyInPopup,
         AutoComplete,
-        AutoFilter
+        OnlyInPopup
     }
 
     public delegate void OpenLinkEventHandler(object sender, OpenLinkEventArgs e);
@@ -78,10 +75,6 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>A choice of a radio group: its value and the text shown.</summary>
     public class RadioGroupItem
     {
-        public RadioGroupItem()
-        {
-        }
-
         public RadioGroupItem(object value, string description)
         {
             Value = value;

@@ -796,15 +796,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         internal event EventHandler Changed;
 
-        public void AddRange(object[] items)
-        {
-            foreach (object item in items)
-            {
-                Items.Add(item);
-            }
-            OnChanged();
-        }
-
         protected override void InsertItem(int index, object item)
         {
             base.InsertItem(index, item);
@@ -1010,21 +1001,10 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    /// <summary>A progress bar from Minimum to Maximum; EditValue is the position.</summary>
+    /// <summary>A progress bar from 0 to Maximum; EditValue is the position.</summary>
     public class RepositoryItemProgressBar : RepositoryItem
     {
-        private int minimum;
         private int maximum = 100;
-
-        public int Minimum
-        {
-            get { return minimum; }
-            set
-            {
-                minimum = value;
-                OnPropertiesChanged();
-            }
-        }
 
         public int Maximum
         {

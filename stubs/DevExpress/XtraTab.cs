@@ -62,51 +62,12 @@ namespace DevExpress.XtraTab
             pages.Add(page);
         }
 
-        /// <summary>Adds a new page titled text.</summary>
-        public XtraTabPage Add(string text)
-        {
-            XtraTabPage page = new XtraTabPage();
-            page.Text = text;
-            pages.Add(page);
-            return page;
-        }
-
         public void AddRange(XtraTabPage[] newPages)
         {
             foreach (XtraTabPage page in newPages)
             {
                 pages.Add(page);
             }
-        }
-
-        public void Insert(int index, XtraTabPage page)
-        {
-            pages.Insert(index, page);
-        }
-
-        public void Remove(XtraTabPage page)
-        {
-            pages.Remove(page);
-        }
-
-        public void RemoveAt(int index)
-        {
-            pages.RemoveAt(index);
-        }
-
-        public void Clear()
-        {
-            pages.Clear();
-        }
-
-        public bool Contains(XtraTabPage page)
-        {
-            return pages.Contains(page);
-        }
-
-        public int IndexOf(XtraTabPage page)
-        {
-            return pages.IndexOf(page);
         }
 
         public IEnumerator<XtraTabPage> GetEnumerator()

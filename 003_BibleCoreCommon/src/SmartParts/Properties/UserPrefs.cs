@@ -15,6 +15,18 @@ namespace Bible.SmartParts.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono writes a setting that still holds its default as an empty value: each is set again before saving
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in Properties)
+            {
+                this[property.Name] = this[property.Name];
+            }
+            base.Save();
+        }
+
         #region Where the user is
         [UserScopedSetting, DefaultSettingValue("0")]
         public int Bible
