@@ -549,8 +549,13 @@ namespace Bible.SmartParts.Controls.BibleView
             {
                 Color color = (Color)e.Item.Tag;
                 
+                // the clear item's White serves only the highlight command this click runs: the pen keeps its color
+                string penColor = UserPrefs.Default.CurrentHighlightColor;
+                if (color == Color.White) BeginInvoke(new MethodInvoker(delegate { UserPrefs.Default.CurrentHighlightColor = penColor; }));
+
                 // save current color for the next time user opens this app
                 UserPrefs.Default.CurrentHighlightColor = ColorTranslator.ToHtml(color);
+                if (color == Color.White) return;
 
                 // update highlight pen icon
                 Highlighter.HighlightButtonColorize(btnVerseHighlighter, color);
