@@ -87,48 +87,13 @@ namespace DevExpress.XtraEditors.Controls
     }
 
     /// <summary>The choices of a radio group; the group shows them again when they change.</summary>
-    public class RadioGroupItemCollection : Collection<RadioGroupItem>
+    public class RadioGroupItemCollection : ObservableCollection<RadioGroupItem>
     {
-        internal event EventHandler Changed;
-
         public void AddRange(RadioGroupItem[] items)
         {
             foreach (RadioGroupItem item in items)
             {
-                Items.Add(item);
-            }
-            OnChanged();
-        }
-
-        protected override void InsertItem(int index, RadioGroupItem item)
-        {
-            base.InsertItem(index, item);
-            OnChanged();
-        }
-
-        protected override void SetItem(int index, RadioGroupItem item)
-        {
-            base.SetItem(index, item);
-            OnChanged();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            OnChanged();
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            OnChanged();
-        }
-
-        private void OnChanged()
-        {
-            if (Changed != null)
-            {
-                Changed(this, EventArgs.Empty);
+                Add(item);
             }
         }
     }

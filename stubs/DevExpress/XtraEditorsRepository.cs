@@ -792,41 +792,8 @@ namespace DevExpress.XtraEditors.Repository
     }
 
     /// <summary>The texts (or objects) of a combo box's list; its editors list them again when they change.</summary>
-    public class ComboBoxItemCollection : Collection<object>
+    public class ComboBoxItemCollection : ObservableCollection<object>
     {
-        internal event EventHandler Changed;
-
-        protected override void InsertItem(int index, object item)
-        {
-            base.InsertItem(index, item);
-            OnChanged();
-        }
-
-        protected override void SetItem(int index, object item)
-        {
-            base.SetItem(index, item);
-            OnChanged();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            OnChanged();
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            OnChanged();
-        }
-
-        private void OnChanged()
-        {
-            if (Changed != null)
-            {
-                Changed(this, EventArgs.Empty);
-            }
-        }
     }
 
     /// <summary>A combo box listing Items; EditValue is the chosen item (typed text too, unless TextEditStyle is DisableTextEditor).</summary>
@@ -837,7 +804,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public RepositoryItemComboBox()
         {
-            items.Changed += delegate { RefreshEditors(); };
+            items.CollectionChanged += delegate { RefreshEditors(); };
         }
 
         public ComboBoxItemCollection Items
@@ -975,7 +942,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public RepositoryItemRadioGroup()
         {
-            items.Changed += delegate { OnPropertiesChanged(); };
+            items.CollectionChanged += delegate { OnPropertiesChanged(); };
         }
 
         public RadioGroupItemCollection Items
