@@ -1,18 +1,6 @@
-using System;
-using System.Drawing;
-
 namespace Bible.SmartParts.Controls.CIAFactBook
 {
-    public class CIAItem
+    public class CIAItem : PictureItem
     {
-        public string Title;
-        public Image Image;
-        public String Details;
-        public int ID;
-
-        public override string ToString()
-        {
-            return Title;
-        }
     }
 }

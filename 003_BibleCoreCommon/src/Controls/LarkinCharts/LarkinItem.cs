@@ -1,18 +1,6 @@
-using System;
-using System.Drawing;
-
 namespace Bible.SmartParts.Controls.LarkinCharts
 {
-    public class LarkinItem
+    public class LarkinItem : PictureItem
     {
-        public string Title;
-        public Image Image;
-        public String Details;
-        public int ID;
-
-        public override string ToString()
-        {
-            return Title;
-        }
     }
 }

@@ -1,68 +1,25 @@
-using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Data.OleDb;
-using System.IO;
-using Bible.Core.Common;
-using Bible.Core.Data;
 
 namespace Bible.SmartParts.Controls.OldMaps
 {
-    public class OldMapDomain
+    /// <summary>
+    /// The old style maps, from maps/OldMaps.bix
+    /// </summary>
+    public class OldMapDomain : PictureListDomain<OldMapItem>
     {
-        public OleDbConnection Connection = null;
-
         public OldMapDomain()
+            : base("OldMaps.bix")
         {
-            string p = Path.Combine(FolderHelper.LocalApplicationData, "maps");
-            string f = Path.Combine(p, "OldMaps.bix");
-            if (File.Exists(f))
-            {
-                Connection = ConnectionHelper.GetConnection(f);
-            }
         }
 
         public List<OldMapItem> GetListOfOldMaps()
         {
-            string sql = "Select ID,Title from tblMain Order by Title";
-            DataTable dt = GetDataTable(sql);
-            List<OldMapItem> ret = new List<OldMapItem>();
-            OldMapItem item;
-            foreach (DataRow r in dt.Rows)
-            {
-                item = new OldMapItem();
-                item.Title = r["Title"].ToString();
-                item.ID = (int)r["ID"];
-                ret.Add(item);
-            }
-            return ret;
-        }
-
-        private DataTable GetDataTable(string SQL)
-        {
-            try
-            {
-                DataSet DSet = SqlHelper.ExecuteDataset(Connection, CommandType.Text, SQL);
-                if ((DSet != null) && (DSet.Tables.Count > 0)) return DSet.Tables[0]; else return null;
-            }
-            catch (Exception ex)
-            {
-                throw new Exception(string.Format("GetDataTable: Unable to execute \n'{0}'", SQL), ex);
-            }
+            return ReadList();
         }
 
         public OldMapItem GetOldMap(int ID)
         {
-            OldMapItem item = new OldMapItem();
-            string sql = "Select top 1 ID,Title,Details,Picture from tblMain where ID=" + ID;
-            DataTable dt = GetDataTable(sql);
-            byte[] img = (byte[])dt.Rows[0]["Picture"];
-            MemoryStream ms = new MemoryStream(img);
-            item.Image = System.Drawing.Image.FromStream(ms);
-            item.ID = (int)dt.Rows[0]["ID"];
-            item.Title = dt.Rows[0]["Title"].ToString();
-            item.Details = dt.Rows[0]["Details"].ToString();
-            return item;
+            return ReadItem(ID);
         }
     }
 }
