@@ -37,6 +37,7 @@ namespace DevExpress.XtraGrid
         private IBindingList boundList;
         private string boundFields;
         private int focusedHandle = GridView.InvalidRowHandle;
+        private TextBox newItemRow;
 
         public GridControl()
         {
@@ -101,7 +102,7 @@ namespace DevExpress.XtraGrid
                 {
                     return GridView.InvalidRowHandle;
                 }
-                return Rows[index].IsNewRow ? GridView.NewItemRowHandle : index;
+                return index;
             }
         }
 
@@ -125,8 +126,9 @@ namespace DevExpress.XtraGrid
             {
                 ColumnHeadersVisible = view.OptionsView.ShowColumnHeaders;
                 RowHeadersVisible = view.OptionsView.ShowIndicator;
-                AllowUserToAddRows = view.OptionsView.NewItemRowPosition != NewItemRowPosition.None;
+                AllowUserToAddRows = false;
                 AutoSizeRowsMode = view.OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
+                ShowNewItemRow(view);
             }
             // (Mono lacks GetListItemProperties with a data member: the list is taken first.)
             object list = dataSource != null ? ListBindingHelper.GetList(dataSource, dataMember) : null;
@@ -152,6 +154,13 @@ namespace DevExpress.XtraGrid
             base.DataMember = dataMember ?? string.Empty;
             HookList();
             boundFields = FieldsOf(boundList);
+            // The binding sources that follow this one's current row read their rows again (Mono's keep
+            // the rows of the row that was current when the list was filled anew).
+            BindingSource source = dataSource as BindingSource;
+            if (source != null)
+            {
+                source.ResetBindings(false);
+            }
         }
 
         /// <summary>Writes the rows as tab-separated text, one line a row (the captions first when the view prints headers).</summary>
@@ -246,6 +255,10 @@ namespace DevExpress.XtraGrid
             {
                 return false;
             }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
         }
 
         protected override void OnCurrentCellChanged(EventArgs e)
@@ -264,24 +277,85 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        /// <summary>Shows the view's NewItemRowText in the empty row for adding a row.</summary>
-        protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
+        /// <summary>
+        /// The row for adding a row (the view's NewItemRowPosition), a text box in the column headers' place showing the
+        /// view's NewItemRowText: the text typed there, on Enter or on leaving it, starts a row of the data source
+        /// (InitNewRow), is put in the first shown column's field, and the row is ended. (Mono's own row for adding
+        /// throws when the current cell leaves it.)
+        /// </summary>
+        private void ShowNewItemRow(GridView view)
         {
-            base.OnRowPostPaint(e);
-            GridView view = View;
-            if (view == null || string.IsNullOrEmpty(view.NewItemRowText) || e.RowIndex < 0 || e.RowIndex >= Rows.Count
-                || !Rows[e.RowIndex].IsNewRow || (IsCurrentCellInEditMode && CurrentCellAddress.Y == e.RowIndex))
+            bool shown = view.OptionsView.NewItemRowPosition != NewItemRowPosition.None;
+            if (shown && newItemRow == null)
+            {
+                newItemRow = new TextBox { Width = ClientSize.Width, BorderStyle = BorderStyle.FixedSingle };
+                newItemRow.Enter += delegate { if (newItemRow.ForeColor == SystemColors.GrayText) ShowNewItemRowText(false); };
+                newItemRow.Leave += delegate { AddNewItemRow(); };
+                Controls.Add(newItemRow);
+            }
+            if (newItemRow == null)
             {
                 return;
             }
-            Rectangle bounds = e.RowBounds;
-            if (RowHeadersVisible)
+            newItemRow.Visible = shown;
+            if (shown)
             {
-                bounds.X += RowHeadersWidth;
-                bounds.Width -= RowHeadersWidth;
+                ColumnHeadersVisible = true;
+                ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+                ColumnHeadersHeight = newItemRow.PreferredHeight;
+                ShowNewItemRowText(!newItemRow.Focused);
             }
-            TextRenderer.DrawText(e.Graphics, view.NewItemRowText, Font, bounds, SystemColors.GrayText,
-                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+        }
+
+        /// <summary>Enter in the row for adding a row adds the row (the grid would take it to move to the next row).</summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (keyData == Keys.Enter && newItemRow != null && newItemRow.Focused)
+            {
+                AddNewItemRow();
+                return true;
+            }
+            return base.ProcessDialogKey(keyData);
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            if (newItemRow != null)
+            {
+                newItemRow.Width = ClientSize.Width;
+            }
+        }
+
+        private void ShowNewItemRowText(bool show)
+        {
+            newItemRow.ForeColor = show ? SystemColors.GrayText : SystemColors.WindowText;
+            newItemRow.Text = show ? View.NewItemRowText : string.Empty;
+        }
+
+        private void AddNewItemRow()
+        {
+            List<GridColumn> shown = ShownColumns();
+            string text = newItemRow.ForeColor == SystemColors.GrayText ? string.Empty : newItemRow.Text.Trim();
+            if (text.Length == 0 || shown.Count == 0 || DataSource == null)
+            {
+                return;
+            }
+            ShowNewItemRowText(!newItemRow.Focused);
+            CurrencyManager manager = (CurrencyManager)BindingContext[DataSource, DataMember];
+            manager.AddNew();
+            TypeDescriptor.GetProperties(manager.Current).Find(shown[0].FieldName, true).SetValue(manager.Current, text);
+            int position = manager.Position;
+            manager.EndCurrentEdit();
+            // Mono's DataView tells of the row again as it is ended, and the grid shows it twice: the rows are bound again.
+            if (Rows.Count != manager.Count)
+            {
+                ForceInitialize();
+                if (position >= 0 && position < Rows.Count && Columns.Count > 0)
+                {
+                    CurrentCell = Rows[position].Cells[0];
+                }
+            }
         }
 
         /// <summary>The view's visible columns in VisibleIndex order.</summary>

@@ -11,7 +11,7 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    /// <summary>Where the row for adding a row is shown (the stand-in's grid shows it last); None: rows cannot be added.</summary>
+    /// <summary>Where the row for adding a row is shown (the stand-in's grid shows it first); None: rows cannot be added.</summary>
     public enum NewItemRowPosition
     {
         None,
@@ -98,9 +98,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// <summary>Shows the rows of its GridControl in columns; the focused row is the grid's current row.</summary>
     public class GridView : BaseView
     {
-        /// <summary>The handle of the row for adding a row, before the user has started it.</summary>
-        public const int NewItemRowHandle = -2147483647;
-
         /// <summary>The handle of no row.</summary>
         public const int InvalidRowHandle = -2147483648;
 
@@ -147,7 +144,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             get { return appearance; }
         }
 
-        /// <summary>The data source index of the current row, NewItemRowHandle on the row for adding, InvalidRowHandle for none.</summary>
+        /// <summary>The data source index of the current row, InvalidRowHandle for none.</summary>
         public int FocusedRowHandle
         {
             get { return GridControl != null ? GridControl.CurrentRowHandle : InvalidRowHandle; }

@@ -78,7 +78,7 @@ namespace BibleMax.Tests
         }
 
         [Fact]
-        public void VersesTypedIntoTheChosenListAreAddedWithTheirTextAndSaved()
+        public void ListStartedInTheGridTakesTheVersesTypedWithTheirTextAndIsSaved()
         {
             UseBible("KJV");
             WorkItem root = new WorkItem();
@@ -90,8 +90,14 @@ namespace BibleMax.Tests
             try
             {
                 Application.DoEvents();
+                // the user types a name in the grid's "Add New List Here" row and leaves it
+                TextBox newList = ((Control)Field(view, "gridVerseList")).Controls.OfType<TextBox>().Single();
+                typeof(Control).GetMethod("OnEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(newList, new object[] { EventArgs.Empty });
+                newList.Text = "In the beginning";
+                typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(newList, new object[] { EventArgs.Empty });
                 VerseListDataset.VerseListRow chosen = view.SelectedVerseList;
-                Assert.Equal("KJV", chosen.BibleTLA);
+                Assert.Equal("In the beginning", chosen.ListName);
+                Assert.Equal(new object[] { "KJV" }, Column(MyVerseListsPath, "select BibleTLA from VerseList where ListPK='" + chosen.ListPK + "'"));
 
                 ((BarEditItem)Field(view, "txtVerses")).EditValue = "John 1:1-2";
                 ((BarButtonItem)Field(view, "btnAddVerses")).PerformClick();

@@ -97,19 +97,19 @@ namespace Bible.SmartParts.Controls.VerseList
 
             try
             {
-                foreach (DataRow row in tableVerseListDetail.Select("", "", DataViewRowState.Deleted))
+                foreach (DataRow row in RowsIn(tableVerseListDetail, DataRowState.Deleted))
                     Execute("delete from VerseListDetail where ListDetailPK=" + Literal(row["ListDetailPK", DataRowVersion.Original]));
-                foreach (DataRow row in tableVerseList.Select("", "", DataViewRowState.Deleted))
+                foreach (DataRow row in RowsIn(tableVerseList, DataRowState.Deleted))
                     Execute("delete from VerseList where ListPK=" + Literal(row["ListPK", DataRowVersion.Original]));
 
-                foreach (DataRow row in tableVerseList.Select("", "", DataViewRowState.Added))
+                foreach (DataRow row in RowsIn(tableVerseList, DataRowState.Added))
                     Execute("insert into VerseList (" + ListColumns + ") values (" + string.Join(", ", Literals(row, ListColumns)) + ")");
-                foreach (DataRow row in tableVerseListDetail.Select("", "", DataViewRowState.Added))
+                foreach (DataRow row in RowsIn(tableVerseListDetail, DataRowState.Added))
                     Execute("insert into VerseListDetail (" + DetailColumns + ") values (" + string.Join(", ", Literals(row, DetailColumns)) + ")");
 
-                foreach (DataRow row in tableVerseList.Select("", "", DataViewRowState.ModifiedCurrent))
+                foreach (DataRow row in RowsIn(tableVerseList, DataRowState.Modified))
                     Execute("update VerseList set " + Sets(row, ListColumns) + " where ListPK=" + Literal(row["ListPK", DataRowVersion.Original]));
-                foreach (DataRow row in tableVerseListDetail.Select("", "", DataViewRowState.ModifiedCurrent))
+                foreach (DataRow row in RowsIn(tableVerseListDetail, DataRowState.Modified))
                     Execute("update VerseListDetail set " + Sets(row, DetailColumns) + " where ListDetailPK=" + Literal(row["ListDetailPK", DataRowVersion.Original]));
             }
             finally
@@ -117,6 +117,18 @@ namespace Bible.SmartParts.Controls.VerseList
                 connection.Close();
             }
             AcceptChanges();
+        }
+
+        /// <summary>
+        /// The rows of a table in a state (Mono's Select by DataViewRowState can still give a row added before AcceptChanges).
+        /// </summary>
+        private static List<DataRow> RowsIn(DataTable table, DataRowState state)
+        {
+            List<DataRow> rows = new List<DataRow>();
+            foreach (DataRow row in table.Rows)
+                if (row.RowState == state)
+                    rows.Add(row);
+            return rows;
         }
 
         private void Execute(string SQL)
