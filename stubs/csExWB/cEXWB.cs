@@ -50,7 +50,9 @@ namespace csExWB
                 HideSelection = false,
                 ScrollBars = ScrollBars.Vertical,
                 BackColor = SystemColors.Window,
-                BorderStyle = BorderStyle.None
+                BorderStyle = BorderStyle.None,
+                // no menu of its own (Mono's text box would show its edit menu beside the program's)
+                ContextMenu = new ContextMenu()
             };
             view.TextChanged += ViewTextChanged;
             view.MouseMove += ViewMouseMove;

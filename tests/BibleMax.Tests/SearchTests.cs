@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Bible.Constants.EventArgs;
 using Bible.Core.Events;
+using Bible.SmartParts.BaseControls;
 using Bible.SmartParts.Controls.BibleSearchView;
 using Bible.SmartParts.Controls.BibleSearchView.SearchResult;
 using Bible.SmartParts.Controls.BibleView;
@@ -13,6 +15,7 @@ using Bible.SmartParts.Core.Bibles;
 using Bible.SmartParts.Core.Bibles.Base;
 using Bible.SmartParts.Core.Common;
 using Bible.SmartParts.Properties;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Xunit;
@@ -108,8 +111,19 @@ namespace BibleMax.Tests
 
                 result.Browser.Navigate("JOH+1:5"); // a result link opens its chapter in the main Bible tab
                 Assert.Contains("In the beginning was the Word", Shown(() => tab.Browser.GetText(true), "John 1"));
+
+                // Search On > Full Bible on a word of the results (the Bible box never changed) opens a tab of its hits
+                typeof(HTMLBaseView).GetField("m_wordunder", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(result.htmlBaseView, "firmament");
+                ((BarButtonItem)Field(result, "btnSearchOnFullBible")).PerformClick();
+                SearchResultView firmament = window.SearchResultWorkSpace.SmartParts.OfType<SearchResultView>().Last();
+                Assert.Contains("GE 1:6", Shown(() => firmament.Browser.GetText(true), "GE 1:6"));
                 window.FindForm().Close();
             }
+        }
+
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
         private static string Status(Control view)
