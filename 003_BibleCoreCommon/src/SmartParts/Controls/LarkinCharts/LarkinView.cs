@@ -1,9 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
-
-using DevExpress.XtraBars;
-using DevExpress.XtraEditors;
 
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.CompositeUI.EventBroker;
@@ -11,7 +7,6 @@ using Microsoft.Practices.ObjectBuilder;
 
 using Bible.Constants;
 using Bible.Core.Events;
-using Bible.Core.CommonUI.BaseControls;
 
 namespace Bible.SmartParts.Controls.LarkinCharts
 {
@@ -19,39 +14,14 @@ namespace Bible.SmartParts.Controls.LarkinCharts
     /// Clarence Larkin's charts: the titles on the left; a title shows its chart and its text
     /// </summary>
     [SmartPart]
-    public partial class LarkinView : BibleUserControl, ILarkin
+    public class LarkinView : PictureListView, ILarkin
     {
-        #region CTOR
-
-        public LarkinView()
-        {
-            InitializeComponent();
-        }
-
-        #endregion
-
         #region Events
 
         [EventPublication(CommandLarkin.ShowLarkin, PublicationScope.WorkItem)]
         public event EventHandler<SimpleIDArgs> OnLarkinSelected;
 
         #endregion
-
-        #region Event Handlers
-
-        private void LarkinView_Load(object sender, EventArgs e)
-        {
-            htmlBaseView.AllowAllNavigation = true;
-
-            VisibilityOfButtons();
-            presenter.OnViewReady();
-        }
-
-        private void VisibilityOfButtons()
-        {
-            if (!this.IsFormContainerAWorkSpace)
-                btnClose.Visibility = BarItemVisibility.Never;
-        }
 
         #region Presenter
 
@@ -66,6 +36,11 @@ namespace Bible.SmartParts.Controls.LarkinCharts
                 presenter = value;
                 presenter.View = this;
             }
+        }
+
+        protected override void OnViewReady()
+        {
+            presenter.OnViewReady();
         }
 
         #endregion Presenter
@@ -83,60 +58,16 @@ namespace Bible.SmartParts.Controls.LarkinCharts
 
         #endregion
 
-        private void btnPrint_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            htmlBaseView.Print();
-        }
-
-        private void btnPrintPreview_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            htmlBaseView.PrintPreview();
-        }
-
-        private void btnClose_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            if (this.IsFormContainerAWorkSpace)
-                this.FindForm().Close();
-        }
-
-        #endregion
-
         #region Public Members
 
         public void SetDisplay(List<LarkinItem> LarkinChartList)
         {
-            int y = 0;
-
-            foreach (LarkinItem Item in LarkinChartList)
-            {
-                HyperLinkEdit hl = new HyperLinkEdit();
-                hl.Anchor = ((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right);
-                hl.Location = new System.Drawing.Point(5, y * 17);
-                hl.Name = "hyperLinkEdit" + Item.ID;
-                hl.Size = new System.Drawing.Size(283, 20);
-                hl.EditValue = Item;
-                hl.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-                hl.BackColor = System.Drawing.Color.Transparent;
-                hl.OpenLink += delegate { OnLarkinSelected(hl, new SimpleIDArgs(((LarkinItem)hl.EditValue).ID)); };
-                y++;
-
-                this.scroll.Controls.Add(hl);
-            }
+            ShowList(LarkinChartList, delegate(object link, int ID) { OnLarkinSelected(link, new SimpleIDArgs(ID)); });
         }
 
         public void ShowChart(LarkinItem Item, String Image)
         {
-            try
-            {
-                lblStatusMessage.Caption = Item.Title;
-
-                string html = string.Format("<body><h1>{0}</h1><br>{2}<p><img src='{1}'></body>", Item.Title, Image, Item.Details);
-                htmlBaseView.LoadHtmlIntoBrowserViaLocalFile(html);
-            }
-            catch (Exception ex)
-            {
-                Bible.Core.Error.ReportError.Show(ex);
-            }
+            ShowPicture(Item, Image);
         }
 
         #endregion

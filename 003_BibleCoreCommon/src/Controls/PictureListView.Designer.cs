@@ -1,6 +1,6 @@
-namespace Bible.SmartParts.Controls.OldMaps
+namespace Bible.SmartParts.Controls
 {
-    partial class OldMapView
+    partial class PictureListView
     {
         /// <summary>
         /// Required designer variable.
@@ -175,7 +175,7 @@ namespace Bible.SmartParts.Controls.OldMaps
             this.htmlBaseView.Size = new System.Drawing.Size(439, 441);
             this.htmlBaseView.TabIndex = 6;
             // 
-            // OldMapView
+            // PictureListView
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -184,9 +184,9 @@ namespace Bible.SmartParts.Controls.OldMaps
             this.Controls.Add(this.barDockControlRight);
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlTop);
-            this.Name = "OldMapView";
+            this.Name = "PictureListView";
             this.Size = new System.Drawing.Size(670, 492);
-            this.Load += new System.EventHandler(this.OldMapView_Load);
+            this.Load += new System.EventHandler(this.PictureListView_Load);
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.popupMenu)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl)).EndInit();
