@@ -160,6 +160,18 @@ namespace DevExpress.XtraGrid
             if (source != null)
             {
                 source.ResetBindings(false);
+                // Controls bound to an empty list show nothing, as on .NET (Mono's bindings keep their last value).
+                if (source.Count == 0)
+                {
+                    foreach (Binding binding in source.CurrencyManager.Bindings)
+                    {
+                        PropertyDescriptor property = TypeDescriptor.GetProperties(binding.Control)[binding.PropertyName];
+                        if (!string.IsNullOrEmpty(Convert.ToString(property.GetValue(binding.Control))))
+                        {
+                            property.SetValue(binding.Control, null);
+                        }
+                    }
+                }
             }
         }
 

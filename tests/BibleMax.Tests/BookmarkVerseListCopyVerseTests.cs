@@ -115,6 +115,43 @@ namespace BibleMax.Tests
         }
 
         [Fact]
+        public void VerseDeletedInTheWindowLeavesTheListsOtherVersesAndTheWindowGoesOn()
+        {
+            UseBible("KJV");
+            WorkItem root = new WorkItem();
+            root.Services.Add(new VerseListDomain());
+            VerseListWorkItem lists = root.WorkItems.AddNew<VerseListWorkItem>();
+            lists.ShowInWindow(0, 0);
+            VerseListView view = lists.SmartParts.OfType<VerseListView>().Single();
+            Form window = view.FindForm();
+            try
+            {
+                Application.DoEvents();
+                VerseListDataset.VerseListRow chosen = NewList((VerseListDataset)Field(view, "dataset"), "To be pruned");
+                DataGridView names = (DataGridView)Field(view, "gridVerseList"), verses = (DataGridView)Field(view, "gridVerses");
+                names.CurrentCell = names.Rows[chosen.Table.Rows.IndexOf(chosen)].Cells[0];
+                ((BarEditItem)Field(view, "txtVerses")).EditValue = "Genesis 1:1-3";
+                ((BarButtonItem)Field(view, "btnAddVerses")).PerformClick();
+                Application.DoEvents();
+
+                verses.CurrentCell = verses.Rows[1].Cells[0];
+                using (new ModalCloser(DialogResult.Yes))
+                    ((BarButtonItem)Field(view, "btnDeleteVerse")).PerformClick();
+                Application.DoEvents();
+
+                Assert.Equal(new object[] { 0, 2 }, Column(MyVerseListsPath, "select Verse from VerseListDetail where ListFK='" + chosen.ListPK + "' order by Verse"));
+                Assert.Equal(2, verses.Rows.Count);
+                ((BarEditItem)Field(view, "txtVerses")).EditValue = "Genesis 1:5";
+                ((BarButtonItem)Field(view, "btnAddVerses")).PerformClick();
+                Assert.Equal(new object[] { 0, 2, 4 }, Column(MyVerseListsPath, "select Verse from VerseListDetail where ListFK='" + chosen.ListPK + "' order by Verse"));
+            }
+            finally
+            {
+                window.Close();
+            }
+        }
+
+        [Fact]
         public void CopyVersesOpensAtTheChapterAndSendsTheWholeChapterToTheNote()
         {
             UseBible("KJV");

@@ -5,14 +5,15 @@ using System.Windows.Forms;
 
 namespace BibleMax.Tests
 {
-    /// <summary>Closes each modal window (message box, dialog) that comes up while it lives, keeping them in order</summary>
+    /// <summary>Closes each modal window (message box, dialog) that comes up while it lives, keeping them in order,
+    /// with the answer given (none: as its close box does)</summary>
     public class ModalCloser : IDisposable
     {
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
 
         public readonly List<Form> Closed = new List<Form>();
 
-        public ModalCloser()
+        public ModalCloser(DialogResult answer = DialogResult.None)
         {
             timer.Tick += delegate
             {
@@ -21,6 +22,8 @@ namespace BibleMax.Tests
                     if (form.Modal)
                     {
                         Closed.Add(form);
+                        if (answer != DialogResult.None)
+                            form.DialogResult = answer;
                         form.Close();
                     }
                 }

@@ -20,6 +20,7 @@ namespace Bible.SmartParts.Controls.VerseList
         private readonly VerseListDataTable tableVerseList;
         private readonly VerseListDetailDataTable tableVerseListDetail;
         private OleDbConnection connection;
+        private bool accepting;
         #endregion
 
         #region Ctor
@@ -90,7 +91,8 @@ namespace Bible.SmartParts.Controls.VerseList
         /// </summary>
         public void Save()
         {
-            if (!HasChanges())
+            // (The view saves on a change of its current row, which accepting the changes can raise: they are written.)
+            if (accepting || !HasChanges())
                 return;
             if (connection == null)
                 throw new InvalidOperationException("My Verse Lists: other/MyVerseLists.bix is missing, the lists cannot be saved.");
@@ -116,17 +118,29 @@ namespace Bible.SmartParts.Controls.VerseList
             {
                 connection.Close();
             }
-            AcceptChanges();
+            // Row by row: Mono's AcceptChanges of a table resets the views over it while the view saving may be
+            // still answering a row's change (a grid then drops a deleted row twice).
+            accepting = true;
+            try
+            {
+                foreach (DataTable table in Tables)
+                    foreach (DataRow row in RowsIn(table, DataRowState.Deleted | DataRowState.Added | DataRowState.Modified))
+                        row.AcceptChanges();
+            }
+            finally
+            {
+                accepting = false;
+            }
         }
 
         /// <summary>
-        /// The rows of a table in a state (Mono's Select by DataViewRowState can still give a row added before AcceptChanges).
+        /// The rows of a table in one of the states (Mono's Select by DataViewRowState can still give a row added before AcceptChanges).
         /// </summary>
         private static List<DataRow> RowsIn(DataTable table, DataRowState state)
         {
             List<DataRow> rows = new List<DataRow>();
             foreach (DataRow row in table.Rows)
-                if (row.RowState == state)
+                if ((row.RowState & state) != 0)
                     rows.Add(row);
             return rows;
         }
