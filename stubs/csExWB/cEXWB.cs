@@ -69,6 +69,17 @@ namespace csExWB
             view.Bounds = ClientRectangle;
         }
 
+        /// <summary>Takes its place in its parent's z-order when shown (Mono stacks the windows of controls created
+        /// while hidden in the order they were made, so a panel listed under the browser would cover it).</summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible)
+            {
+                UpdateZOrder();
+            }
+        }
+
         #region Events
 
         public event BeforeNavigate2EventHandler BeforeNavigate2;

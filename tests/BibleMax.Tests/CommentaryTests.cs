@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
@@ -222,6 +223,31 @@ namespace BibleMax.Tests
             return browser.Controls.OfType<TextBox>().Single();
         }
 
+        /// <summary>The control whose window the display shows at the middle of a control (the windows as stacked on the screen)</summary>
+        private static Control SeenAtTheMiddleOf(Control control)
+        {
+            Application.DoEvents();
+            System.Drawing.Point middle = control.PointToScreen(new System.Drawing.Point(control.Width / 2, control.Height / 2));
+            IntPtr display = XOpenDisplay(IntPtr.Zero), root = XDefaultRootWindow(display), window = root, child;
+            int x, y;
+            while (XTranslateCoordinates(display, root, window, middle.X, middle.Y, out x, out y, out child) && child != IntPtr.Zero)
+                window = child;
+            XCloseDisplay(display);
+            return Control.FromChildHandle(window);
+        }
+
+        [DllImport("libX11")]
+        private static extern IntPtr XOpenDisplay(IntPtr name);
+
+        [DllImport("libX11")]
+        private static extern IntPtr XDefaultRootWindow(IntPtr display);
+
+        [DllImport("libX11")]
+        private static extern bool XTranslateCoordinates(IntPtr display, IntPtr from, IntPtr to, int x, int y, out int toX, out int toY, out IntPtr child);
+
+        [DllImport("libX11")]
+        private static extern int XCloseDisplay(IntPtr display);
+
         private static PersonalNote Notes
         {
             get { return (PersonalNote)CommentaryList.Instance["NOTES"]; }
@@ -395,6 +421,7 @@ namespace BibleMax.Tests
                 NoteView notes = (NoteView)panel.Open("NOTES", 18, 22);
                 ShowsSoon(() => Text(notes), "I am the good shepherd");
                 Assert.Equal("On", notes.browser.GetDesignMode());
+                Assert.Same(Page(notes.browser), SeenAtTheMiddleOf(notes.browser));
 
                 panel.Publisher.Chapter(38, 3);
                 Pump(() => !Text(notes).Contains("good shepherd"));
