@@ -1,19 +1,20 @@
 #!/bin/bash
 # Builds the generated part of the stand-in of the maker's web site (stubs/site): the resource package the Download
-# Center offers, download/files/YLT.zip (bibles/YLT.bix built with sqlite3 from download/YLT.sql, as data/install.sh
-# builds the sample data), and the community page of each book, community/<Book>.htm (the community strip opens
+# Center offers, download/files/YLT.exe (the installer stand-in download/Setup.cs, built with mcs, carrying YLT.bix built
+# with sqlite3 from download/YLT.sql, as data/install.sh builds the sample data), and the community page of each book, community/<Book>.htm (the community strip opens
 # BibleCommunityBaseUrl + a book name + ".htm"). Re-runnable; start.sh runs it.
 set -euo pipefail
 SITE=$(cd "$(dirname "$0")" && pwd)
 command -v sqlite3 >/dev/null || { echo "$0: sqlite3 is needed (apt-get install sqlite3)" >&2; exit 1; }
+command -v mcs >/dev/null || { echo "$0: mcs is needed (apt-get install mono-devel)" >&2; exit 1; }
 
-# The resource package: a zip holding bibles/YLT.bix, so unpacking it into the data folder adds the Bible.
+# The resource package: an installer that writes the YLT.bix it carries into the data folder's bibles/ when run.
 work=$(mktemp -d)
 trap 'rm -rf "$work"' EXIT
-mkdir -p "$work/bibles" "$SITE/download/files"
-sqlite3 -bail "$work/bibles/YLT.bix" < "$SITE/download/YLT.sql"
-(cd "$work" && python3 -m zipfile -c package.zip bibles)
-mv -f "$work/package.zip" "$SITE/download/files/YLT.zip"
+mkdir -p "$SITE/download/files"
+sqlite3 -bail "$work/YLT.bix" < "$SITE/download/YLT.sql"
+mcs -nologo -out:"$work/YLT.exe" -resource:"$work/YLT.bix",YLT.bix "$SITE/download/Setup.cs"
+mv -f "$work/YLT.exe" "$SITE/download/files/YLT.exe"
 
 # The community pages: one per book of the English book names (BookNames.English), spaces as underscores.
 python3 - "$SITE/community" <<'PY'

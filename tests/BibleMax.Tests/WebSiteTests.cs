@@ -60,54 +60,50 @@ namespace BibleMax.Tests
         }
 
         [Fact]
-        public void DownloadCenterDownloadsTheResourcePackageWithProgressIntoTheDataFolder()
+        public void DownloadCenterDownloadsTheResourcePackageWithProgressAndItsInstallerAddsTheBible()
         {
-            string package = Path.Combine(DataFixture.DataFolder, "YLT.zip");
+            string package = Path.Combine(DataFixture.DataFolder, "YLT.exe");
+            string bible = Path.Combine(DataFixture.DataFolder, "bibles/YLT.bix");
             File.Delete(package);
-            // the closer closes what the start opens (registration, nag) and, where the system cannot open the
-            // package, the message that says so
+            // the closer closes what the start opens (registration, nag) and any error box
             using (ModalCloser closer = new ModalCloser())
             using (RunningProgram app = new RunningProgram())
             {
-                DownloadCenterWorkItem center = app.RootWorkItem.WorkItems.AddNew<DownloadCenterWorkItem>();
-                center.ShowInWindow();
-                DownloadCenterView view = center.SmartParts.OfType<DownloadCenterView>().Single();
-                cEXWB welcome = Named<cEXWB>(view, "htmlView");
-                cEXWB list = Named<cEXWB>(view, "htmlDownload");
+                try
+                {
+                    DownloadCenterWorkItem center = app.RootWorkItem.WorkItems.AddNew<DownloadCenterWorkItem>();
+                    center.ShowInWindow();
+                    DownloadCenterView view = center.SmartParts.OfType<DownloadCenterView>().Single();
+                    cEXWB welcome = Named<cEXWB>(view, "htmlView");
+                    cEXWB list = Named<cEXWB>(view, "htmlDownload");
 
-                Assert.True(PumpUntil(() => list.LocationUrl == Setting("DownloadResourcesURL"), 5000));
-                Assert.Equal(Setting("DownloadResourcesWelcomeURL"), welcome.LocationUrl);
-                Assert.Contains("Welcome to the Download Center", welcome.DocumentSource);
-                Assert.Contains("Young's Literal Translation", list.DocumentSource);
+                    Assert.True(PumpUntil(() => list.LocationUrl == Setting("DownloadResourcesURL"), 5000));
+                    Assert.Equal(Setting("DownloadResourcesWelcomeURL"), welcome.LocationUrl);
+                    Assert.Contains("Welcome to the Download Center", welcome.DocumentSource);
+                    Assert.Contains("Young's Literal Translation", list.DocumentSource);
 
-                list.Navigate(SiteFixture.Site + "download/files/YLT.zip");   // the package's link clicked
-                LabelControl status = Named<LabelControl>(view, "lblDownloadStatus");
-                Assert.True(PumpUntil(() => status.Text == "Done", 20000), status.Text);
+                    ProgressBarControl progress = AllControls(view).OfType<ProgressBarControl>().Single();
+                    LabelControl status = Named<LabelControl>(view, "lblDownloadStatus");
+                    list.Navigate(SiteFixture.Site + "download/files/YLT.exe");   // the package's link clicked
+                    Assert.True(PumpUntil(() => status.Text == "Done", 20000), status.Text);
 
-                byte[] offered = new WebClient().DownloadData(SiteFixture.Site + "download/files/YLT.zip");
-                Assert.Equal(offered, File.ReadAllBytes(package));
-                ProgressBarControl progress = AllControls(view).OfType<ProgressBarControl>().Single();
-                Assert.Equal(offered.Length, Convert.ToInt32(progress.EditValue));
-                Assert.Equal(progress.Properties.Maximum, Convert.ToInt32(progress.EditValue));
+                    byte[] offered = new WebClient().DownloadData(SiteFixture.Site + "download/files/YLT.exe");
+                    Assert.Equal(offered, File.ReadAllBytes(package));
+                    Assert.Equal(offered.Length, Convert.ToInt32(progress.EditValue));
+                    Assert.Equal(progress.Properties.Maximum, Convert.ToInt32(progress.EditValue));
 
-                if (view.FindForm() != null)
-                    view.FindForm().Close();
-            }
-
-            // the package is a Bible: unpacked, its database reads as one
-            string unpacked = Path.Combine(Path.GetTempPath(), "BibleMaxPackage-" + Guid.NewGuid().ToString("N"));
-            try
-            {
-                Run("python3", "-m zipfile -e '" + package + "' '" + unpacked + "'");
-                string bible = Path.Combine(unpacked, "bibles/YLT.bix");
-                Assert.Equal("YLT", Scalar(bible, "SELECT ShortName FROM tblInfo"));
-                Assert.StartsWith("for God did so love the world", (string)Scalar(bible, "SELECT Body FROM tblMain WHERE Book = 43 AND Chapter = 3 AND Verse = 16"));
-            }
-            finally
-            {
-                File.Delete(package);
-                if (Directory.Exists(unpacked))
-                    Directory.Delete(unpacked, true);
+                    // the system runs the installer, which adds the Bible to the data folder
+                    Assert.True(PumpUntil(() => File.Exists(bible) && new FileInfo(bible).Length > 0, 20000));
+                    PumpUntil(() => false, 500);
+                    Assert.DoesNotContain(closer.Closed, f => f.Text == "Error");
+                    Assert.Equal("YLT", Scalar(bible, "SELECT ShortName FROM tblInfo"));
+                    Assert.StartsWith("for God did so love the world", (string)Scalar(bible, "SELECT Body FROM tblMain WHERE Book = 43 AND Chapter = 3 AND Verse = 16"));
+                }
+                finally
+                {
+                    File.Delete(package);
+                    File.Delete(bible);
+                }
             }
         }
 
@@ -365,17 +361,6 @@ namespace BibleMax.Tests
                 yield return child;
                 foreach (Control grandChild in AllControls(child))
                     yield return grandChild;
-            }
-        }
-
-        private static void Run(string program, string arguments)
-        {
-            ProcessStartInfo start = new ProcessStartInfo(program, arguments);
-            start.UseShellExecute = false;
-            using (Process process = Process.Start(start))
-            {
-                process.WaitForExit();
-                Assert.Equal(0, process.ExitCode);
             }
         }
 

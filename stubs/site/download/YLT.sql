@@ -1,6 +1,6 @@
 -- Young's Literal Translation (1862) (YLT): a few chapters of a public-domain Bible, the resource package the stand-in
 -- site offers in its Download Center list. stubs/site/build.sh builds it into bibles/YLT.bix (as data/install.sh builds
--- the sample Bibles, same tables) and zips that into download/files/YLT.zip; unpacked into the data folder it adds a Bible.
+-- the sample Bibles, same tables) and into the installer download/files/YLT.exe, which writes it into the data folder.
 
 CREATE TABLE tblInfo (LongName TEXT, ShortName TEXT, Language TEXT, Description TEXT, MetaContentTypeTagForLanguage TEXT,
   IsUnicodeAsian INT, IsLeftToRight INT, IsPremiumContent INT);
