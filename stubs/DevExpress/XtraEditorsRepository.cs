@@ -127,6 +127,27 @@ namespace DevExpress.XtraEditors.Repository
         public object OldValue { get; private set; }
     }
 
+    /// <summary>
+    /// A combo box whose KeyDown is raised for the keys typed in its text part too (Mono passes those to the inner
+    /// text box alone; they reach the combo box only through ProcessCmdKey).
+    /// </summary>
+    internal class TextPartComboBox : ComboBox
+    {
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (msg.HWnd != Handle)
+            {
+                KeyEventArgs e = new KeyEventArgs(keyData);
+                OnKeyDown(e);
+                if (e.Handled || e.SuppressKeyPress)
+                {
+                    return true;
+                }
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+    }
+
     /// <summary>A text box; its value is committed on Enter or when it loses focus after an edit.</summary>
     public class RepositoryItemTextEdit : RepositoryItem
     {
@@ -621,7 +642,7 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         /// <summary>A drop-down list that keeps its value even while its rows do not hold it.</summary>
-        private class LookUpCombo : ComboBox
+        private class LookUpCombo : TextPartComboBox
         {
             public LookUpCombo()
             {
@@ -664,7 +685,7 @@ namespace DevExpress.XtraEditors.Repository
 
         internal override Control CreateEditor(EventHandler committed)
         {
-            ComboBox combo = new ComboBox();
+            ComboBox combo = new TextPartComboBox();
             combo.DropDownStyle = ComboBoxStyle.DropDown;
             combo.MaxDropDownItems = Math.Max(1, DropDownRows);
             combo.Items.AddRange(recent.ToArray());
@@ -814,7 +835,7 @@ namespace DevExpress.XtraEditors.Repository
 
         internal override Control CreateEditor(EventHandler committed)
         {
-            ComboBox combo = new ComboBox();
+            ComboBox combo = new TextPartComboBox();
             combo.DropDownStyle = TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
             combo.MaxDropDownItems = Math.Max(1, DropDownRows);
             bool[] filling = { false };
@@ -1106,7 +1127,7 @@ namespace DevExpress.XtraEditors.Repository
 
         internal override Control CreateEditor(EventHandler committed)
         {
-            ComboBox combo = new ComboBox();
+            ComboBox combo = new TextPartComboBox();
             combo.DropDownStyle = ComboBoxStyle.DropDown;
             combo.Items.AddRange(FontNames);
             combo.SelectionChangeCommitted += delegate { committed(combo, EventArgs.Empty); };

@@ -174,6 +174,17 @@ namespace BibleMax.Tests
             return Page(view);
         }
 
+        /// <summary>
+        /// The Enter key pressed in a control, as the message loop first hands it on (the parents take their keys there)
+        /// </summary>
+        private static void PressEnter(Control control)
+        {
+            const int WM_KEYDOWN = 0x100;
+            Message key = Message.Create(control.Handle, WM_KEYDOWN, (IntPtr)Keys.Enter, IntPtr.Zero);
+            control.PreProcessMessage(ref key);
+            Application.DoEvents();
+        }
+
         private static IEnumerable<Control> AllControls(Control parent)
         {
             foreach (Control child in parent.Controls)
@@ -240,7 +251,7 @@ namespace BibleMax.Tests
         }
 
         [Fact]
-        public void ChapterTabSearchShowsTheEntriesFound()
+        public void EnterInTheChapterTabSearchBoxListsTheEntriesOfTheWordTyped()
         {
             using (ReferencePanel panel = new ReferencePanel())
             {
@@ -248,10 +259,21 @@ namespace BibleMax.Tests
                 UserPrefs.Default.Chapter = 0;
                 ReferenceViewBase dictionary = panel.SelectTab("KJD");
                 WaitForPage(dictionary, "Genesis <span>1</span>");
-                SetSearchText(dictionary, "firm");
-                panel.WorkItems["KJD"].Commands["event://CommandsReference.QuickSearch"].Execute();
-                string page = WaitForPage(dictionary, "Found: 1");
+                BarEditItem search = (BarEditItem)dictionary.GetType().GetField("txtSearch", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dictionary);
+                ComboBox box = ((List<Control>)typeof(BarEditItem).GetField("editors", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(search)).OfType<ComboBox>().Single();
+                // the box's text part: the text box inside Mono's combo box, which takes the keys typed there
+                TextBox typedIn = (TextBox)typeof(ComboBox).GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Single(f => typeof(TextBox).IsAssignableFrom(f.FieldType)).GetValue(box);
+
+                box.Text = "firm";
+                PressEnter(typedIn);
+                string page = WaitForPage(dictionary, "firm</span><!-- SEARCH -->");
+                Assert.Contains("Found: 1", page);
                 Assert.Contains("The expanse of the sky", page);
+
+                box.Text = "zebra";
+                PressEnter(typedIn);
+                Assert.Contains("Found: 0", WaitForPage(dictionary, "zebra</span><!-- SEARCH -->"));
             }
         }
 
