@@ -1,8 +1,8 @@
 #!/bin/bash
 # Builds the generated part of the stand-in of the maker's web site (stubs/site): the resource package the Download
 # Center offers, download/files/YLT.exe (the installer stand-in download/Setup.cs, built with mcs, carrying YLT.bix built
-# with sqlite3 from download/YLT.sql, as data/install.sh builds the sample data), and the community page of each book, community/<Book>.htm (the community strip opens
-# BibleCommunityBaseUrl + a book name + ".htm"). Re-runnable; start.sh runs it.
+# with sqlite3 from download/YLT.sql, as data/install.sh builds the sample data), and the community page of each book,
+# community/<Book>.htm (the community strip opens BibleCommunityBaseUrl + a book name + ".htm"). Re-runnable; start.sh runs it.
 set -euo pipefail
 SITE=$(cd "$(dirname "$0")" && pwd)
 command -v sqlite3 >/dev/null || { echo "$0: sqlite3 is needed (apt-get install sqlite3)" >&2; exit 1; }

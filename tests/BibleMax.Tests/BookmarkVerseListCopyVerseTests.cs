@@ -80,12 +80,7 @@ namespace BibleMax.Tests
         [Fact]
         public void ListStartedInTheGridTakesTheVersesTypedWithTheirTextAndIsSaved()
         {
-            UseBible("KJV");
-            WorkItem root = new WorkItem();
-            root.Services.Add(new VerseListDomain());
-            VerseListWorkItem lists = root.WorkItems.AddNew<VerseListWorkItem>();
-            lists.ShowInWindow(42, 2);
-            VerseListView view = lists.SmartParts.OfType<VerseListView>().Single();
+            VerseListView view = ShowVerseLists(42, 2);
             Form window = view.FindForm();
             try
             {
@@ -117,12 +112,7 @@ namespace BibleMax.Tests
         [Fact]
         public void VerseDeletedInTheWindowLeavesTheListsOtherVersesAndTheWindowGoesOn()
         {
-            UseBible("KJV");
-            WorkItem root = new WorkItem();
-            root.Services.Add(new VerseListDomain());
-            VerseListWorkItem lists = root.WorkItems.AddNew<VerseListWorkItem>();
-            lists.ShowInWindow(0, 0);
-            VerseListView view = lists.SmartParts.OfType<VerseListView>().Single();
+            VerseListView view = ShowVerseLists(0, 0);
             Form window = view.FindForm();
             try
             {
@@ -503,6 +493,17 @@ namespace BibleMax.Tests
             view.BibleTLA = "KJV";
             presenter.OnViewReady();
             return lists;
+        }
+
+        /// <summary>My Verse Lists on the KJV, in its window as its work item shows it at a chapter</summary>
+        private static VerseListView ShowVerseLists(int book, int chapter)
+        {
+            UseBible("KJV");
+            WorkItem root = new WorkItem();
+            root.Services.Add(new VerseListDomain());
+            VerseListWorkItem lists = root.WorkItems.AddNew<VerseListWorkItem>();
+            lists.ShowInWindow(book, chapter);
+            return lists.SmartParts.OfType<VerseListView>().Single();
         }
 
         private static VerseListDataset.VerseListRow NewList(VerseListDataset dataset, string name)
