@@ -278,6 +278,37 @@ namespace BibleMax.Tests
         }
 
         [Fact]
+        public void ChapterTabToolbarShowsEachLinkApartAndCopySelectedTextCopiesTheSelection()
+        {
+            using (ReferencePanel panel = new ReferencePanel())
+            {
+                UserPrefs.Default.Book = 0;
+                UserPrefs.Default.Chapter = 0;
+                // as wide as the References panel in the main window; the chapter tab is chosen after another one
+                panel.SelectTab("BWB").FindForm().Width = 420;
+                ReferenceViewBase dictionary = panel.SelectTab("KJD");
+                WaitForPage(dictionary, "Genesis <span>1</span>");
+
+                ToolStrip toolbar = AllControls(dictionary).OfType<ToolStrip>().Single();
+                List<ToolStripItem> links = toolbar.Items.Cast<ToolStripItem>().Where(i => i.Available && !(i is ToolStripSeparator)).ToList();
+                Assert.Equal(new[] { "Print", "Print Preview", "Copy Selected Text" }, links.Take(3).Select(i => i.Text));
+                Assert.Contains(links, i => i is ToolStripControlHost && ((ToolStripControlHost)i).Control is ComboBox);
+                foreach (ToolStripItem link in links)
+                {
+                    Assert.Equal(ToolStripItemPlacement.Main, link.Placement);
+                    Assert.True(toolbar.ClientRectangle.Contains(link.Bounds), link.Text + " lies outside the toolbar: " + link.Bounds);
+                    Assert.DoesNotContain(links, other => other != link && other.Bounds.IntersectsWith(link.Bounds));
+                }
+
+                TextBox entry = AllControls(dictionary.Browser).OfType<TextBox>().Single();
+                entry.Select(entry.Text.IndexOf("firmament"), "firmament".Length);
+                Clipboard.Clear();
+                links[2].PerformClick();
+                Assert.Equal("firmament", Clipboard.GetText());
+            }
+        }
+
+        [Fact]
         public void StrongsNumberLinkShowsItsLexiconEntry()
         {
             using (ReferencePanel panel = new ReferencePanel())
