@@ -1,3 +1,7 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
 using Bible.Constants.BibleBookNames;
 using Bible.Core.Common;
 using Bible.SmartParts.Core.Common;
@@ -18,6 +22,28 @@ namespace BibleMax.Tests
         public void BookNamesGiveZeroBasedIds(string name, int id)
         {
             Assert.Equal(id, BibleBookNamesDictionary.GetZeroBasedBookID(name));
+        }
+
+        [Fact]
+        public void ThreadsAskingForTheFirstBookNameTogetherEachGetIt()
+        {
+            FieldInfo names = typeof(BibleBookNamesDictionary).GetField("d", BindingFlags.Static | BindingFlags.NonPublic);
+            for (int round = 0; round < 200; round++)
+            {
+                names.SetValue(null, null);
+                int?[] ids = new int?[2];
+                using (Barrier together = new Barrier(ids.Length))
+                {
+                    Thread[] threads = Enumerable.Range(0, ids.Length).Select(i => new Thread(() =>
+                    {
+                        together.SignalAndWait();
+                        ids[i] = BibleBookNamesDictionary.GetZeroBasedBookID("REVELATION");
+                    })).ToArray();
+                    Array.ForEach(threads, t => t.Start());
+                    Array.ForEach(threads, t => t.Join());
+                }
+                Assert.All(ids, id => Assert.Equal(65, id));
+            }
         }
 
         [Fact]
@@ -64,6 +90,7 @@ namespace BibleMax.Tests
         {
             Assert.Equal("In the beginning", HTMLStripper.StripHTMLTags("<b>In</b> the <i class='x'>beginning</i>"));
             Assert.Equal("God created", HTMLStripper.GetInnerBodyHTML("<HTML><BODY><P>God created&nbsp;</P></BODY></HTML>"));
+            Assert.Equal("\n<B>God</B>\ncreated\n", HTMLStripper.GetInnerBodyHTML("<HTML><BODY>\n<B>God</B>\ncreated\n</BODY></HTML>"));
         }
 
         [Fact]

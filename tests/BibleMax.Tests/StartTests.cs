@@ -136,6 +136,33 @@ namespace BibleMax.Tests
             }
         }
 
+        public class ShellCommandListener
+        {
+            public readonly List<string> Commands = new List<string>();
+
+            [EventSubscription("event://Core.ShellCommand")]
+            public void OnShellCommand(object sender, CommandArgs e)
+            {
+                Commands.Add(e.Command);
+            }
+        }
+
+        [Fact]
+        public void AndroidItemAsksForTheAndroidPageAndAClearedDayBoxPicksNoDay()
+        {
+            ShellApplication app = StartProgram();
+            using (app.Shell)
+            using (new ModalCloser())
+            {
+                ShellCommandListener listener = app.RootWorkItem.Items.AddNew<ShellCommandListener>();
+                Click(app.Shell, "btnAndroid");
+                Assert.Equal(new[] { Bible.Constants.ShellCommands.FILE_Android }, listener.Commands);
+
+                Field<BarEditItem>(app.Shell, "btnDevotionalSelectDay").EditValue = null;
+                Assert.Empty(app.RootWorkItem.WorkItems.OfType<Bible.SmartParts.Controls.Devotionals.DevotionalWorkItem>());
+            }
+        }
+
         [Fact]
         public void ViewMenuLayoutsAndClosingClearTheTemporaryFolder()
         {

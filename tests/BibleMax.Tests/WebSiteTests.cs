@@ -275,9 +275,10 @@ namespace BibleMax.Tests
                 .Where(value => value.StartsWith("http"))
                 .Select(url => url.EndsWith("/community/") ? url + "Genesis.htm" : url)
                 .ToList();
-            // the menus add the version query; the iPhone/Android item opens the site's iPhone page
+            // the menus add the version query; the iPhone and Android items open the site's iPhone and Android pages
             addresses.Add(Config.HelpURL + Config.VersionNumberURLLINKWithQuestionMark);
             addresses.Add(Config.WebSite + "iPhone/");
+            addresses.Add(Config.WebSite + "Android/");
             addresses.AddRange(BookNames.Default.English.Split(',').Select(b => Config.BibleCommunityBaseUrl + b.Replace(' ', '_') + ".htm"));
 
             Assert.All(addresses, url => Assert.StartsWith(SiteFixture.Site, url));

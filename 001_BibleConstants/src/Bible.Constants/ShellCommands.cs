@@ -12,6 +12,7 @@ namespace Bible.Constants
         public const string FILE_Email = "Command://ShellCommands.FILE.Email";
         public const string FILE_Facebook = "Command://ShellCommands.FILE.Facebook";
         public const string FILE_Iphone = "Command://ShellCommands.FILE.Iphone";
+        public const string FILE_Android = "Command://ShellCommands.FILE.Android";
         public const string FILE_EXIT = "Command://ShellCommands.FILE.EXIT";
         public const string FILE_BACK = "Command://ShellCommands.FILE.BACK";
         public const string FILE_FORWARD = "Command://ShellCommands.FILE.FORWARD";

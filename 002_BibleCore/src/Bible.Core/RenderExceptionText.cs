@@ -34,7 +34,7 @@ namespace Bible.Core.Error
 
             string os1 = "";
             if (Environment.OSVersion.Version.Major == 6) os1 = "Vista";
-            if (Environment.OSVersion.Version.Minor == 4) os1 = "NT";
+            if (Environment.OSVersion.Version.Major == 4) os1 = "NT";
             if (Environment.OSVersion.Version.Major == 5 && Environment.OSVersion.Version.Minor == 0) os1 = "2000";
             if (Environment.OSVersion.Version.Major == 5 && Environment.OSVersion.Version.Minor == 1) os1 = "XP";
             os = os1 + " " + os;

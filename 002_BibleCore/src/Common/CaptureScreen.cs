@@ -12,6 +12,9 @@ namespace Bible.Core.Common
 
         [System.Runtime.InteropServices.DllImport("gdi32.dll")]
         public static extern IntPtr CreateDC(string strDriver, string strDevice, string strOutput, IntPtr pData);
+
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        public static extern bool DeleteDC(IntPtr hdc);
        
         public static void CaptureUserScreen(string ScreenImagePath)
         {
@@ -19,14 +22,18 @@ namespace Bible.Core.Common
             System.Windows.Forms.Application.DoEvents();
             System.Threading.Thread.Sleep(500);
 
+            IntPtr display = IntPtr.Zero;
+            System.Drawing.Graphics gfxDesktop = null;
+            System.Drawing.Bitmap bmpScreen = null;
+            System.Drawing.Graphics gfxScreen = null;
             try
             {
                 IntPtr dc1 = CaptureScreen.CreateDC("DISPLAY", null, null, IntPtr.Zero);
-                System.Drawing.Graphics gfxDesktop = System.Drawing.Graphics.FromHdc(dc1);
-                System.Drawing.Bitmap bmpScreen;
+                display = dc1;
+                gfxDesktop = System.Drawing.Graphics.FromHdc(dc1);
 
                 bmpScreen = new System.Drawing.Bitmap(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width, System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height, gfxDesktop);
-                System.Drawing.Graphics gfxScreen = System.Drawing.Graphics.FromImage(bmpScreen);
+                gfxScreen = System.Drawing.Graphics.FromImage(bmpScreen);
 
                 dc1 = gfxDesktop.GetHdc();
                 IntPtr dc2 = gfxScreen.GetHdc();
@@ -50,6 +57,13 @@ namespace Bible.Core.Common
             }
             catch
             {
+            }
+            finally
+            {
+                if (gfxScreen != null) gfxScreen.Dispose();
+                if (bmpScreen != null) bmpScreen.Dispose();
+                if (gfxDesktop != null) gfxDesktop.Dispose();
+                if (display != IntPtr.Zero) CaptureScreen.DeleteDC(display);
             }
         }
     }

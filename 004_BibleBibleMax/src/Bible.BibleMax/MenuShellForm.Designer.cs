@@ -74,7 +74,7 @@ namespace Bible.BibleMax
                 if (btnAbout.Name == e.Item.Name) OnShellCommand(e.Item, new CommandArgs("Command://ShellCommands.HELP.About"));
                 if (btnFaceBook.Name == e.Item.Name) OnShellCommand(e.Item, new CommandArgs("Command://ShellCommands.FILE.Facebook"));
                 if (btnIPhone.Name == e.Item.Name) OnShellCommand(e.Item, new CommandArgs("Command://ShellCommands.FILE.Iphone"));
-                if (btnAndroid.Name == e.Item.Name) OnShellCommand(e.Item, new CommandArgs("Command://ShellCommands.FILE.Iphone"));
+                if (btnAndroid.Name == e.Item.Name) OnShellCommand(e.Item, new CommandArgs("Command://ShellCommands.FILE.Android"));
             }
             catch (Exception er)
             {
@@ -175,7 +175,8 @@ namespace Bible.BibleMax
         {
             btnDevotionalSelectDay.EditValueChanged += delegate(object e, EventArgs i)
             {
-                OnDevotionalDateCommand(this, new Core.Events.DateArgs((DateTime)btnDevotionalSelectDay.EditValue));
+                if (btnDevotionalSelectDay.EditValue is DateTime)
+                    OnDevotionalDateCommand(this, new Core.Events.DateArgs((DateTime)btnDevotionalSelectDay.EditValue));
             };
         }
 

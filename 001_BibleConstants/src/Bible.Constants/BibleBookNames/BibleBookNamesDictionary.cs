@@ -5,7 +5,7 @@ namespace Bible.Constants.BibleBookNames
 {
     public class BibleBookNamesDictionary
     {
-        private static Dictionary<string, int> d;
+        private static volatile Dictionary<string, int> d;
 
         public static int? GetZeroBasedBookID(string BookName)
         {
@@ -29,7 +29,8 @@ namespace Bible.Constants.BibleBookNames
             { 
             try
             {
-                d = new Dictionary<string, int>();
+                // filled aside, and published whole: a reader never sees it half filled
+                Dictionary<string, int> d = new Dictionary<string, int>();
 
                 d.Add("GEN", 0);
                 d.Add("GE", 0);
@@ -270,6 +271,7 @@ namespace Bible.Constants.BibleBookNames
                 d.Add("REV", 65);
                 d.Add("RE", 65);
                 d.Add("REVELATION", 65);
+                BibleBookNamesDictionary.d = d;
             }
             catch (Exception ex)
             {

@@ -30,7 +30,7 @@ namespace Bible.Core.Common
             }
             catch (Exception err)
             {
-                Console.WriteLine(err);
+                Bible.Core.Error.ReportError.Show("Email", err);
             }
 
         }

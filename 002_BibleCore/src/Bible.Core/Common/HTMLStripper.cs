@@ -13,11 +13,11 @@ namespace Bible.Core.Common
         internal static Regex regExStripMainHTML = new Regex
                    (@"<BODY>(?<HTMLBODY>.*)</BODY>",
                    RegexOptions.Compiled|RegexOptions.IgnoreCase
-                   | RegexOptions.Multiline);
+                   | RegexOptions.Singleline);
 
         internal static Regex regExStripWrapperP = new Regex
                    (@"^<P>(?<CORE>.*)</P>$", RegexOptions.Compiled|RegexOptions.IgnoreCase
-                   | RegexOptions.Multiline);
+                   | RegexOptions.Singleline);
 
         public static string GetInnerBodyHTML(string HTML )
         {

@@ -19,7 +19,7 @@ namespace Bible.Core.Common
                 Match m = Regex.Match(FullText, pat, RegexOptions.IgnoreCase);
                 if (m.Success)
                 {
-                    FullText = Regex.Replace(m.Value, Regex.Escape(term) + "(?![^<]*>)", string.Format("<span class=emphasis>{0}</span>", term));
+                    FullText = Regex.Replace(m.Value, Regex.Escape(term) + "(?![^<]*>)", "<span class=emphasis>$0</span>", RegexOptions.IgnoreCase);
                 }
             }
 

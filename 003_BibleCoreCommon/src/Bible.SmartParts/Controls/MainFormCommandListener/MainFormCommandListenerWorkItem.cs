@@ -63,6 +63,10 @@ namespace Bible.SmartParts.Controls.MainFormCommandListener
                         GeneralTools.InternetRun(ip);
                         break;
 
+                    case "Command://ShellCommands.FILE.Android":
+                        GeneralTools.InternetRun(Config.WebSite + "Android/");
+                        break;
+
                     case "Command://ShellCommands.FILE.BACK":
                         OnCommandClicked(this, new CommandHTMLClickArgs("command:PREVIOUS"));
                         break;
