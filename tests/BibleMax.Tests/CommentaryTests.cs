@@ -363,6 +363,30 @@ namespace BibleMax.Tests
         }
 
         [Fact]
+        public void ALinkToACommentaryNotShownYetOpensItsEntryAndItsChapterPickerAndSyncThenWork()
+        {
+            using (Panel panel = new Panel())
+            {
+                CommentaryChapter summaries = (CommentaryChapter)panel.Open("SUM", 42, 2);
+                ShowsSoon(() => Text(summaries), "Nicodemus comes by night");
+                CommentaryChapter words = (CommentaryChapter)panel.View("RWP");
+
+                // The link is the first thing the Word Pictures tab shows
+                summaries.Browser.Navigate("COM|RWP-JOH+3:1");
+                Assert.Same(words, panel.Workspace.ActiveSmartPart);
+                ShowsSoon(() => Text(words), "a member of the Sanhedrin");
+
+                ComboBox picker = ChapterPicker(words);
+                Assert.True(Pump(() => picker.Items.Count > 0));
+                picker.SelectedIndex = 1;
+                ShowsSoon(() => Text(words), "In the beginning was the Word");
+
+                words.WorkItem.Commands["Command://Core.CONSTANTS.SyncWithChapter"].Execute();
+                ShowsSoon(() => Text(words), "A man of the Pharisees");
+            }
+        }
+
+        [Fact]
         public void SyncShowsTheBibleChapterAgain()
         {
             using (Panel panel = new Panel())

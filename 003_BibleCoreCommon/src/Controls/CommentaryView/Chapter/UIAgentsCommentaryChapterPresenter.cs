@@ -57,7 +57,7 @@ namespace Bible.SmartParts.Controls.CommentaryView.Chapter
                             {
                                 if (la.LinkType == LinkType.COM)
                                 {
-                                    hasDisplayedAtLeastOnce = true;
+                                    this.SetInitalViewState();
 
                                     string o = item.GetChapter(la.BibleReference.BookID, la.BibleReference.ChapterID);
 
