@@ -276,6 +276,34 @@ namespace BibleMax.Tests
             return Regex.Matches(html, "href=[\"'](COM\\|[^\"']+)[\"']").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
         }
 
+        /// <summary>
+        /// Keeps what the background workers started under it report back until Release, which queues it to the UI
+        /// thread, as a report waits there for the message loop
+        /// </summary>
+        private sealed class HeldReports : SynchronizationContext
+        {
+            public readonly SynchronizationContext UserInterface = SynchronizationContext.Current;
+            private readonly List<KeyValuePair<SendOrPostCallback, object>> reports = new List<KeyValuePair<SendOrPostCallback, object>>();
+
+            public int Count
+            {
+                get { lock (reports) return reports.Count; }
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                lock (reports)
+                    reports.Add(new KeyValuePair<SendOrPostCallback, object>(d, state));
+            }
+
+            public void Release()
+            {
+                lock (reports)
+                    foreach (KeyValuePair<SendOrPostCallback, object> report in reports)
+                        UserInterface.Post(report.Key, report.Value);
+            }
+        }
+
         #endregion
 
         #region Jobs
@@ -478,6 +506,34 @@ namespace BibleMax.Tests
                 panel.App.Shell.Close();
                 Assert.Contains("Compare John 1:1.", SavedNote(1, 1));
                 Assert.Equal(1, SavedNoteCount(1, 1));
+            }
+            finally
+            {
+                panel.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ClosingWhileTheNextChaptersNoteIsStillLoadingKeepsEachNoteToItsChapter()
+        {
+            Panel panel = new Panel();
+            try
+            {
+                NoteView notes = (NoteView)panel.Open("NOTES", 0, 2);
+                Loaded(notes.browser);
+                Page(notes.browser).SelectedText = "The serpent beguiled Eve.";
+
+                // The next chapter's note is read (the worker is done) but not shown yet when the program closes
+                HeldReports held = new HeldReports();
+                SynchronizationContext.SetSynchronizationContext(held);
+                panel.Publisher.Chapter(0, 3);
+                SynchronizationContext.SetSynchronizationContext(held.UserInterface);
+                Assert.True(Pump(() => held.Count == 1));
+                held.Release();
+                panel.App.Shell.Close();
+
+                Assert.Contains("The serpent beguiled Eve.", SavedNote(1, 3));
+                Assert.DoesNotContain("serpent", SavedNote(1, 4) ?? "");
             }
             finally
             {

@@ -295,6 +295,9 @@ namespace Bible.SmartParts.Controls.CommentaryView.Notes
             if (ctl != null)
                 if (!ctl.InvokeRequired)
                 {
+                    //  The view holds the page of CurrentBibleReference only once a chapter being loaded is shown.
+                    while (bwGetHTML.IsBusy)
+                        Application.DoEvents();
                     string html = View.GetHTML();
                     item.Save(CurrentBibleReference, html);
                     View.SetDesignModeOn();
@@ -392,6 +395,8 @@ namespace Bible.SmartParts.Controls.CommentaryView.Notes
                         {
                             case CommandClickType.CLOSE:
                                 View.SetDesignModeOn();
+                                while (bwGetHTML.IsBusy)
+                                    Application.DoEvents();
                                 CurrentBibleReference = BibleReference.GetBibleReference(UserPrefs.Default.Book,
                                                                                          UserPrefs.Default.Chapter);
                                 bwGetHTML.RunWorkerAsync(CurrentBibleReference);
