@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
@@ -9,6 +10,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Bible.BibleMax;
 using Bible.Core.Data;
+using Bible.Core.Enums;
 using Bible.Core.Events;
 using Bible.SmartParts.BaseControls.HTMLEditors;
 using Bible.SmartParts.Controls.CommentaryView;
@@ -16,6 +18,7 @@ using Bible.SmartParts.Controls.CommentaryView.Chapter;
 using Bible.SmartParts.Controls.CommentaryView.Notes;
 using Bible.SmartParts.Core.Commentaries;
 using Bible.SmartParts.Core.Commentaries.Base;
+using Bible.SmartParts.Core.Commentaries.CommentaryInfoHelpers;
 using Bible.SmartParts.Core.Common;
 using Bible.SmartParts.Properties;
 using Microsoft.Practices.CompositeUI;
@@ -691,6 +694,21 @@ namespace BibleMax.Tests
                     Assert.Contains("the", page.ToLower());
                 }
             }
+        }
+
+        [Fact]
+        public void ACommentaryWhoseFileCannotBeReadSaysSoForItsChapterAndSearch()
+        {
+            // an empty file in place of a commentary (a download cut short): every query fails
+            string path = Path.GetTempFileName();
+            object connection = Activator.CreateInstance(typeof(CommentaryFileInfo).GetField("Connection").FieldType,
+                "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + path);
+            CommentaryBase broken = new CommentaryBase();
+            broken.CommentaryInfo = (CommentaryFileInfo)Activator.CreateInstance(typeof(CommentaryFileInfo), "Broken", "BRK",
+                LanguageType.English, "", false, true, true, false, true, false, false, new FileInfo(path), connection);
+
+            Assert.Contains("Unable to get texts", broken.GetChapter(42, 2));
+            Assert.Contains("Unable to get texts", broken.GetSearch("shepherd"));
         }
 
         [Fact]

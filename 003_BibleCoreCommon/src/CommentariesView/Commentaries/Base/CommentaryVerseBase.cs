@@ -24,7 +24,9 @@ namespace Bible.SmartParts.Core.Commentaries.Base
             var HTMLstring = string.Format("<h2><span>{0}</span><br>{1} <span>{2}</span></h2>", CommentaryInfo.LongName, bookName, ZeroBasedChapterID + 1);
             var dt = GetDataTable(sql);
 
-            if (dt.Rows.Count == 0)
+            if (dt == null)
+                sb.Append(HTMLstring).Append("<p>Unable to get texts. Please try again.<p>");
+            else if (dt.Rows.Count == 0)
             {
                 sb.Append(HTMLstring);
                 sb.Append(GetBlank());
@@ -59,7 +61,7 @@ namespace Bible.SmartParts.Core.Commentaries.Base
             int verse = -1;
            
             var sql = string.Format(@"
-                select top 500 book,chapter,verse, body 
+                select top 501 book,chapter,verse, body 
                 from tblmain 
                 where body like '%{0}%'
                 Order by Book,Chapter,verse ", SearchText.Replace("'", "''"));
@@ -68,7 +70,7 @@ namespace Bible.SmartParts.Core.Commentaries.Base
             if (dt != null)
             {
                 var count = dt.Rows.Count.ToString();
-                if (dt.Rows.Count >= 499)
+                if (dt.Rows.Count > 500)
                     count = "More than 500";
                 
                 sb.AppendFormat("<br><span>Found: {0}</span></h2>", count);

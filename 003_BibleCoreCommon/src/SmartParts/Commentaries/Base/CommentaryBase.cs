@@ -76,6 +76,8 @@ namespace Bible.SmartParts.Core.Commentaries.Base
                 Order by Book,Chapter ", SearchText.Replace("'","''"));
 
 			DataTable dt = GetDataTable(SQL);
+			if (dt == null)
+				return sbOutput.Append("</h2><p>Unable to get texts. Please try again.<p>").ToString();
 			string cWord = dt.Rows.Count.ToString();
 
 			if (dt.Rows.Count >= 25) cWord = "More than 25";
@@ -127,7 +129,9 @@ namespace Bible.SmartParts.Core.Commentaries.Base
             string Heading = string.Format("<span><h2><span>{0}</span><br>{1} <span>{2}</span></h2></span>",CommentaryInfo.LongName, BookName, ZeroBasedChapterID+1);
 
             DataTable dtChapter = GetDataTable(sql);
-            if (dtChapter.Rows.Count == 0)
+            if (dtChapter == null)
+                sbOutput.Append(Heading).Append("<p>Unable to get texts. Please try again.<p>");
+            else if (dtChapter.Rows.Count == 0)
             {
                 sbOutput.Append(Heading);
                 sbOutput.Append(GetBlank());

@@ -42,7 +42,9 @@ namespace Bible.SmartParts.Core.Commentaries.Base
 			//Fill DataTable based on SQL
 			DataTable text=GetDataTable(SQL);
 			
-			if (text.Rows.Count == 0)
+			if (text == null)
+				Html.Append(BookTitle).Append("<p>Unable to get texts. Please try again.<p>");
+			else if (text.Rows.Count == 0)
 			{
 				Html.Append(BookTitle);
 				Html.Append(GetBlank());
@@ -97,12 +99,14 @@ namespace Bible.SmartParts.Core.Commentaries.Base
                 select top {0} book, body 
                 from tblmain 
                 where body like '%{1}%'
-                Order by Book",MaximumSearchResultsReturned,SearchText.Replace("'","''"));
+                Order by Book",MaximumSearchResultsReturned+1,SearchText.Replace("'","''"));
 
 
             DataTable dt=GetDataTable(sql);
+            if (dt == null)
+                return sb.Append("</h2><p>Unable to get texts. Please try again.<p>").ToString();
             string Results=dt.Rows.Count.ToString();
-            if (dt.Rows.Count >= MaximumSearchResultsReturned-1)
+            if (dt.Rows.Count > MaximumSearchResultsReturned)
                 Results="More than " + MaximumSearchResultsReturned.ToString();
 
             sb.AppendFormat("<br><span>Found: {0}</span></h2>",Results);
