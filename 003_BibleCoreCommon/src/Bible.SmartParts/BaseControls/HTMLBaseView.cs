@@ -366,8 +366,9 @@ namespace Bible.SmartParts.BaseControls
                         Invoke(new LoadHtmlIntoBrowserViaLocalFileDelegate(LoadHtmlIntoBrowserViaLocalFile), new object[] { HTML });
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ReportError.Show("Load HTML", ex);
             }
         }
 

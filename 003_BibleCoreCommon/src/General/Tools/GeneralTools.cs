@@ -261,8 +261,9 @@ namespace Bible.SmartParts.Core.Common
                 stream.Write(HTML);
                 stream.Close();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Bible.Core.Error.ReportError.Show("Can't write " + ToDeleteFilename, ex);
             }
 
             return ToDeleteFilename;

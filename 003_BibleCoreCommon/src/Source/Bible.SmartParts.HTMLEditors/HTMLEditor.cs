@@ -530,8 +530,9 @@ namespace Bible.SmartParts.BaseControls.HTMLEditors
 
 								}
 						}
-						catch
+						catch (Exception ex)
 						{
+								Bible.Core.Error.ReportError.Show("HTML Editor", ex);
 						}
 				}
 

@@ -165,7 +165,7 @@ namespace Bible.SmartParts.BaseControls.HTMLEditors
 						m_CellPadding = (int)nudPadding.Value;
 						m_CellSpacing = (int)nudSpacing.Value;
 						m_Alignment = cboAlignment.SelectedItem as string ?? "left";
-						m_WidthPercent = rdoPercent.Checked ? (int)nudWidth.Value : 0;
+						m_WidthPercent = rdoPercent.Checked ? (int)Math.Min(nudWidth.Value, 100) : 0;
 						m_WidthPixels = rdoPixels.Checked ? (int)nudWidth.Value : 0;
 						m_Result = DialogResult.OK;
 						this.DialogResult = DialogResult.OK;

@@ -107,7 +107,7 @@ namespace Bible.SmartParts.Controls.CommentaryView.Notes
                 else
                     XtraMessageBox.Show("Oops. Unable to copy to your notes. Try again.", "Try Again");
             }
-            catch (Exception) { }
+            catch (Exception) { XtraMessageBox.Show("Oops. Unable to copy to your notes. Try again.", "Try Again"); }
         }
         #endregion
 
