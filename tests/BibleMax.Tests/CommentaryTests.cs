@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
@@ -9,6 +10,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Bible.BibleMax;
 using Bible.Core.Data;
+using Bible.Core.Enums;
 using Bible.Core.Events;
 using Bible.SmartParts.BaseControls.HTMLEditors;
 using Bible.SmartParts.Controls.CommentaryView;
@@ -16,6 +18,7 @@ using Bible.SmartParts.Controls.CommentaryView.Chapter;
 using Bible.SmartParts.Controls.CommentaryView.Notes;
 using Bible.SmartParts.Core.Commentaries;
 using Bible.SmartParts.Core.Commentaries.Base;
+using Bible.SmartParts.Core.Commentaries.CommentaryInfoHelpers;
 using Bible.SmartParts.Core.Common;
 using Bible.SmartParts.Properties;
 using Microsoft.Practices.CompositeUI;
@@ -276,6 +279,34 @@ namespace BibleMax.Tests
             return Regex.Matches(html, "href=[\"'](COM\\|[^\"']+)[\"']").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
         }
 
+        /// <summary>
+        /// Keeps what the background workers started under it report back until Release, which queues it to the UI
+        /// thread, as a report waits there for the message loop
+        /// </summary>
+        private sealed class HeldReports : SynchronizationContext
+        {
+            public readonly SynchronizationContext UserInterface = SynchronizationContext.Current;
+            private readonly List<KeyValuePair<SendOrPostCallback, object>> reports = new List<KeyValuePair<SendOrPostCallback, object>>();
+
+            public int Count
+            {
+                get { lock (reports) return reports.Count; }
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                lock (reports)
+                    reports.Add(new KeyValuePair<SendOrPostCallback, object>(d, state));
+            }
+
+            public void Release()
+            {
+                lock (reports)
+                    foreach (KeyValuePair<SendOrPostCallback, object> report in reports)
+                        UserInterface.Post(report.Key, report.Value);
+            }
+        }
+
         #endregion
 
         #region Jobs
@@ -358,6 +389,30 @@ namespace BibleMax.Tests
                 Assert.Equal(new[] { "MT 1", "JOH 1", "JOH 3" }, picker.Items.Cast<object>().Select(i => i.ToString()));
 
                 picker.SelectedIndex = 2;
+                ShowsSoon(() => Text(words), "A man of the Pharisees");
+            }
+        }
+
+        [Fact]
+        public void ALinkToACommentaryNotShownYetOpensItsEntryAndItsChapterPickerAndSyncThenWork()
+        {
+            using (Panel panel = new Panel())
+            {
+                CommentaryChapter summaries = (CommentaryChapter)panel.Open("SUM", 42, 2);
+                ShowsSoon(() => Text(summaries), "Nicodemus comes by night");
+                CommentaryChapter words = (CommentaryChapter)panel.View("RWP");
+
+                // The link is the first thing the Word Pictures tab shows
+                summaries.Browser.Navigate("COM|RWP-JOH+3:1");
+                Assert.Same(words, panel.Workspace.ActiveSmartPart);
+                ShowsSoon(() => Text(words), "a member of the Sanhedrin");
+
+                ComboBox picker = ChapterPicker(words);
+                Assert.True(Pump(() => picker.Items.Count > 0));
+                picker.SelectedIndex = 1;
+                ShowsSoon(() => Text(words), "In the beginning was the Word");
+
+                words.WorkItem.Commands["Command://Core.CONSTANTS.SyncWithChapter"].Execute();
                 ShowsSoon(() => Text(words), "A man of the Pharisees");
             }
         }
@@ -454,6 +509,34 @@ namespace BibleMax.Tests
                 panel.App.Shell.Close();
                 Assert.Contains("Compare John 1:1.", SavedNote(1, 1));
                 Assert.Equal(1, SavedNoteCount(1, 1));
+            }
+            finally
+            {
+                panel.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ClosingWhileTheNextChaptersNoteIsStillLoadingKeepsEachNoteToItsChapter()
+        {
+            Panel panel = new Panel();
+            try
+            {
+                NoteView notes = (NoteView)panel.Open("NOTES", 0, 2);
+                Loaded(notes.browser);
+                Page(notes.browser).SelectedText = "The serpent beguiled Eve.";
+
+                // The next chapter's note is read (the worker is done) but not shown yet when the program closes
+                HeldReports held = new HeldReports();
+                SynchronizationContext.SetSynchronizationContext(held);
+                panel.Publisher.Chapter(0, 3);
+                SynchronizationContext.SetSynchronizationContext(held.UserInterface);
+                Assert.True(Pump(() => held.Count == 1));
+                held.Release();
+                panel.App.Shell.Close();
+
+                Assert.Contains("The serpent beguiled Eve.", SavedNote(1, 3));
+                Assert.DoesNotContain("serpent", SavedNote(1, 4) ?? "");
             }
             finally
             {
@@ -611,6 +694,21 @@ namespace BibleMax.Tests
                     Assert.Contains("the", page.ToLower());
                 }
             }
+        }
+
+        [Fact]
+        public void ACommentaryWhoseFileCannotBeReadSaysSoForItsChapterAndSearch()
+        {
+            // an empty file in place of a commentary (a download cut short): every query fails
+            string path = Path.GetTempFileName();
+            object connection = Activator.CreateInstance(typeof(CommentaryFileInfo).GetField("Connection").FieldType,
+                "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + path);
+            CommentaryBase broken = new CommentaryBase();
+            broken.CommentaryInfo = (CommentaryFileInfo)Activator.CreateInstance(typeof(CommentaryFileInfo), "Broken", "BRK",
+                LanguageType.English, "", false, true, true, false, true, false, false, new FileInfo(path), connection);
+
+            Assert.Contains("Unable to get texts", broken.GetChapter(42, 2));
+            Assert.Contains("Unable to get texts", broken.GetSearch("shepherd"));
         }
 
         [Fact]
