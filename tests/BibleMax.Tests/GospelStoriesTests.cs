@@ -2,11 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Bible.Constants.EventArgs;
 using Bible.SmartParts.BaseControls;
 using Bible.SmartParts.Controls.GospelStories;
 using Bible.SmartParts.Controls.MainFormCommandListener;
+using DevExpress.XtraBars;
 using DevExpress.XtraTreeList;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
@@ -81,6 +83,34 @@ namespace BibleMax.Tests
                 WaitForPage(gospels["Mark"], "Mark 6:41-42");
                 WaitForPage(gospels["Luke"], "Luke 9:16-17");
                 WaitForPage(gospels["John"], "John 6:11-12");
+            }
+            root.Terminate();
+        }
+
+        [Fact]
+        public void SearchingBackwardsGoesToTheNearestEarlierStoryWithTheWords()
+        {
+            WorkItem root = new WorkItem();
+            root.Services.Add<WorkItem>(root);
+            root.WorkItems.AddNew<MainFormCommandListenerWorkItem>();
+            root.Items.AddNew<Menu>().Click("Command://ShellCommands.TOOLS.TOOLS_GospelStories");
+
+            GospelStoriesView view = Assert.Single(Assert.Single(root.WorkItems.OfType<GospelStoriesWorkItem>()).SmartParts.OfType<GospelStoriesView>());
+            using (Form window = view.FindForm())
+            {
+                Application.DoEvents();
+                TreeList tree = AllControls(view).OfType<TreeList>().Single();
+                BarEditItem search = (BarEditItem)typeof(GospelStoriesView).GetField("txtSearch", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+                search.EditValue = "Jesus"; // searches forward from The Birth of Jesus
+                Assert.Equal(3, view.SelectedStoryID);
+                tree.FocusedNode = tree.FindNodeByKeyID(9);
+                Assert.Equal(9, view.SelectedStoryID);
+
+                MethodInfo searchBackwards = typeof(GospelStoriesView).GetMethod("btnSearchBackwards_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                searchBackwards.Invoke(view, new object[] { null, null });
+                Assert.Equal(3, view.SelectedStoryID); // The Baptism of Jesus, not the first match (The Birth of Jesus)
+                searchBackwards.Invoke(view, new object[] { null, null });
+                Assert.Equal(2, view.SelectedStoryID);
             }
             root.Terminate();
         }

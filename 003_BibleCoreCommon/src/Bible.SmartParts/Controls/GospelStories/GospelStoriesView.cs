@@ -165,14 +165,16 @@ namespace Bible.SmartParts.Controls.GospelStories
                 DataView View = treeData.DefaultView;
                 int CurrentStoryId = (int)this.SelectedRow["ID"];
                 string symbol = ">";
+                string order = "ID asc";
                 View.Sort = "ID asc";
 
                 if (direction == Direction.Backwards)
                 {
                     symbol = "<";
+                    order = "ID desc";
                 }
 
-                DataRow[] HitRows = View.Table.Select(String.Format("Title like '%{0}%' and ID{1}{2}", EscapeLikeValue(Topic), symbol, CurrentStoryId));
+                DataRow[] HitRows = View.Table.Select(String.Format("Title like '%{0}%' and ID{1}{2}", EscapeLikeValue(Topic), symbol, CurrentStoryId), order);
                 if (HitRows.Length > 0)
                 {
                     TreeListNode Node = treeStories.FindNodeByKeyID(HitRows[0]["ID"]);
