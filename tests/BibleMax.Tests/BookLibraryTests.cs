@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Bible.Core.Common;
+using Bible.Core.Data;
 using Bible.SmartParts.BaseControls;
 using Bible.SmartParts.Controls.BookReader;
 using Bible.SmartParts.Core.Common;
@@ -27,6 +28,19 @@ namespace BibleMax.Tests
         private static BookReaderItem Book()
         {
             return new BookReaderItem(new FileInfo(Path.Combine(Path.Combine(FolderHelper.LocalApplicationData, "books"), "PilgrimsProgress.bix")));
+        }
+
+        /// <summary>A copy of the sample book, changed by the SQL given</summary>
+        private static BookReaderItem ChangedBook(params string[] sql)
+        {
+            string folder = Path.Combine(Path.GetDirectoryName(DataFixture.DataFolder), "changedbooks");
+            Directory.CreateDirectory(folder);
+            FileInfo file = new FileInfo(Path.Combine(folder, Guid.NewGuid().ToString("N") + ".bix"));
+            File.Copy(Path.Combine(Path.Combine(FolderHelper.LocalApplicationData, "books"), "PilgrimsProgress.bix"), file.FullName);
+            using (var connection = ConnectionHelper.GetConnection(file))
+                foreach (string statement in sql)
+                    SqlHelper.ExecuteNonQuery(connection, CommandType.Text, statement);
+            return new BookReaderItem(file);
         }
 
         /// <summary>The BOOK| links of a search page</summary>
@@ -98,6 +112,26 @@ namespace BibleMax.Tests
         }
 
         [Fact]
+        public void ATitlePatternGivesOnlyItsNamedPartsAsLevels()
+        {
+            DataTable tree = ChangedBook(
+                "update tblMain set Title='Book 1, Chapter 1 The Dream' where ID=2",
+                "update tblMain set Title='Chapter 2, Part 1 The Slough of Despond' where ID=3").TreeItems();
+
+            Assert.Equal(new[] { "1||1|Introduction", "2||2|Book 1", "3|2|2|Chapter 1", "4||3|Chapter 2", "5|4|3|Part 1" },
+                tree.Rows.Cast<DataRow>().Select(r => string.Format("{0}|{1}|{2}|{3}", r["ID"], r["ParentID"], r["RowID"], r["Name"])));
+        }
+
+        [Fact]
+        public void NextAndPreviousStepOverADeletedSection()
+        {
+            BookReaderItem book = ChangedBook("delete from tblMain where ID=2");
+
+            Assert.Contains("<span>The First Part, Ch. 2 The Slough of Despond</span>", book.GetDisplayHTML(1, CommandClickType.NEXT));
+            Assert.Contains("<span>Introduction</span>", book.GetDisplayHTML(3, CommandClickType.PREVIOUS));
+        }
+
+        [Fact]
         public void ASectionShowsUnderTheBooksNameAndNextStopsAtTheLast()
         {
             BookReaderItem book = Book();
@@ -119,6 +153,20 @@ namespace BibleMax.Tests
 
             page = new BookReaderSearch(new BookReaderQuery(BookSearchEnum.InCurrentBook, "burden", book)).GetSearchResultHTML();
             Assert.Equal(new[] { "BOOK|" + Pilgrim + "|burden|2", "BOOK|" + Pilgrim + "|burden|3" }, Hits(page));
+        }
+
+        [Fact]
+        public void ASearchListsASectionThatBeginsOrEndsWithTheWords()
+        {
+            BookReaderItem book = Book();
+
+            string page = new BookReaderSearch(new BookReaderQuery(BookSearchEnum.InCurrentBook, "As I walked", book)).GetSearchResultHTML();
+            Assert.Contains("Found: 1", page);
+            Assert.Equal(new[] { "BOOK|" + Pilgrim + "|As I walked|2" }, Hits(page));
+
+            page = new BookReaderSearch(new BookReaderQuery(BookSearchEnum.InCurrentBook, "sink in the mire.", book)).GetSearchResultHTML();
+            Assert.Contains("Found: 1", page);
+            Assert.Equal(new[] { "BOOK|" + Pilgrim + "|sink in the mire.|3" }, Hits(page));
         }
 
         #endregion

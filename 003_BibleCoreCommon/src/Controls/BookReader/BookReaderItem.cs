@@ -99,11 +99,11 @@ namespace Bible.SmartParts.Controls.BookReader
                     if (CurrentRowID >= this.TopRecordID && CurrentRowID != null)
                         tmpRowID = TopRecordID;
                     else
-                        tmpRowID = CurrentRowID == null ? null : CurrentRowID + 1;
+                        tmpRowID = CurrentRowID == null ? null : (int?)SqlHelper.ExecuteScalar(connection, CommandType.Text, "select top 1 ID from tblMain where ID>" + CurrentRowID + " order by ID");
                     break;
                 case CommandClickType.PREVIOUS:
                     if (CurrentRowID > this.LowestRecordID && CurrentRowID!=null)
-                        tmpRowID = CurrentRowID == null ? null : CurrentRowID - 1;
+                        tmpRowID = CurrentRowID == null ? null : (int?)SqlHelper.ExecuteScalar(connection, CommandType.Text, "select top 1 ID from tblMain where ID<" + CurrentRowID + " order by ID desc");
                     else
                         tmpRowID = this.LowestRecordID; ;
                     break;
@@ -179,7 +179,7 @@ namespace Bible.SmartParts.Controls.BookReader
 
             foreach (string pattern in patterns)
             {
-               Regex regex = new Regex(pattern);
+               Regex regex = new Regex(pattern, RegexOptions.ExplicitCapture);
 
                  if (regex.IsMatch(titlesString))
                 {
@@ -191,7 +191,7 @@ namespace Bible.SmartParts.Controls.BookReader
                     { 
                         foreach (Group group in groups)
                         {
-                            if (titlesString != group.Value)
+                            if (group != match)
                                 splits.Add(group.Value);
                         }
                     }

@@ -59,7 +59,7 @@ namespace Bible.SmartParts.Controls.BookReader
                     sb.AppendFormat("More than 100 found.");
 
                 sb.AppendFormat("<ol>");
-                Regex r = new Regex(string.Format("(?<FRONT>.+)(?<TERM>{0})(?<BACK>.+)", Regex.Escape(searchText)), RegexOptions.Compiled | RegexOptions.IgnoreCase);
+                Regex r = new Regex(string.Format("(?<FRONT>.*)(?<TERM>{0})(?<BACK>.*)", Regex.Escape(searchText)), RegexOptions.Compiled | RegexOptions.IgnoreCase);
                 string comments;
                 int ID;
 
