@@ -372,6 +372,22 @@ namespace BibleMax.Tests
             }
         }
 
+        [Fact]
+        public void BibleMapsInstalledAfterTheMapsDomainWasMadeGiveItsPlacesAndBooks()
+        {
+            GeoCoderDomain domain;
+            using (new MovedAway("maps/biblemaps.bix"))
+            using (new ModalCloser())
+            {
+                domain = new GeoCoderDomain();
+            }
+
+            Assert.True(domain.IsInstalled);
+            Assert.Contains("Bethabara", domain.GetLocationNamePicker().Rows.Cast<DataRow>().Select(r => r["LocationName"].ToString()));
+            Assert.Contains(domain.BindableGeoMapBooks(), b => b.Value == 42);
+            Assert.Contains("'name': 'Bethabara'", domain.GetMapHTML(new BibleReference(42, 0)));
+        }
+
         /// <summary>Moves a file of the installed sample data aside until disposed</summary>
         private class MovedAway : IDisposable
         {

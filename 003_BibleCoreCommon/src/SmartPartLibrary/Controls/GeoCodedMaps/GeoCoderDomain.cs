@@ -105,7 +105,7 @@ namespace Bible.SmartParts.Controls.GeoCodedMapsView
         {
             try
             {
-                DataSet ds = SqlHelper.ExecuteDataset(Connection, CommandType.Text, SQL);
+                DataSet ds = SqlHelper.ExecuteDataset(GetConnection(), CommandType.Text, SQL);
                 if (ds != null && ds.Tables.Count > 0)
                     return ds.Tables[0];
                 return null;
