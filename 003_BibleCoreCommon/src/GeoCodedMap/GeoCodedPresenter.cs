@@ -85,8 +85,8 @@ namespace Bible.SmartParts.Controls.GeoCodedMapsView
                 string filename = base.View.SaveImageFileName(suggestedFileName);
                 if (filename != "")
                 {
-                    System.Drawing.Image img = base.View.Browser.DrawThumb(base.View.Browser.Width, base.View.Browser.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-                    img.Save(filename, ImageFormat.Jpeg);
+                    using (System.Drawing.Image img = base.View.Browser.DrawThumb(base.View.Browser.Width, base.View.Browser.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb))
+                        img.Save(filename, ImageFormat.Jpeg);
                 }
             }
             catch(Exception ex)
@@ -111,8 +111,9 @@ namespace Bible.SmartParts.Controls.GeoCodedMapsView
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                ReportError.Show(ex);
             }
         }
 
@@ -121,11 +122,14 @@ namespace Bible.SmartParts.Controls.GeoCodedMapsView
             try
             {
                 if (base.View != null)
+                {
                     base.View.ShowMap(this.GeoCoderDomain.GetMapHTML(base.View.ChosenLocationID));
-                suggestedFileName = base.View.ChosenLocationName;
+                    suggestedFileName = base.View.ChosenLocationName;
+                }
             }
-            catch
+            catch (Exception ex)
             {
+                ReportError.Show(ex);
             }
         }
 
