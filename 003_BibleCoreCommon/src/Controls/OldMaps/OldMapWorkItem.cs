@@ -42,11 +42,13 @@ namespace Bible.SmartParts.Controls.OldMaps
             }
             else
             {
-                AskForDownloadView dlg = new AskForDownloadView("Old Style Bible Maps");
-                DialogResult Result = dlg.ShowDialog();
-                if (Result == DialogResult.Yes)
+                using (AskForDownloadView dlg = new AskForDownloadView("Old Style Bible Maps"))
                 {
-                    RootWorkItem.WorkItems.AddNew<DownloadCenterWorkItem>().ShowInWindow();  // show download center if user clicked yes
+                    DialogResult Result = dlg.ShowDialog();
+                    if (Result == DialogResult.Yes)
+                    {
+                        RootWorkItem.WorkItems.AddNew<DownloadCenterWorkItem>().ShowInWindow();  // show download center if user clicked yes
+                    }
                 }
             }
         }

@@ -10,6 +10,7 @@ using CABDevExpress.Workspaces;
 using CABDevExpress.SmartPartInfos;
 using System.Windows.Forms;
 using Bible.Core.Common;
+using Bible.Core.Error;
 using Bible.SmartParts.Properties;
 using System.IO;
 using Bible.Core.CommonUI.CAB;
@@ -39,8 +40,10 @@ namespace Bible.SmartParts.Controls.GeoCodedMapsView
                 if (SmartParts.Contains(view)) SmartParts.Remove(view);
                 SmartParts.Add(view);
             }
-            catch
+            catch (Exception ex)
             {
+                ReportError.Show("Error in Show(IWorkspace Workspace)", ex);
+                return;
             }
 
                 view.Presenter.BibleReference = new BibleReference(39, 1);
@@ -64,8 +67,10 @@ namespace Bible.SmartParts.Controls.GeoCodedMapsView
                 if (SmartParts.Contains(view)) SmartParts.Remove(view);
                 SmartParts.Add(view);
             }
-            catch
+            catch (Exception ex)
             {
+                ReportError.Show("Error in ShowInWindow(BibleReference bibleReference)", ex);
+                return;
             }
                 view.Presenter.BibleReference = bibleReference;
                 XtraWindowSmartPartInfo smartPartInfo = new XtraWindowSmartPartInfo();
@@ -83,11 +88,13 @@ namespace Bible.SmartParts.Controls.GeoCodedMapsView
             }
             else
             {
-                AskForDownloadView dlg = new AskForDownloadView("Live Bible Maps");
-                DialogResult Result = dlg.ShowDialog();
-                if (dlg.DialogResult == DialogResult.Yes)
+                using (AskForDownloadView dlg = new AskForDownloadView("Live Bible Maps"))
                 {
-                    RootWorkItem.WorkItems.AddNew<DownloadCenterWorkItem>().ShowInWindow();  // show download center if user clicked yes
+                    DialogResult Result = dlg.ShowDialog();
+                    if (dlg.DialogResult == DialogResult.Yes)
+                    {
+                        RootWorkItem.WorkItems.AddNew<DownloadCenterWorkItem>().ShowInWindow();  // show download center if user clicked yes
+                    }
                 }
             }
         }

@@ -47,11 +47,13 @@ namespace Bible.SmartParts.Controls.GospelStories
             }
             else
             {
-                AskForDownloadView dlg = new AskForDownloadView("Gospel Stories");
-                DialogResult Result = dlg.ShowDialog();
-                if (dlg.DialogResult == DialogResult.Yes)
+                using (AskForDownloadView dlg = new AskForDownloadView("Gospel Stories"))
                 {
-                    RootWorkItem.WorkItems.AddNew<DownloadCenterWorkItem>().ShowInWindow();  // show download center if user clicked yes
+                    DialogResult Result = dlg.ShowDialog();
+                    if (dlg.DialogResult == DialogResult.Yes)
+                    {
+                        RootWorkItem.WorkItems.AddNew<DownloadCenterWorkItem>().ShowInWindow();  // show download center if user clicked yes
+                    }
                 }
             }
 

@@ -1,6 +1,8 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using Bible.Core.Common;
+using Bible.Core.Error;
 using CABDevExpress.SmartPartInfos;
 using CABDevExpress.Workspaces;
 using Bible.SmartParts.Controls.AskForDownload;
@@ -33,8 +35,10 @@ namespace Bible.SmartParts.Controls.HistoricalAtlas
                 if (SmartParts.Contains(view)) SmartParts.Remove(view);
                 SmartParts.Add(view);
             }
-            catch
+            catch (Exception ex)
             {
+                ReportError.Show("Error in Show(IWorkspace Workspace)", ex);
+                return;
             }
 
             if (IsInstalled)

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Bible.Core.Common;
+using Bible.Core.Error;
 using Microsoft.Practices.CompositeUI;
 using Bible.SmartParts.Controls.DownloadCenter;
 using Bible.SmartParts.Controls.AskForDownload;
@@ -26,7 +27,7 @@ namespace Bible.SmartParts.Controls.CIAFactBook
                     SmartParts.Remove(view);
                 SmartParts.Add(view);
             }
-            catch { }
+            catch (System.Exception ex) { ReportError.Show("Error in Show(IWorkspace Workspace)", ex); return; }
             if (IsInstalled)
             {
 
@@ -57,11 +58,13 @@ namespace Bible.SmartParts.Controls.CIAFactBook
             }
             else
             {
-                AskForDownloadView ask = new AskForDownloadView("CIA World Fact Book");
-                DialogResult result = ask.ShowDialog();
-                if (result == DialogResult.Yes)
+                using (AskForDownloadView ask = new AskForDownloadView("CIA World Fact Book"))
                 {
-                    RootWorkItem.WorkItems.AddNew<DownloadCenterWorkItem>().ShowInWindow();
+                    DialogResult result = ask.ShowDialog();
+                    if (result == DialogResult.Yes)
+                    {
+                        RootWorkItem.WorkItems.AddNew<DownloadCenterWorkItem>().ShowInWindow();
+                    }
                 }
             }
         }
