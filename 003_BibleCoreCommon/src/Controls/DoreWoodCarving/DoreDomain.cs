@@ -95,6 +95,8 @@ namespace Bible.SmartParts.Controls.DoreWoodCarving
             {
                 string strDesktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                 string strFilename = Title.Replace(".", "_").Replace(":", "_");
+                foreach (char c in Path.GetInvalidFileNameChars())
+                    strFilename = strFilename.Replace(c, '_');
                 string strTxt = Path.Combine(strDesktop, strFilename + ".doc");
                 string strJpg = Path.Combine(strDesktop, strFilename + ".jpg");
                 
