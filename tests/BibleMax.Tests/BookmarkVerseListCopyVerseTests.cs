@@ -142,6 +142,40 @@ namespace BibleMax.Tests
         }
 
         [Fact]
+        public void ListDeletedWhenItsFileCannotBeWrittenSaysSo()
+        {
+            string copy = Path.Combine(Path.GetTempPath(), "BibleMaxLists-" + Guid.NewGuid().ToString("N") + ".bix");
+            File.Copy(MyVerseListsPath, copy);
+            VerseListDomain domain = new VerseListDomain();
+            domain.Connection = ConnectionHelper.GetConnection(copy);
+            VerseListView view = ShowVerseLists(42, 2, domain);
+            Form window = view.FindForm();
+            try
+            {
+                Application.DoEvents();
+                DataGridView names = (DataGridView)Field(view, "gridVerseList");
+                names.CurrentCell = names.Rows[0].Cells[0];
+                Assert.Equal("God so loved", view.SelectedVerseList.ListName);
+                File.WriteAllText(copy, "not a database");
+
+                List<Form> errors = ErrorsShown(delegate
+                {
+                    using (new ModalCloser(DialogResult.Yes))
+                        ((BarButtonItem)Field(view, "btnDeleteVerseList")).PerformClick();
+                });
+
+                Assert.NotEmpty(errors);
+                Assert.All(errors, error => Assert.EndsWith("MyVerseLists", error.Text));
+            }
+            finally
+            {
+                window.Close();
+                ErrorsShown(delegate { });
+                File.Delete(copy);
+            }
+        }
+
+        [Fact]
         public void CopyVersesOpensAtTheChapterAndSendsTheWholeChapterToTheNote()
         {
             UseBible("KJV");
@@ -235,6 +269,34 @@ namespace BibleMax.Tests
             kjv.LoadDataset(ConnectionHelper.GetConnection(path), "KJV");
             Assert.Empty(kjv.VerseList.Select("ListPK='" + list.ListPK + "'"));
             Assert.Empty(kjv.VerseListDetail.Select("ListFK='" + list.ListPK + "'"));
+        }
+
+        [Fact]
+        public void ListsThatCannotBeSavedSaySoOnSaveAndBeforeTheBibleChanges()
+        {
+            // no other/MyVerseLists.bix when the lists are opened
+            string aside = MyVerseListsPath + ".aside";
+            File.Move(MyVerseListsPath, aside);
+            VerseListDomain domain;
+            try
+            {
+                domain = new VerseListDomain();
+            }
+            finally
+            {
+                File.Move(aside, MyVerseListsPath);
+            }
+            FakeVerseListView view = new FakeVerseListView();
+            WorkItem lists = VerseListPresenterWith(view, domain);
+            view.SelectedVerseList = NewList(view.Dataset, "Not kept");
+
+            foreach (string command in new[] { "command://CommandVerseLists.Save", "command://CommandVerseLists.BibleChanged" })
+            {
+                List<Form> errors = ErrorsShown(delegate { lists.Commands[command].Execute(); });
+
+                Form error = Assert.Single(errors);
+                Assert.EndsWith("MyVerseLists", error.Text);
+            }
         }
 
         [Fact]
@@ -418,7 +480,7 @@ namespace BibleMax.Tests
             public string VersesToBeAdded { get; set; }
             public VerseListDataset.VerseListRow SelectedVerseList { get; set; }
 
-            public void SetVerseListDataSource(VerseListDataset Dataset) { this.Dataset = Dataset; }
+            public void SetVerseListDataSource(VerseListDataset Dataset) { this.Dataset = Dataset; SelectedVerseList = null; }
             public void SetTLADataSource(List<StringValueDataItem> TLAs, string ChosenBibleName) { }
             public void CloseAllEditors() { }
             public void SetHTMLReport(string HTML) { }
@@ -482,11 +544,11 @@ namespace BibleMax.Tests
         }
 
         /// <summary>A verse list presenter built by the CAB stand-in in a VerseListWorkItem, showing the KJV's lists</summary>
-        private static WorkItem VerseListPresenterWith(FakeVerseListView view)
+        private static WorkItem VerseListPresenterWith(FakeVerseListView view, VerseListDomain domain = null)
         {
             UseBible("KJV");
             WorkItem root = new WorkItem();
-            root.Services.Add(new VerseListDomain());
+            root.Services.Add(domain ?? new VerseListDomain());
             VerseListWorkItem lists = root.WorkItems.AddNew<VerseListWorkItem>();
             VerseListPresenter presenter = lists.Items.AddNew<VerseListPresenter>();
             presenter.View = view;
@@ -496,11 +558,11 @@ namespace BibleMax.Tests
         }
 
         /// <summary>My Verse Lists on the KJV, in its window as its work item shows it at a chapter</summary>
-        private static VerseListView ShowVerseLists(int book, int chapter)
+        private static VerseListView ShowVerseLists(int book, int chapter, VerseListDomain domain = null)
         {
             UseBible("KJV");
             WorkItem root = new WorkItem();
-            root.Services.Add(new VerseListDomain());
+            root.Services.Add(domain ?? new VerseListDomain());
             VerseListWorkItem lists = root.WorkItems.AddNew<VerseListWorkItem>();
             lists.ShowInWindow(book, chapter);
             return lists.SmartParts.OfType<VerseListView>().Single();
@@ -525,6 +587,18 @@ namespace BibleMax.Tests
             presenter.View = view;
             copy.DisplayWindow.Show(view, new XtraWindowSmartPartInfo());
             return copy;
+        }
+
+        /// <summary>The error windows (ReportError's) that came up while the action ran; they are closed</summary>
+        private static List<Form> ErrorsShown(Action action)
+        {
+            List<Form> before = Application.OpenForms.OfType<Bible.Core.Error.ExceptionView>().Cast<Form>().ToList();
+            action();
+            Application.DoEvents();
+            List<Form> shown = Application.OpenForms.OfType<Bible.Core.Error.ExceptionView>().Cast<Form>().Except(before).ToList();
+            foreach (Form form in shown)
+                form.Close();
+            return shown;
         }
 
         private static string Place(BibleReference reference)

@@ -155,8 +155,9 @@ namespace Bible.SmartParts.Controls.VerseList
 				verseListDomain.Save();
 				View.SetHTMLReport(GetHTML(View.SelectedVerseList));
 			}
-			catch
+			catch (Exception ex)
 			{
+				Bible.Core.Error.ReportError.Show("MyVerseLists", ex);
 			}
 		}
         

@@ -207,9 +207,9 @@ namespace Bible.SmartParts.Controls.VerseList
                     } 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                Bible.Core.Error.ReportError.Show("MyVerseLists", ex);
             }
         }
 
