@@ -124,7 +124,7 @@ namespace Bible.SmartParts.Controls.Bookmark
                 shownRow = null;
                 bsBookmarks.DataSource = Table;
                 treeBookmarks.ForceInitialize();
-                ShowRow(null);
+                ShowRow(GetCurrentRow());
             }
             finally
             {
