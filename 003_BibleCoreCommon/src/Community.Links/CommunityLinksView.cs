@@ -50,7 +50,7 @@ namespace Bible.SmartParts.Controls.CommunityLinksView
             this.browser.DownloadScripts = true;
             this.browser.DownloadSounds = true;
             this.browser.DownloadVideo = false;
-            this.browser.FileDownloadDirectory = "C:\\Users\\alex\\Documents\\";
+            this.browser.FileDownloadDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "\\";
             this.browser.Location = new System.Drawing.Point(0, 0);
             this.browser.LocationUrl = "about:blank";
             this.browser.Name = "browser";
@@ -194,7 +194,7 @@ namespace Bible.SmartParts.Controls.CommunityLinksView
 
                     case AdURIType.HostTypeEnum.GoogleLinkToAdvertiserClicked:
 
-                                    Regex regEx = new Regex("&adurl=(?<URL>.+?)&");
+                                    Regex regEx = new Regex("&adurl=(?<URL>.+?)(&|$)");
                                     Match match = regEx.Match(URI.OriginalString);
                                     string url = match.Groups["URL"].Value;
 

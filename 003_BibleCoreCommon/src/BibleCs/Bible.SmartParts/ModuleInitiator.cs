@@ -192,7 +192,10 @@ namespace Bible.SmartParts
                     }
                 }
 
-            } catch {}
+            } catch (Exception ex)
+            {
+                errorsReport.AppendLine(ex.Message);
+            }
                
             if (!String.IsNullOrEmpty(errorsReport.ToString()))
             {

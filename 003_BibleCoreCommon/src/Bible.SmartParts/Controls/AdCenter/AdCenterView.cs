@@ -61,6 +61,7 @@ namespace Bible.SmartParts.Controls.AdCenter
 
         protected override void OnLoad(EventArgs e)
         {
+            base.OnLoad(e);
             if (DesignMode)
                 return;
             AllowFullBrowser();

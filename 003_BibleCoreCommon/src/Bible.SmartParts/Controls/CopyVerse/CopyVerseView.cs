@@ -624,7 +624,7 @@ namespace Bible.SmartParts.Controls.CopyVerse
             // 
             // saveFileDialog
             // 
-            this.saveFileDialog.DefaultExt = "jpg";
+            this.saveFileDialog.DefaultExt = "txt";
             this.saveFileDialog.Filter = "Text files (*.txt)|*.txt|All files (*.*)|*.*";
             this.saveFileDialog.FilterIndex = 0;
             this.saveFileDialog.InitialDirectory = "c:\\";

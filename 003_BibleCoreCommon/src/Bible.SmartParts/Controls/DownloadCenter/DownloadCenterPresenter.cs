@@ -24,6 +24,7 @@ namespace Bible.SmartParts.Controls.DownloadCenter
         public IntPtr HWND_TOPMOST = new IntPtr(-1);
         public IntPtr HWND_NOTOPMOST = new IntPtr(-2);
         public int SWP_NOSIZE = 0x0001;
+        public int SWP_NOMOVE = 0x0002;
         Timer timer = new System.Windows.Forms.Timer();
 
         private DownloadItem currentDownloadItem;
@@ -115,7 +116,8 @@ namespace Bible.SmartParts.Controls.DownloadCenter
                     process.Start();
                     process.WaitForInputIdle();
                     BringWindowToTop(process.MainWindowHandle);
-                    SetWindowPos(process.MainWindowHandle, HWND_TOPMOST, 0, 0, 0, 0, SWP_NOSIZE);
+                    SetWindowPos(process.MainWindowHandle, HWND_TOPMOST, 0, 0, 0, 0, SWP_NOSIZE | SWP_NOMOVE);
+                    process.Dispose();
                 }
                 catch (Exception ex)
                 {

@@ -142,7 +142,7 @@ namespace Bible.SmartParts.Controls.DownloadCenter
 			this.htmlDownload.DownloadScripts = true;
 			this.htmlDownload.DownloadSounds = true;
 			this.htmlDownload.DownloadVideo = true;
-			this.htmlDownload.FileDownloadDirectory = "C:\\Users\\someuser\\Documents\\";
+			this.htmlDownload.FileDownloadDirectory = Environment.GetFolderPath( Environment.SpecialFolder.MyDocuments ) + "\\";
 			this.htmlDownload.Location = new System.Drawing.Point( 0, 0 );
 			this.htmlDownload.LocationUrl = "about:blank";
 			this.htmlDownload.Name = "htmlDownload";
@@ -198,7 +198,7 @@ namespace Bible.SmartParts.Controls.DownloadCenter
 			this.htmlView.DownloadScripts = true;
 			this.htmlView.DownloadSounds = true;
 			this.htmlView.DownloadVideo = true;
-			this.htmlView.FileDownloadDirectory = "C:\\Users\\someuser\\Documents\\";
+			this.htmlView.FileDownloadDirectory = Environment.GetFolderPath( Environment.SpecialFolder.MyDocuments ) + "\\";
 			this.htmlView.Location = new System.Drawing.Point( 2, 22 );
 			this.htmlView.LocationUrl = "about:blank";
 			this.htmlView.Name = "htmlView";
