@@ -37,7 +37,7 @@ namespace Bible.SmartParts.Controls.CommunityLinksView {
         /// <param name="uri">The URI.</param>
         public AdURIType(Uri uri) {
             if (uri.OriginalString.ToLower().Contains("google")) {
-                var re = new Regex("&adurl=(?<URL>.+?)&");
+                var re = new Regex("&adurl=(?<URL>.+?)(&|$)");
                 var objMatch = re.Match(uri.OriginalString);
                 if (objMatch.Success) {
                     HostType = HostTypeEnum.GoogleLinkToAdvertiserClicked;
