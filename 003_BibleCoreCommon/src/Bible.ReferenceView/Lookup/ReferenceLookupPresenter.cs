@@ -6,6 +6,7 @@ using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 using Bible.Core.Events;
+using Bible.Core.Error;
 using System.ComponentModel;
 using DevExpress.XtraEditors;
 using Bible.SmartParts.Core.Delgates;
@@ -34,7 +35,10 @@ namespace Bible.SmartParts.Controls.ReferenceView.Lookup
             {
                 if (!((Control)base.View).InvokeRequired)
                 {
-                    View.SearchPickerBindingSource.DataSource = e.Result as DataTable;
+                    if (e.Error != null)
+                        ReportError.Show("Retrieving List of References", e.Error);
+                    else
+                        View.SearchPickerBindingSource.DataSource = e.Result as DataTable;
                     FireOnStatusMessage("Ready");
                 }
                 else
@@ -61,7 +65,10 @@ namespace Bible.SmartParts.Controls.ReferenceView.Lookup
             {
                 if (!((Control)base.View).InvokeRequired)
                 {
-                    base.View.LoadHtmlIntoBrowserViaLocalFile(e.Result as string);
+                    if (e.Error != null)
+                        ReportError.Show("Retrieving Search Results", e.Error);
+                    else
+                        base.View.LoadHtmlIntoBrowserViaLocalFile(e.Result as string);
                     FireOnStatusMessage("Ready");
                 }
                 else

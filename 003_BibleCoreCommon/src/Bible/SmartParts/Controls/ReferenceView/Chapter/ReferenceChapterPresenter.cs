@@ -113,6 +113,8 @@ namespace Bible.SmartParts.Controls.ReferenceView.Chapter
                                     Workspace.Activate(View);
                                 }
 
+                                // the chapter the page now shows (none for a topic entry), so that choosing another one loads it
+                                CurrentBibleReference = LA.BibleReference;
                                 if (LA.BibleReference != null)
                                     View.LoadHtmlIntoBrowserViaLocalFile(item.GetChapter(LA.BibleReference.BookID, LA.BibleReference.ChapterID));
                                 else if (LA.ReferenceID != null)
@@ -153,6 +155,7 @@ namespace Bible.SmartParts.Controls.ReferenceView.Chapter
 
                     if (LA.LinkType == LinkType.STRONG)
                     {
+                        CurrentBibleReference = null;
                         View.LoadHtmlIntoBrowserViaLocalFile(item.GetTopicEntry(LA.StrongID.ToString()));
                     }
                     FireOnStatusMessage("Ready");
@@ -265,8 +268,13 @@ namespace Bible.SmartParts.Controls.ReferenceView.Chapter
             {
                 if (!((Control)View).InvokeRequired)
                 {
-                    View.SetChapterPickerBindingSource(e.Result as DataTable);
-                    View.SetChapterPickerToFirstItem();
+                    if (e.Error != null)
+                        ReportError.Show("Retrieving List of References", e.Error);
+                    else
+                    {
+                        View.SetChapterPickerBindingSource(e.Result as DataTable);
+                        View.SetChapterPickerToFirstItem();
+                    }
                     isLoadingChapterPicker = false;
                     FireOnStatusMessage("Ready");
                 }
@@ -312,7 +320,9 @@ namespace Bible.SmartParts.Controls.ReferenceView.Chapter
             {
                 if (!((Control)View).InvokeRequired)
                 {
-                    if (e.Result != null)
+                    if (e.Error != null)
+                        ReportError.Show("Retrieving Reference Text", e.Error);
+                    else if (e.Result != null)
                         View.LoadHtmlIntoBrowserViaLocalFile((string)(e.Result));
                     FireOnStatusMessage("Ready");
                 }
@@ -382,9 +392,9 @@ namespace Bible.SmartParts.Controls.ReferenceView.Chapter
                             switch (e.CommandClickType)
                             {
                                 case CommandClickType.CLOSE:
-                                    CurrentBibleReference = BibleReference.GetBibleReference(UserPrefs.Default.Book, UserPrefs.Default.Chapter);
+                                    CurrentBibleReference = null;
                                     if (!bwGetHTML.IsBusy)
-                                        bwGetHTML.RunWorkerAsync(CurrentBibleReference);
+                                        bwGetHTML.RunWorkerAsync(BibleReference.GetBibleReference(UserPrefs.Default.Book, UserPrefs.Default.Chapter));
                                     break;
                                 case CommandClickType.NEXT:
                                     if (CurrentBibleReference == null)
