@@ -30,7 +30,7 @@ namespace Bible.SmartParts.Core.Common
                        (
                           select max(id) from vwVerseTopic 
                           where Book={0} and Chapter={1}  and AuthorID={2}
-                       ) and  Chapter<>{1}
+                       ) and (Book<>{0} or Chapter<>{1}) and AuthorID={2}
                     )"
                      , reference.BookID + 1
                      , reference.ChapterID + 1
@@ -46,7 +46,7 @@ namespace Bible.SmartParts.Core.Common
                        (
                           select min(id) from vwVerseTopic 
                           where Book={0} and Chapter={1}  and AuthorID={2}
-                       ) and Chapter<>{1}
+                       ) and (Book<>{0} or Chapter<>{1}) and AuthorID={2}
                     )"
                      , reference.BookID + 1
                      , reference.ChapterID + 1
