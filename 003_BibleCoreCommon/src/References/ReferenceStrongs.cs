@@ -45,10 +45,8 @@ namespace Bible.SmartParts.Core.References
                 string words = dr["Words"].ToString();
                 foreach (string s in words.Split(','))
                 {
-                    if(!string.IsNullOrEmpty(s) && !strWords.Contains(s))
-                    {
-                        strWords.Add(s);
-                    }
+                    // every entry, so that each word keeps the place of its number
+                    strWords.Add(s);
                 }
 
           
@@ -189,7 +187,7 @@ namespace Bible.SmartParts.Core.References
                 sql = string.Format(sql, "vwGreekLookup", SearchText.Replace("'", "''"));
             DataTable dt = GetDataTable(sql);
             string strFor50Results;
-            if(dt.Rows.Count >= 49)
+            if(dt.Rows.Count > 50)
             {
                 strFor50Results = "More than 50";
             }
