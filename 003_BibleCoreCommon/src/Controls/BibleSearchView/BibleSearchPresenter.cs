@@ -1,5 +1,7 @@
+using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using Bible.Core.Error;
 using Bible.SmartParts.Core;
 using Bible.SmartParts.Core.Bibles;
 using Bible.SmartParts.Core.Delgates;
@@ -35,7 +37,7 @@ namespace Bible.SmartParts.Controls.BibleSearchView
             if (form != null)
                 if (!form.InvokeRequired)
                 {
-                    var result = (string)e.Result;
+                    var result = (e.Error == null) ? (string)e.Result : null;
 
                     // we got something!
                     if (!string.IsNullOrEmpty(result))
@@ -78,7 +80,10 @@ namespace Bible.SmartParts.Controls.BibleSearchView
                     SearchResultWorkItem.Show(this.View.SearchResultWorkSpace, this.View.BibleSearchParameters);
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                ReportError.Show("Error in DoSearch", ex);
+            }
             this.View.SetStatusMessage("Ready");
         }
         [Dependency]

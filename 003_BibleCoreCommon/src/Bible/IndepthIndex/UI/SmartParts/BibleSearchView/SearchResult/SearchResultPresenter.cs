@@ -157,7 +157,7 @@ namespace Bible.SmartParts.Controls.BibleSearchView.SearchResult
 
             string selectedVerse = string.Format("<b>{0}</b> {1}",
                 View.BibleReferenceUnderMouse.TextBibleReferenceForDisplay, verse);
-            System.Windows.Forms.Clipboard.SetText(selectedVerse, TextDataFormat.Html);
+            ClipBoardHelper.CopyHtmlToClipBoard(selectedVerse);
         }
         [CommandHandler("event://CommandsSearchResultView.CopyFromVerseToChapterEnd")]
         public void OnCopyFromVerseToChapterEnd(object sender, System.EventArgs e)
@@ -165,7 +165,7 @@ namespace Bible.SmartParts.Controls.BibleSearchView.SearchResult
 
             BibleReference reference = View.BibleReferenceUnderMouse;
             string ReferenceHtml = BibleList.Current.GetVerseRangeTillChapterEnd(reference);
-            System.Windows.Forms.Clipboard.SetText(ReferenceHtml, TextDataFormat.Html);
+            ClipBoardHelper.CopyHtmlToClipBoard(ReferenceHtml);
         }
 
         [CommandHandler("event://CommandsSearchResultView.PasteIntoStudyNotes")]
