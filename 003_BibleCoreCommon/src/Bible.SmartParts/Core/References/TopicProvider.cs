@@ -58,19 +58,24 @@ namespace Bible.SmartParts.Core.References
             {
                 foreach (ReferenceBase xref in xrefs)
                 {
-                    Dictionary<string, string> xrefTopic = xref.GetTopicLinkList(Topic);
-                    if (xrefTopic != null)
+                    // a reference that cannot give its links for the topic adds none; the others still do
+                    try
                     {
-                        foreach (KeyValuePair<string, string> link in xrefTopic)
+                        Dictionary<string, string> xrefTopic = xref.GetTopicLinkList(Topic);
+                        if (xrefTopic != null)
                         {
-                            if (!topicXrefs.ContainsKey(link.Key))
+                            foreach (KeyValuePair<string, string> link in xrefTopic)
                             {
-                                topicXrefs.Add(link.Key, new List<string>());
+                                if (!topicXrefs.ContainsKey(link.Key))
+                                {
+                                    topicXrefs.Add(link.Key, new List<string>());
+                                }
+                                List<string> list = topicXrefs[link.Key];
+                                list.Add(link.Value);
                             }
-                            List<string> list = topicXrefs[link.Key];
-                            list.Add(link.Value);
                         }
                     }
+                    catch { }
                 }
                 if (xrefs["STR"] != null)
                     foreach (KeyValuePair<string, List<string>> links in topicXrefs)

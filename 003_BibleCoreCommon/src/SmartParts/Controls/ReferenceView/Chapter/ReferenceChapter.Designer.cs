@@ -254,7 +254,7 @@ namespace Bible.SmartParts.Controls.ReferenceView.Chapter
             // 
             this.cboChapter.Caption = "Chapter Reference";
             this.cboChapter.Edit = this.repChapter;
-            this.cboChapter.Id = 2;
+            this.cboChapter.Id = 1;
             this.cboChapter.Name = "cboChapter";
             toolTipTitleItem3.Text = "Chapter Reference Navigator";
             toolTipItem3.LeftIndent = 6;
