@@ -1,12 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Bible.Core.Binders;
+using Bible.Core.Data;
+using Bible.Core.Enums;
+using Bible.Core.Error;
 using Bible.Core.Events;
 using Bible.SmartParts.BaseControls;
 using Bible.SmartParts.Controls.ReferenceView;
@@ -16,6 +20,7 @@ using Bible.SmartParts.Controls.TopicGuide;
 using Bible.SmartParts.Core.Common;
 using Bible.SmartParts.Core.References;
 using Bible.SmartParts.Core.References.Base;
+using Bible.SmartParts.Core.References.ReferenceInfoHelpers;
 using Bible.SmartParts.Properties;
 using CABDevExpress.Workspaces;
 using DevExpress.XtraBars;
@@ -91,7 +96,11 @@ namespace BibleMax.Tests
             public readonly Publisher Publisher;
             private readonly Form form = new Form();
 
-            public ReferencePanel()
+            public ReferencePanel() : this(ReferenceList.Instance)
+            {
+            }
+
+            public ReferencePanel(IEnumerable<ReferenceBase> references)
             {
                 UseUserInterfaceThread();
                 Root.Services.Add<WorkItem>(Root);
@@ -101,7 +110,7 @@ namespace BibleMax.Tests
                 form.Controls.Add(Workspace);
                 Root.Workspaces.Add(Workspace, "RefWorkSpace");
                 Publisher = Root.Items.AddNew<Publisher>();
-                foreach (ReferenceBase reference in ReferenceList.Instance)
+                foreach (ReferenceBase reference in references)
                 {
                     ReferenceWorkItem workItem = Root.WorkItems.AddNew<ReferenceWorkItem>();
                     workItem.Show(Workspace, reference);
@@ -230,6 +239,101 @@ namespace BibleMax.Tests
                 page = WaitForPage(easton, "Lamb of God");
                 Assert.Contains("John <span>1</span>", page);
             }
+        }
+
+        [Fact]
+        public void ChapterTabShowsTheChapterAskedForAfterAClosedPageOrALinkFollowed()
+        {
+            using (ReferencePanel panel = new ReferencePanel())
+            {
+                ReferenceViewBase easton = panel.SelectTab("EBD");
+                panel.Publisher.ChooseChapter(42, 2);
+                WaitForPage(easton, "Nicodemus");
+                easton.Browser.Navigate("COMMAND:PREVIOUS");
+                WaitForPage(easton, "Lamb of God");
+
+                // Close (as a search page has it) goes back to the Bible's chapter, John 3
+                easton.Browser.Navigate("COMMAND:CLOSE");
+                Assert.Contains("John <span>3</span>", WaitForPage(easton, "Nicodemus"));
+
+                // a link to another chapter, then the Bible's chapter chosen again
+                panel.Publisher.ClickReference("REF|EBD-GE+1:1");
+                WaitForPage(easton, "Genesis <span>1</span>");
+                panel.Publisher.ChooseChapter(42, 2);
+                Assert.Contains("John <span>3</span>", WaitForPage(easton, "Nicodemus"));
+            }
+        }
+
+        [Fact]
+        public void AReferenceFileThatCannotBeReadIsReportedAndTheTabGoesOn()
+        {
+            // a word book and a chapter dictionary whose entries table is missing (a damaged copy)
+            ReferenceBase lookup = new ReferenceLookupBase();
+            lookup.ReferenceInfo = ReferenceFileInfoManager.GetReferenceFileInfo(CopyOf("wordbook.bix", "drop table tblMain"));
+            ReferenceBase chapters = new ReferenceChapterKJVDic();
+            chapters.ReferenceInfo = ReferenceFileInfoManager.GetReferenceFileInfo(CopyOf("kjvdictionary.bix", "drop table tblMain"));
+
+            using (new ModalCloser()) // an unhandled error's window
+            using (ReferencePanel panel = new ReferencePanel(new[] { lookup, chapters }))
+            {
+                try
+                {
+                    ReferenceLookup words = (ReferenceLookup)panel.SelectTab("BWB");
+                    WaitForErrorWindow("Retrieving List of References");
+
+                    SetSearchText(words, "Cov");
+                    panel.WorkItems["BWB"].Commands["event://CommandsReference.QuickSearch"].Execute();
+                    WaitForErrorWindow("Retrieving Search Results");
+
+                    panel.SelectTab("KJD");
+                    WaitForErrorWindow("Retrieving List of References");
+                    WaitForErrorWindow("Retrieving Reference Text");
+                }
+                finally
+                {
+                    CloseErrorWindows();
+                }
+            }
+        }
+
+        /// <summary>A copy of an installed reference file, changed by the SQL given</summary>
+        private static FileInfo CopyOf(string file, string sql)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "BibleMaxTests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            FileInfo copy = new FileInfo(Path.Combine(folder, file));
+            File.Copy(Path.Combine(DataFixture.DataFolder, "References", file), copy.FullName);
+            using (var connection = ConnectionHelper.GetConnection(copy))
+                SqlHelper.ExecuteNonQuery(connection, CommandType.Text, sql);
+            return copy;
+        }
+
+        private static List<ExceptionView> ErrorWindows()
+        {
+            return Application.OpenForms.OfType<ExceptionView>().ToList();
+        }
+
+        /// <summary>Waits for the error window of that description (ReportError's), and closes it</summary>
+        private static void WaitForErrorWindow(string description)
+        {
+            try
+            {
+                WaitFor(() => ErrorWindows().Any(w => w.Text.EndsWith(description)));
+            }
+            catch (TimeoutException)
+            {
+                throw new TimeoutException(string.Format("no error window '{0}'; the windows are: {1}", description,
+                    string.Join(" | ", Application.OpenForms.Cast<Form>().Select(f => f.Text))));
+            }
+            ErrorWindows().First(w => w.Text.EndsWith(description)).Close();
+            Application.DoEvents();
+        }
+
+        private static void CloseErrorWindows()
+        {
+            foreach (ExceptionView window in ErrorWindows())
+                window.Close();
+            Application.DoEvents();
         }
 
         [Fact]
@@ -440,6 +544,46 @@ namespace BibleMax.Tests
             Assert.Equal("2316=God", pairs[0]);
             Assert.Equal("3439=only begotten", pairs[4]);
             Assert.Equal("2222=life", pairs[10]);
+        }
+
+        [Fact]
+        public void StrongsChapterPairsARepeatedWordWithEachOfItsNumbers()
+        {
+            // John 1:1 with every word of the verse: Word, was and God come more than once
+            FileInfo copy = CopyOf("strongs.bix", @"update StrongVerse
+                    set Strong = '1722,746,2258,3056,2532,3056,2258,4314,2316,2532,2316,2258,3056',
+                        Words = 'In,beginning,was,Word,and,Word,was,with,God,and,God,was,Word'
+                    where Book = 43 and Chapter = 1 and Verse = 1");
+            ReferenceStrongs strongs = new ReferenceStrongs();
+            strongs.ReferenceInfo = ReferenceFileInfoManager.GetReferenceFileInfo(copy);
+
+            string john1 = strongs.GetChapter(42, 0);
+            string verse1 = john1.Substring(john1.IndexOf("1&nbsp;"));
+            verse1 = verse1.Substring(0, verse1.IndexOf("<br>"));
+            string[] pairs = Regex.Matches(verse1, "<a href='(\\d+)'>([^<]+)</a>").Cast<Match>().Select(m => m.Groups[1].Value + "=" + m.Groups[2].Value).ToArray();
+            Assert.Equal(13, pairs.Length);
+            Assert.Equal("3056=Word", pairs[5]);
+            Assert.Equal("4314=with", pairs[7]);
+            Assert.Equal("3056=Word", pairs[12]);
+        }
+
+        [Fact]
+        public void TopicalWorkGoesToTheNearestChapterWithEntriesOfItsOwn()
+        {
+            ReferenceBase easton = ReferenceList.Instance["EBD"];
+            ReferenceBase nave = ReferenceList.Instance["NTB"];
+            Func<ReferenceBase, int, int, NavigationDirection, string> go = (work, book, chapter, direction) =>
+            {
+                BibleReference found = work.GetNavigationReference(BibleReference.GetBibleReference(book, chapter), direction);
+                return found == null ? "none" : found.BookID + ":" + found.ChapterID;
+            };
+
+            // Matthew 1 and John 1: a later book with the same chapter number
+            Assert.Equal("42:0", go(easton, 39, 0, NavigationDirection.Next));
+            Assert.Equal("39:0", go(easton, 42, 0, NavigationDirection.Previous));
+            // Nave has no entry in Malachi 4 or Matthew 1: Psalm 23 and John 1 are next to each other for him
+            Assert.Equal("42:0", go(nave, 18, 22, NavigationDirection.Next));
+            Assert.Equal("18:22", go(nave, 42, 0, NavigationDirection.Previous));
         }
 
         [Fact]

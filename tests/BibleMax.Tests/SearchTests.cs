@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
@@ -117,6 +119,39 @@ namespace BibleMax.Tests
                 ((BarButtonItem)Field(result, "btnSearchOnFullBible")).PerformClick();
                 SearchResultView firmament = window.SearchResultWorkSpace.SmartParts.OfType<SearchResultView>().Last();
                 Assert.Contains("GE 1:6", Shown(() => firmament.Browser.GetText(true), "GE 1:6"));
+                window.FindForm().Close();
+            }
+        }
+
+        [Fact]
+        public void AVerseCopiedFromTheResultsGoesOnTheClipboardAsHtmlWithItsOffsets()
+        {
+            BibleView tab;
+            using (Start(out tab).Shell)
+            using (new ModalCloser()) // the nag window
+            {
+                tab.WorkItem.RootWorkItem.Items.AddNew<Publisher>().Menu("Command://ShellCommands.SEARCH.AdvancedSearchBible");
+                BibleSearchView window = (BibleSearchView)tab.WorkItem.RootWorkItem.WorkItems.OfType<BibleSearchWorkItem>().Last().Presenter.View;
+                All(window).OfType<MRUEdit>().Single().Text = "loved";
+                All(window).OfType<SimpleButton>().Single(b => b.Text == "Go").PerformClick();
+                SearchResultView result = window.SearchResultWorkSpace.SmartParts.OfType<SearchResultView>().Single();
+                Shown(() => result.Browser.GetText(true), "JOH 3:16");
+
+                // the context menu on John 3:16 of the results: Copy [JOH 3:16], then Copy from [JOH 3:16] to chapter end
+                typeof(HTMLBaseView).GetField("m_bibleReferenceUnderMouse", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(result.htmlBaseView, "John 3:16");
+                foreach (string button in new[] { "btnCopySelectedVerse", "btnCopyFromVerseToEnd" })
+                {
+                    Clipboard.Clear();
+                    ((BarButtonItem)Field(result, button)).PerformClick();
+                    object data = Clipboard.GetData(DataFormats.Html);
+                    string html = data is MemoryStream ? Encoding.UTF8.GetString(((MemoryStream)data).ToArray()) : data as string;
+                    Assert.NotNull(html);
+                    Match fragment = Regex.Match(html, @"StartFragment:(\d+)\r\nEndFragment:(\d+)");
+                    Assert.True(fragment.Success, button + " put no HTML header: " + html);
+                    byte[] bytes = Encoding.UTF8.GetBytes(html);
+                    int start = int.Parse(fragment.Groups[1].Value);
+                    Assert.Contains("For God so loved the world", Encoding.UTF8.GetString(bytes, start, int.Parse(fragment.Groups[2].Value) - start));
+                }
                 window.FindForm().Close();
             }
         }
