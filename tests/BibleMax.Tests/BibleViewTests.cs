@@ -1,5 +1,9 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Bible.Core.Enums;
@@ -69,6 +73,68 @@ namespace BibleMax.Tests
                 bibles.Activate(views[1]);
                 Assert.Contains("Malachi 4", Shown(views[1], "Malachi 4"));
                 Assert.Equal(1, UserPrefs.Default.Bible);
+            }
+        }
+
+        [Fact]
+        public void FailedBackgroundWorkIsReportedNotThrown()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            ShellApplication app = StartTests.StartProgram();
+            using (app.Shell)
+            {
+                app.Shell.Show();
+                IWorkspace bibles = app.RootWorkItem.Workspaces["BibleWorkSpace"];
+                BibleView view = bibles.SmartParts.OfType<BibleView>().First();
+                bibles.Activate(view);
+
+                // a chapter index out of range makes the background work throw
+                view.Presenter.OnChapterSelected(this, new ChapterSelectedArgs(0, -1));
+                DateTime end = DateTime.Now.AddSeconds(15);
+                while (!Application.OpenForms.OfType<Bible.Core.Error.ExceptionView>().Any() && DateTime.Now < end)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+
+                Bible.Core.Error.ExceptionView report = Application.OpenForms.OfType<Bible.Core.Error.ExceptionView>().FirstOrDefault();
+                Assert.NotNull(report);
+                report.Close();
+            }
+        }
+
+        [Fact]
+        public void CopySelectedVerseGivesOtherProgramsClipboardHtml()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            ShellApplication app = StartTests.StartProgram();
+            using (app.Shell)
+            {
+                app.Shell.Show();
+                IWorkspace bibles = app.RootWorkItem.Workspaces["BibleWorkSpace"];
+                BibleView view = bibles.SmartParts.OfType<BibleView>().First();
+                bibles.Activate(view);
+                // another chapter first, so that John 3 is the last page loaded
+                Publisher publisher = app.RootWorkItem.Items.AddNew<Publisher>();
+                publisher.Choose(38, 3);
+                Shown(view, "Malachi 4");
+                publisher.Choose(42, 2);
+                Shown(view, "John 3");
+
+                // the user right-clicks John 3:1, at the top of the page, and picks Copy Selected Verse
+                TextBox page = view.Browser.Controls.OfType<TextBox>().First();
+                System.Drawing.Point at = page.GetPositionFromCharIndex(page.Text.IndexOf("a man of the Pharisees") + 2);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(page, new object[] { new MouseEventArgs(MouseButtons.Right, 1, at.X, at.Y + 2, 0) });
+                view.Presenter.OnCopySelectedVerse(this, EventArgs.Empty);
+
+                object data = Clipboard.GetData(DataFormats.Html);
+                byte[] bytes = data is MemoryStream ? ((MemoryStream)data).ToArray() : Encoding.UTF8.GetBytes(Convert.ToString(data));
+                string html = Encoding.UTF8.GetString(bytes);
+                Func<string, int> offset = name => int.Parse(Regex.Match(html, name + @":(\d+)").Groups[1].Value);
+                Assert.StartsWith("Version:", html);
+                Assert.Matches("<b>JOH 3:1</b> .*a man of the Pharisees",
+                    Encoding.UTF8.GetString(bytes, offset("StartFragment"), offset("EndFragment") - offset("StartFragment")));
             }
         }
 

@@ -334,7 +334,9 @@ namespace Bible.SmartParts.Controls.BibleView
 
         private void bwGetHTML_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.Result != null)
+            if (e.Error != null)
+                global::Bible.Core.Error.ReportError.Show("Retrieving Bible Text", e.Error);
+            else if (e.Result != null)
             {
                 Control ctrl = View as Control;
                 if (ctrl != null)
@@ -647,7 +649,7 @@ namespace Bible.SmartParts.Controls.BibleView
             string verseText = BibleList.Current.GetSingleVerse(View.BibleReferenceUnderMouse);
             string re = string.Format("{0}<b>{1}</b> {2}", BibleList.Current.BibleInfo.MetaContentTypeTagForLanguage, View.BibleReferenceUnderMouse.TextBibleReferenceForDisplay, verseText);
 
-            Clipboard.SetText(re, TextDataFormat.Html);
+            ClipBoardHelper.CopyHtmlToClipBoard(re);
         }
 
         /// <summary>
@@ -663,7 +665,7 @@ namespace Bible.SmartParts.Controls.BibleView
 
             string re = BibleList.Current.GetVerseRangeTillChapterEnd(br);
 
-            Clipboard.SetText(re, TextDataFormat.Html);
+            ClipBoardHelper.CopyHtmlToClipBoard(re);
         }
 
         /// <summary>
