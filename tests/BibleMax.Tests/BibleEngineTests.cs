@@ -2,11 +2,14 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Windows.Forms;
 using Bible.Core.Data;
 using Bible.Core.Enums;
+using Bible.Core.Error;
 using Bible.SmartParts.Core.Bibles;
 using Bible.SmartParts.Core.Bibles.Base;
 using Bible.SmartParts.Core.Bibles.BibleInfoHelpers;
+using Bible.SmartParts.Core.Bibles.VerseRangeHelpers;
 using Bible.SmartParts.Core.Common;
 using Xunit;
 
@@ -58,6 +61,41 @@ namespace BibleMax.Tests
             Assert.Equal(new[] { "GE 1:31", "GE 2:1", "GE 2:2" },
                 Regex.Matches(html, @"\((\w+ \d+:\d+)\)").Cast<Match>().Select(m => m.Groups[1].Value));
             Assert.Contains("Thus the heavens and the earth were finished", html);
+        }
+
+        [Fact]
+        public void WholeChapterRangeListsEveryVerseOfTheChapter()
+        {
+            string html = VerseRangeHelper.FormatResults(KJV.BibleInfo.LongName, VerseRangeHelper.Get(KJV, BibleReference.GetBibleReference(42, 2)),
+                true, true, false, true, BibleReferenceDelimiterType.Round, KJV.BibleInfo.MetaContentTypeTagForLanguage);
+
+            Assert.Contains("(JOH 3:1) ", html);
+            Assert.Contains("(JOH 3:16) </b>For God so loved the world", html);
+            Assert.Equal(KJV.GetVersesPerChapter(42, 2), Regex.Matches(html, @"\(JOH 3:\d+\)").Count);
+        }
+
+        [Fact]
+        public void BibleWhoseInfoCannotBeReadIsLeftOutOfTheList()
+        {
+            string file = Path.Combine(DataFixture.DataFolder, "bibles/Tagalog.bix");
+            File.Copy(Path.Combine(DataFixture.DataFolder, "bibles/KJV.bix"), file, true);
+            try
+            {
+                using (var connection = ConnectionHelper.GetConnection(new FileInfo(file)))
+                    SqlHelper.ExecuteNonQuery(connection, System.Data.CommandType.Text, "update tblInfo set Language='Tagalog'");
+
+                // the list as the program builds it at start, over the bibles folder
+                BibleList bibles = (BibleList)System.Activator.CreateInstance(typeof(BibleList), true);
+
+                Assert.Equal(new[] { "American Standard Version (1901)", "King James Version" },
+                    bibles.BibleNames.Select(n => n.Data).OrderBy(n => n));
+            }
+            finally
+            {
+                foreach (Form report in Application.OpenForms.OfType<ExceptionView>().ToList())
+                    report.Close();
+                File.Delete(file);
+            }
         }
 
         [Fact]

@@ -31,7 +31,7 @@ namespace Bible.SmartParts.Core.Bibles.VerseRangeHelpers
             }
             catch (Exception ex)
             {
-
+                ReportError.Show("VerseRangeHelper.Get", ex);
             }
 
             return result;
@@ -43,12 +43,12 @@ namespace Bible.SmartParts.Core.Bibles.VerseRangeHelpers
 
             try
             {
-                string SQLFROM = string.Format("select top 1 ID from tblmain where book={0} and chapter={1} order by book,chapter,verse", BibleRefChapter.BookID + 1, BibleRefChapter.ChapterID + 1);
+                string SQLFROM = string.Format("select Book,Chapter,Verse,Body from tblmain where book={0} and chapter={1} order by book,chapter,verse", BibleRefChapter.BookID + 1, BibleRefChapter.ChapterID + 1);
                 result = Bible.GetDataTable(SQLFROM);
             }
             catch (Exception ex)
             {
-
+                ReportError.Show("VerseRangeHelper.Get", ex);
             }
 
             return result;

@@ -71,7 +71,7 @@ namespace Bible.SmartParts.Core.Bibles
             {
                 lock (padlockThreadSafeSingleton)
                 {
-                    if (UserPrefs.Default.Bible > -1 && Instance.Count > 0)
+                    if (UserPrefs.Default.Bible > -1 && UserPrefs.Default.Bible < Instance.Count)
                         return Instance[UserPrefs.Default.Bible];
                     else
                         throw new Exception("Unable to find current Bible");
@@ -147,7 +147,8 @@ namespace Bible.SmartParts.Core.Bibles
                 {
                     ReportError.Show("Populate: " + file.Name, ex);
                 }
-                this.Add(Bible);
+                if (Bible.BibleInfo != null)
+                    this.Add(Bible);
             }
         }
 
