@@ -1,6 +1,9 @@
+using System.Linq;
 using Bible.Constants.BibleBookNames;
 using Bible.Core.Common;
+using Bible.Core.Enums;
 using Bible.SmartParts.Core.Common;
+using Bible.SmartParts.Properties;
 using Xunit;
 
 namespace BibleMax.Tests
@@ -47,6 +50,31 @@ namespace BibleMax.Tests
             Assert.Equal(new[] { 15 }, BibleReference.GetBibleReference("John 3:16").Verses);
             Assert.Equal(new[] { 0, 2, 4 }, BibleReference.GetBibleReference("Gen 1:5,1,3").Verses);
             Assert.Equal(new[] { 15, 16, 17 }, BibleReference.GetBibleReference("John 3:16-18").Verses);
+        }
+
+        [Fact]
+        public void ReferenceOfABookAndChapterShowsItsFirstVerse()
+        {
+            Assert.Equal("GE 1:1", BibleReference.GetBibleReference(0, 0).ToString());
+            Assert.Equal("JOH 3:16", BibleReference.GetBibleReference(42, 2, 15).ToString());
+        }
+
+        [Fact]
+        public void EachLanguageNamesItsOwnBooksAndNumbersTheirPairs()
+        {
+            string[] finnish = BookNames.Default.LongBookNames(LanguageType.Finnish);
+            string[] afrikaans = BookNames.Default.LongBookNames(LanguageType.Afrikaans);
+            string[] indonesian = BookNames.Default.LongBookNames(LanguageType.Indonesian);
+
+            Assert.NotEqual(afrikaans, finnish);
+            Assert.Equal("Ilmestyskirja", finnish[65]);
+            Assert.Equal(new[] { "1 Samuel", "2 Samuel" }, afrikaans.Skip(8).Take(2));
+            Assert.Equal(new[] { "1 Yohanes", "2 Yohanes", "3 Yohanes" }, indonesian.Skip(61).Take(3));
+            foreach (string[] names in new[] { finnish, afrikaans, indonesian })
+            {
+                Assert.Equal(66, names.Distinct().Count());
+                Assert.DoesNotContain(names, name => name.StartsWith(" "));
+            }
         }
 
         [Theory]

@@ -309,7 +309,7 @@ namespace Bible.SmartParts.Core.Common
                 return textBibleReference.ToUpper().Replace( "+", " " );
             else 
             {
-                int VerseID = 1;
+                int VerseID = 0; //default to first verse (zero based)
                 if (verses.Count > 0)
                     VerseID = verses[ 0 ];
 

@@ -31,12 +31,14 @@ namespace Bible.SmartParts.Properties {
                 {
                     lock (defaultInstance)
                     {
-                        _BookPickerInfo = new List<BookPickerInfo>();
+                        if (_BookPickerInfo != null) return _BookPickerInfo;
+
+                        List<BookPickerInfo> bookPickerInfo = new List<BookPickerInfo>();
 
                         int bookCounter = 0;
 
                         foreach (string shortName in ShortBookNamesString.Split(','))
-                            _BookPickerInfo.Add(
+                            bookPickerInfo.Add(
                                 new BookPickerInfo
                                     (
                                         shortName,
@@ -44,6 +46,8 @@ namespace Bible.SmartParts.Properties {
                                         chaptersPerBook[bookCounter++]
                                 )
                             );
+
+                        _BookPickerInfo = bookPickerInfo;
                     }
                 }
 
@@ -67,8 +71,8 @@ namespace Bible.SmartParts.Properties {
                 {
                     lock (defaultInstance)
                     {
-                        _shortBookNames = new List<string>();
-                        _shortBookNames.AddRange(ShortBookNamesString.Split(','));
+                        if (_shortBookNames == null)
+                            _shortBookNames = new List<string>(ShortBookNamesString.Split(','));
                     }
                 }
 
@@ -84,8 +88,8 @@ namespace Bible.SmartParts.Properties {
                 {
                     lock (defaultInstance)
                     {
-                        _shortBookNames2 = new List<string>();
-                        _shortBookNames2.AddRange(ShortBookNames2String.Split(','));
+                        if (_shortBookNames2 == null)
+                            _shortBookNames2 = new List<string>(ShortBookNames2String.Split(','));
                     }
                 }
 
@@ -101,8 +105,8 @@ namespace Bible.SmartParts.Properties {
                 {
                     lock (defaultInstance)
                     {
-                        _shortBookNames3 = new List<string>();
-                        _shortBookNames3.AddRange(ShortBookNames3String.Split(','));
+                        if (_shortBookNames3 == null)
+                            _shortBookNames3 = new List<string>(ShortBookNames3String.Split(','));
                     }
                 }
 
@@ -118,8 +122,8 @@ namespace Bible.SmartParts.Properties {
                 {
                     lock (defaultInstance)
                     {
-                        _MediumBookNamesString = new List<string>();
-                        _MediumBookNamesString.AddRange(MediumBookNamesString.Split(','));
+                        if (_MediumBookNamesString == null)
+                            _MediumBookNamesString = new List<string>(MediumBookNamesString.Split(','));
                     }
                 }
 
@@ -388,7 +392,7 @@ namespace Bible.SmartParts.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute(@"Genesis,Exodus,Livitikus,Numeri,Deuternomium,Joshua,Rigters,Rut, Samuel, Samuel, Konings, Konings, Kronieke, Kronieke,Esra,Nehemia,Ester,Job,Psalms,Spreuke Van Salomo,Prediker,Hooglied Van Salomo,Jesaja,Jeremia,Klaagliedere Van Jeremia,Esegiël,Daniël,Hosea,Joël,Amos,Obadja,Jona,Miga,Nahum,Habakuk,Sefanja,Haggai,Sagaria,Maleagi,Die Evangelie Volgens Mattheus,Die Evangelie Volgens Markus,Die Evangelie Volgens Lukas,Die Evangelie Volgens Johannes,Die Handelinge Van Die Apostels,Aan Die Romeine, Korinthërs, Korinthërs,Galate,Efesiërs,Filipense,Kolosense, Thessalonicense, Thessalonicense, Thimotheus, Thimotheus,Titus,Filemon,Hebreërs,Jakobus, Petrus, Petrus, Johannes, Johannes, Johannes,Judas,Openbaring")]
+        [global::System.Configuration.DefaultSettingValueAttribute(@"1. Mooseksen kirja,2. Mooseksen kirja,3. Mooseksen kirja,4. Mooseksen kirja,5. Mooseksen kirja,Joosuan kirja,Tuomarien kirja,Ruutin kirja,1. Samuelin kirja,2. Samuelin kirja,1. Kuninkaiden kirja,2. Kuninkaiden kirja,1. Aikakirja,2. Aikakirja,Esran kirja,Nehemian kirja,Esterin kirja,Jobin kirja,Psalmit,Sananlaskut,Saarnaaja,Laulujen laulu,Jesaja,Jeremia,Valitusvirret,Hesekiel,Daniel,Hoosea,Joel,Aamos,Obadja,Joona,Miika,Nahum,Habakuk,Sefanja,Haggai,Sakarja,Malakia,Matteuksen evankeliumi,Markuksen evankeliumi,Luukkaan evankeliumi,Johanneksen evankeliumi,Apostolien teot,Kirje roomalaisille,1. kirje korinttilaisille,2. kirje korinttilaisille,Kirje galatalaisille,Kirje efesolaisille,Kirje filippiläisille,Kirje kolossalaisille,1. kirje tessalonikalaisille,2. kirje tessalonikalaisille,1. kirje Timoteukselle,2. kirje Timoteukselle,Kirje Titukselle,Kirje Filemonille,Kirje heprealaisille,Jaakobin kirje,1. Pietarin kirje,2. Pietarin kirje,1. Johanneksen kirje,2. Johanneksen kirje,3. Johanneksen kirje,Juudaksen kirje,Ilmestyskirja")]
         public string Finnish {
             get {
                 return ((string)(this["Finnish"]));
@@ -397,7 +401,7 @@ namespace Bible.SmartParts.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute(@"Genesis,Exodus,Livitikus,Numeri,Deuternomium,Joshua,Rigters,Rut, Samuel, Samuel, Konings, Konings, Kronieke, Kronieke,Esra,Nehemia,Ester,Job,Psalms,Spreuke Van Salomo,Prediker,Hooglied Van Salomo,Jesaja,Jeremia,Klaagliedere Van Jeremia,Esegiël,Daniël,Hosea,Joël,Amos,Obadja,Jona,Miga,Nahum,Habakuk,Sefanja,Haggai,Sagaria,Maleagi,Die Evangelie Volgens Mattheus,Die Evangelie Volgens Markus,Die Evangelie Volgens Lukas,Die Evangelie Volgens Johannes,Die Handelinge Van Die Apostels,Aan Die Romeine, Korinthërs, Korinthërs,Galate,Efesiërs,Filipense,Kolosense, Thessalonicense, Thessalonicense, Thimotheus, Thimotheus,Titus,Filemon,Hebreërs,Jakobus, Petrus, Petrus, Johannes, Johannes, Johannes,Judas,Openbaring")]
+        [global::System.Configuration.DefaultSettingValueAttribute(@"Genesis,Exodus,Livitikus,Numeri,Deuternomium,Joshua,Rigters,Rut,1 Samuel,2 Samuel,1 Konings,2 Konings,1 Kronieke,2 Kronieke,Esra,Nehemia,Ester,Job,Psalms,Spreuke Van Salomo,Prediker,Hooglied Van Salomo,Jesaja,Jeremia,Klaagliedere Van Jeremia,Esegiël,Daniël,Hosea,Joël,Amos,Obadja,Jona,Miga,Nahum,Habakuk,Sefanja,Haggai,Sagaria,Maleagi,Die Evangelie Volgens Mattheus,Die Evangelie Volgens Markus,Die Evangelie Volgens Lukas,Die Evangelie Volgens Johannes,Die Handelinge Van Die Apostels,Aan Die Romeine,1 Korinthërs,2 Korinthërs,Galate,Efesiërs,Filipense,Kolosense,1 Thessalonicense,2 Thessalonicense,1 Thimotheus,2 Thimotheus,Titus,Filemon,Hebreërs,Jakobus,1 Petrus,2 Petrus,1 Johannes,2 Johannes,3 Johannes,Judas,Openbaring")]
         public string Afrikaans {
             get {
                 return ((string)(this["Afrikaans"]));
@@ -406,7 +410,7 @@ namespace Bible.SmartParts.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute(@"Kejadian,Keluaran,Imamat,Bilangan,Ulangan,Yosua,Hakim-Hakim,Rut,Samuel,Samuel,Raja-Raja,Raja-Raja,Tawarikh,Tawarikh,Ezra,Nehemia,Ester,Ayub,Mazmur,Amsal,Pengkhotbah,Kidung Agung,Yesaya,Yeremia,Ratapan,Yehezkiel,Daniel,Hosea,Yoel,Amos,Obaja,Yunus,Mikha,Nahum,Habakuk,Zefanya,Hagai,Zakharia,Maleakhi,Matius,Markus,Lukas,Yohanes,Kisah Para Rasul,Roma,Korintus,Korintus,Galatia,Efesus,Filipi,Kolose,Tesalonika,Tesalonika,Timotius,Timotius,Titus,Filemon,Ibrani,Yakobus,Petrus,Petrus,Yohanes,Yohanes,Yohanes,Yudas,Wahyu")]
+        [global::System.Configuration.DefaultSettingValueAttribute(@"Kejadian,Keluaran,Imamat,Bilangan,Ulangan,Yosua,Hakim-Hakim,Rut,1 Samuel,2 Samuel,1 Raja-Raja,2 Raja-Raja,1 Tawarikh,2 Tawarikh,Ezra,Nehemia,Ester,Ayub,Mazmur,Amsal,Pengkhotbah,Kidung Agung,Yesaya,Yeremia,Ratapan,Yehezkiel,Daniel,Hosea,Yoel,Amos,Obaja,Yunus,Mikha,Nahum,Habakuk,Zefanya,Hagai,Zakharia,Maleakhi,Matius,Markus,Lukas,Yohanes,Kisah Para Rasul,Roma,1 Korintus,2 Korintus,Galatia,Efesus,Filipi,Kolose,1 Tesalonika,2 Tesalonika,1 Timotius,2 Timotius,Titus,Filemon,Ibrani,Yakobus,1 Petrus,2 Petrus,1 Yohanes,2 Yohanes,3 Yohanes,Yudas,Wahyu")]
         public string Indonesian {
             get {
                 return ((string)(this["Indonesian"]));
