@@ -283,7 +283,7 @@ namespace Bible.SmartParts.Core.Bibles.Base
 
 					if (StartHighLight > 0 && line.Length > 0)
 						part1 = line.Substring(0, StartHighLight);
-					if (LengthHighLight < line.Length)
+					if (LengthHighLight <= line.Length)
 						part2 = line.Substring(StartHighLight, LengthHighLight);
 					else
 						part2 = line.Substring(StartHighLight, LengthHighLight - 1);
@@ -345,7 +345,7 @@ namespace Bible.SmartParts.Core.Bibles.Base
 				{
 					rowID = int.Parse(dr["ID"].ToString());
 					bodyLine = dr["Body"].ToString();
-					StartHighlight = bodyLine.IndexOf(HighlightText);
+					StartHighlight = bodyLine.IndexOf(HighlightText, StringComparison.CurrentCultureIgnoreCase);
 					LengthHighlight = HighlightText.Length;
 					if (ColorHEX.Contains("FFFFFF") || ColorHEX.Contains("White"))
 					{
