@@ -141,7 +141,7 @@ namespace Bible.SmartParts.Controls.BibleView
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { Bible.Core.Error.ReportError.Show("FireChapterSelectedEventForComboPicks", ex); }
         }
 
         #endregion
@@ -454,7 +454,10 @@ namespace Bible.SmartParts.Controls.BibleView
 
         private void repBook_EditValueChanging(object sender, ChangingEventArgs e)
         {
+            // the new book's first chapter is asked for once the book has changed
+            allowCboChapterEventsToFire = false;
             UpdateChapterPickerWithNewDataSource(e.NewValue as string, 0);
+            allowCboChapterEventsToFire = true;
         }
 
         #endregion
