@@ -5,10 +5,11 @@ namespace Bible.SmartParts.Core.Common
     public class CSS
     {
         static string css = string.Empty;
+        static readonly object padlock = new object();
 
         public static string GetStyleCSS()
         {
-            lock (css)
+            lock (padlock)
             {
                 if (css != string.Empty) return css;
 
@@ -27,7 +28,7 @@ namespace Bible.SmartParts.Core.Common
 	color: {5};
 	font-size: {0}pt;
 	font-family: ""{1}"", helvetica, sans-serif;
-    margin 1px;
+    margin: 1px;
 }}
 
 p
@@ -252,7 +253,8 @@ p.SearchResult
 
 		public static void RefreshCSS()
 		{
-			css = string.Empty;
+			lock (padlock)
+				css = string.Empty;
 		}
     }
 }
