@@ -60,7 +60,8 @@ namespace Bible.SmartParts.Properties
 
         private static Icon BlankIcon()
         {
-            return Icon.FromHandle(Blank().GetHicon());
+            using (Bitmap blank = Blank())
+                return Icon.FromHandle(blank.GetHicon());
         }
     }
 }
