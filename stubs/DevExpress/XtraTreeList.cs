@@ -292,7 +292,7 @@ namespace DevExpress.XtraTreeList
             }
         }
 
-        /// <summary>Builds the nodes from the rows; no node is focused afterwards.</summary>
+        /// <summary>Builds the nodes from the rows; no node is focused afterwards, but on a reset of the same list the row focused before.</summary>
         private void Fill()
         {
             if (initializing)
@@ -302,6 +302,8 @@ namespace DevExpress.XtraTreeList
             }
             filled = true;
             IBindingList list = dataSource != null ? ListBindingHelper.GetList(dataSource) as IBindingList : null;
+            // a reset of the same list (a new sort, rows changed) keeps the focused row focused
+            object keptKey = list != null && list == boundList && focusedNode != null ? DataRows.GetValue(focusedNode.Row, keyFieldName) : null;
             if (list != boundList)
             {
                 if (boundList != null)
@@ -361,7 +363,16 @@ namespace DevExpress.XtraTreeList
             {
                 EndUpdate();
             }
-            SetFocusedNode(null);
+            TreeListNode kept = FindNodeByKeyID(keptKey);
+            if (kept != null)
+            {
+                focusedNode = kept; // the same row: the focus did not change
+                SelectedNode = kept.View;
+            }
+            else
+            {
+                SetFocusedNode(null);
+            }
         }
 
         /// <summary>The field shown: the first visible column, else the first column, else the first text field of the rows.</summary>

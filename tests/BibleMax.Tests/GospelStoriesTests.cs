@@ -101,6 +101,7 @@ namespace BibleMax.Tests
                 Application.DoEvents();
                 TreeList tree = AllControls(view).OfType<TreeList>().Single();
                 BarEditItem search = (BarEditItem)typeof(GospelStoriesView).GetField("txtSearch", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+                search.EditValue = "Jerusalem"; // no title has it: the story chosen stays chosen
                 search.EditValue = "Jesus"; // searches forward from The Birth of Jesus
                 Assert.Equal(3, view.SelectedStoryID);
                 tree.FocusedNode = tree.FindNodeByKeyID(9);
