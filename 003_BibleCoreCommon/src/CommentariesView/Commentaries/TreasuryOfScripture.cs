@@ -80,13 +80,13 @@ namespace Bible.SmartParts.Core.Commentaries
             int chapter = -1;
             int verse = -1;
             var sql = string.Format(@"
-                select top 500 book,chapter,verse, body 
+                select top 501 book,chapter,verse, body 
                 from tblTSKDetail 
                 where body like '%{0}%'
                 Order by Book,Chapter,verse ", SearchText.Replace("'", "''"));
             var dt = GetDataTable(sql);
             var count = dt.Rows.Count.ToString();
-            if (dt.Rows.Count >= 499)
+            if (dt.Rows.Count > 500)
                 count = "More than 500";
             sb.AppendFormat("<br><span>Found: {0}</span></h2>", count);
             foreach (DataRow dr in dt.Rows)
