@@ -35,6 +35,16 @@ namespace BibleMax.Tests
             }
         }
 
+        /// <summary>Shows the main window with the first Bible's tab active</summary>
+        private static BibleView ShowFirstBible(ShellApplication app)
+        {
+            app.Shell.Show();
+            IWorkspace bibles = app.RootWorkItem.Workspaces["BibleWorkSpace"];
+            BibleView view = bibles.SmartParts.OfType<BibleView>().First();
+            bibles.Activate(view);
+            return view;
+        }
+
         /// <summary>Lets the presenters' background work come back, until the view shows the text</summary>
         private static string Shown(BibleView view, string text)
         {
@@ -83,10 +93,7 @@ namespace BibleMax.Tests
             ShellApplication app = StartTests.StartProgram();
             using (app.Shell)
             {
-                app.Shell.Show();
-                IWorkspace bibles = app.RootWorkItem.Workspaces["BibleWorkSpace"];
-                BibleView view = bibles.SmartParts.OfType<BibleView>().First();
-                bibles.Activate(view);
+                BibleView view = ShowFirstBible(app);
 
                 // a chapter index out of range makes the background work throw
                 view.Presenter.OnChapterSelected(this, new ChapterSelectedArgs(0, -1));
@@ -110,10 +117,7 @@ namespace BibleMax.Tests
             ShellApplication app = StartTests.StartProgram();
             using (app.Shell)
             {
-                app.Shell.Show();
-                IWorkspace bibles = app.RootWorkItem.Workspaces["BibleWorkSpace"];
-                BibleView view = bibles.SmartParts.OfType<BibleView>().First();
-                bibles.Activate(view);
+                BibleView view = ShowFirstBible(app);
                 // another chapter first, so that John 3 is the last page loaded
                 Publisher publisher = app.RootWorkItem.Items.AddNew<Publisher>();
                 publisher.Choose(38, 3);

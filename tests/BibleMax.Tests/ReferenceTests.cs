@@ -535,15 +535,19 @@ namespace BibleMax.Tests
         [Fact]
         public void StrongsChapterPairsEachNumberWithItsWordToTheLast()
         {
-            string john3 = ((ReferenceStrongs)ReferenceList.Instance["STR"]).GetChapter(42, 2);
-            string verse16 = john3.Substring(john3.IndexOf("16&nbsp;"));
-            verse16 = verse16.Substring(0, verse16.IndexOf("<br>"));
-
-            string[] pairs = Regex.Matches(verse16, "<a href='(\\d+)'>([^<]+)</a>").Cast<Match>().Select(m => m.Groups[1].Value + "=" + m.Groups[2].Value).ToArray();
+            string[] pairs = StrongsPairs(((ReferenceStrongs)ReferenceList.Instance["STR"]).GetChapter(42, 2), "16");
             Assert.Equal(11, pairs.Length);
             Assert.Equal("2316=God", pairs[0]);
             Assert.Equal("3439=only begotten", pairs[4]);
             Assert.Equal("2222=life", pairs[10]);
+        }
+
+        /// <summary>The number=word pairs of the links of one verse of a Strong's chapter page</summary>
+        private static string[] StrongsPairs(string chapterPage, string verse)
+        {
+            string line = chapterPage.Substring(chapterPage.IndexOf(verse + "&nbsp;"));
+            line = line.Substring(0, line.IndexOf("<br>"));
+            return Regex.Matches(line, "<a href='(\\d+)'>([^<]+)</a>").Cast<Match>().Select(m => m.Groups[1].Value + "=" + m.Groups[2].Value).ToArray();
         }
 
         [Fact]
@@ -557,10 +561,7 @@ namespace BibleMax.Tests
             ReferenceStrongs strongs = new ReferenceStrongs();
             strongs.ReferenceInfo = ReferenceFileInfoManager.GetReferenceFileInfo(copy);
 
-            string john1 = strongs.GetChapter(42, 0);
-            string verse1 = john1.Substring(john1.IndexOf("1&nbsp;"));
-            verse1 = verse1.Substring(0, verse1.IndexOf("<br>"));
-            string[] pairs = Regex.Matches(verse1, "<a href='(\\d+)'>([^<]+)</a>").Cast<Match>().Select(m => m.Groups[1].Value + "=" + m.Groups[2].Value).ToArray();
+            string[] pairs = StrongsPairs(strongs.GetChapter(42, 0), "1");
             Assert.Equal(13, pairs.Length);
             Assert.Equal("3056=Word", pairs[5]);
             Assert.Equal("4314=with", pairs[7]);
