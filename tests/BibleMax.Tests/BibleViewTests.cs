@@ -1,9 +1,6 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text;
-using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Bible.Core.Enums;
@@ -132,13 +129,7 @@ namespace BibleMax.Tests
                     .Invoke(page, new object[] { new MouseEventArgs(MouseButtons.Right, 1, at.X, at.Y + 2, 0) });
                 view.Presenter.OnCopySelectedVerse(this, EventArgs.Empty);
 
-                object data = Clipboard.GetData(DataFormats.Html);
-                byte[] bytes = data is MemoryStream ? ((MemoryStream)data).ToArray() : Encoding.UTF8.GetBytes(Convert.ToString(data));
-                string html = Encoding.UTF8.GetString(bytes);
-                Func<string, int> offset = name => int.Parse(Regex.Match(html, name + @":(\d+)").Groups[1].Value);
-                Assert.StartsWith("Version:", html);
-                Assert.Matches("<b>JOH 3:1</b> .*a man of the Pharisees",
-                    Encoding.UTF8.GetString(bytes, offset("StartFragment"), offset("EndFragment") - offset("StartFragment")));
+                Assert.Matches("<b>JOH 3:1</b> .*a man of the Pharisees", BookmarkVerseListCopyVerseTests.ClipboardHtmlFragment());
             }
         }
 

@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Bible.Core.Common;
-using Bible.Core.Data;
 using Bible.SmartParts.BaseControls;
 using Bible.SmartParts.Controls.BookReader;
 using Bible.SmartParts.Core.Common;
@@ -33,14 +32,7 @@ namespace BibleMax.Tests
         /// <summary>A copy of the sample book, changed by the SQL given</summary>
         private static BookReaderItem ChangedBook(params string[] sql)
         {
-            string folder = Path.Combine(Path.GetDirectoryName(DataFixture.DataFolder), "changedbooks");
-            Directory.CreateDirectory(folder);
-            FileInfo file = new FileInfo(Path.Combine(folder, Guid.NewGuid().ToString("N") + ".bix"));
-            File.Copy(Path.Combine(Path.Combine(FolderHelper.LocalApplicationData, "books"), "PilgrimsProgress.bix"), file.FullName);
-            using (var connection = ConnectionHelper.GetConnection(file))
-                foreach (string statement in sql)
-                    SqlHelper.ExecuteNonQuery(connection, CommandType.Text, statement);
-            return new BookReaderItem(file);
+            return new BookReaderItem(DataFixture.ChangedCopy("books/PilgrimsProgress.bix", sql));
         }
 
         /// <summary>The BOOK| links of a search page</summary>

@@ -428,6 +428,19 @@ namespace BibleMax.Tests
         #endregion
 
         #region Helpers
+        /// <summary>The fragment of the HTML on the clipboard, found by the offsets of its header</summary>
+        public static string ClipboardHtmlFragment()
+        {
+            object data = Clipboard.GetData(DataFormats.Html);
+            byte[] bytes = data is MemoryStream ? ((MemoryStream)data).ToArray() : Encoding.UTF8.GetBytes(Convert.ToString(data));
+            string html = Encoding.UTF8.GetString(bytes);
+            Match fragment = Regex.Match(html, @"StartFragment:(\d+)\r\nEndFragment:(\d+)");
+            Assert.StartsWith("Version:", html);
+            Assert.True(fragment.Success, "no HTML header: " + html);
+            int start = int.Parse(fragment.Groups[1].Value);
+            return Encoding.UTF8.GetString(bytes, start, int.Parse(fragment.Groups[2].Value) - start);
+        }
+
         /// <summary>What the main window publishes</summary>
         public class MainWindowEvents
         {

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Configuration;
 using System.IO;
 using System.Reflection;
+using Bible.Core.Data;
 
 namespace BibleMax.Tests
 {
@@ -25,6 +26,19 @@ namespace BibleMax.Tests
         public static string DataFolder
         {
             get { return Path.Combine(Install(), "BibleMax"); }
+        }
+
+        /// <summary>A copy of an installed data file (its path under the data folder), alone in a folder, changed by the SQL given</summary>
+        public static FileInfo ChangedCopy(string file, params string[] sql)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "BibleMaxTests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            FileInfo copy = new FileInfo(Path.Combine(folder, Path.GetFileName(file)));
+            File.Copy(Path.Combine(DataFolder, file), copy.FullName);
+            using (var connection = ConnectionHelper.GetConnection(copy))
+                foreach (string statement in sql)
+                    SqlHelper.ExecuteNonQuery(connection, System.Data.CommandType.Text, statement);
+            return copy;
         }
 
         private static string Install()

@@ -8,7 +8,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Bible.Core.Binders;
-using Bible.Core.Data;
 using Bible.Core.Enums;
 using Bible.Core.Error;
 using Bible.Core.Events;
@@ -269,9 +268,9 @@ namespace BibleMax.Tests
         {
             // a word book and a chapter dictionary whose entries table is missing (a damaged copy)
             ReferenceBase lookup = new ReferenceLookupBase();
-            lookup.ReferenceInfo = ReferenceFileInfoManager.GetReferenceFileInfo(CopyOf("wordbook.bix", "drop table tblMain"));
+            lookup.ReferenceInfo = ReferenceFileInfoManager.GetReferenceFileInfo(DataFixture.ChangedCopy("References/wordbook.bix", "drop table tblMain"));
             ReferenceBase chapters = new ReferenceChapterKJVDic();
-            chapters.ReferenceInfo = ReferenceFileInfoManager.GetReferenceFileInfo(CopyOf("kjvdictionary.bix", "drop table tblMain"));
+            chapters.ReferenceInfo = ReferenceFileInfoManager.GetReferenceFileInfo(DataFixture.ChangedCopy("References/kjvdictionary.bix", "drop table tblMain"));
 
             using (new ModalCloser()) // an unhandled error's window
             using (ReferencePanel panel = new ReferencePanel(new[] { lookup, chapters }))
@@ -294,18 +293,6 @@ namespace BibleMax.Tests
                     CloseErrorWindows();
                 }
             }
-        }
-
-        /// <summary>A copy of an installed reference file, changed by the SQL given</summary>
-        private static FileInfo CopyOf(string file, string sql)
-        {
-            string folder = Path.Combine(Path.GetTempPath(), "BibleMaxTests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            FileInfo copy = new FileInfo(Path.Combine(folder, file));
-            File.Copy(Path.Combine(DataFixture.DataFolder, "References", file), copy.FullName);
-            using (var connection = ConnectionHelper.GetConnection(copy))
-                SqlHelper.ExecuteNonQuery(connection, CommandType.Text, sql);
-            return copy;
         }
 
         private static List<ExceptionView> ErrorWindows()
@@ -554,7 +541,7 @@ namespace BibleMax.Tests
         public void StrongsChapterPairsARepeatedWordWithEachOfItsNumbers()
         {
             // John 1:1 with every word of the verse: Word, was and God come more than once
-            FileInfo copy = CopyOf("strongs.bix", @"update StrongVerse
+            FileInfo copy = DataFixture.ChangedCopy("References/strongs.bix", @"update StrongVerse
                     set Strong = '1722,746,2258,3056,2532,3056,2258,4314,2316,2532,2316,2258,3056',
                         Words = 'In,beginning,was,Word,and,Word,was,with,God,and,God,was,Word'
                     where Book = 43 and Chapter = 1 and Verse = 1");

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
@@ -143,14 +141,7 @@ namespace BibleMax.Tests
                 {
                     Clipboard.Clear();
                     ((BarButtonItem)Field(result, button)).PerformClick();
-                    object data = Clipboard.GetData(DataFormats.Html);
-                    string html = data is MemoryStream ? Encoding.UTF8.GetString(((MemoryStream)data).ToArray()) : data as string;
-                    Assert.NotNull(html);
-                    Match fragment = Regex.Match(html, @"StartFragment:(\d+)\r\nEndFragment:(\d+)");
-                    Assert.True(fragment.Success, button + " put no HTML header: " + html);
-                    byte[] bytes = Encoding.UTF8.GetBytes(html);
-                    int start = int.Parse(fragment.Groups[1].Value);
-                    Assert.Contains("For God so loved the world", Encoding.UTF8.GetString(bytes, start, int.Parse(fragment.Groups[2].Value) - start));
+                    Assert.Contains("For God so loved the world", BookmarkVerseListCopyVerseTests.ClipboardHtmlFragment());
                 }
                 window.FindForm().Close();
             }
