@@ -14,9 +14,9 @@ namespace Bible.Core.Error
         public static string GetExceptionText(List<Exception> TheError)
         {
             StringBuilder ret = new StringBuilder();
-            foreach (Exception localE in TheError)
+            foreach (Exception error in TheError)
             {
-                ret.AppendLine(RenderExceptionText.GetExceptionText(localE));
+                ret.AppendLine(RenderExceptionText.GetExceptionText(error));
                 ret.AppendLine("====================================");
                 ret.AppendLine("=== End of Exception Information ===");
                 ret.AppendLine("====================================");
@@ -39,8 +39,7 @@ namespace Bible.Core.Error
             if (Environment.OSVersion.Version.Major == 5 && Environment.OSVersion.Version.Minor == 1) os1 = "XP";
             os = os1 + " " + os;
 
-            string versionNumber = ConnectionHelper.Jet40ServicePack();
-            string currentAssemblyName = Assembly.GetEntryAssembly().GetName().Name;
+            string jet40ServicePack = ConnectionHelper.Jet40ServicePack();
 
             ret.AppendLine(RenderExceptionText.GetRootCauseOfErrorFormatted(TheError));
 
@@ -48,7 +47,7 @@ namespace Bible.Core.Error
             while (TheError != null)
             {
                 ret.Append(String.Format("\r\nASSEMBLY:    {0}\r\nUSERNAME:    {1}\r\nAPPLICATION: {2}\r\nVERSION:     {3}\r\nOS:          {7}\r\nJET40:       {8} {10}\r\nJET35:       {9} \r\n===================================================\r\n[#{4}] {5}\r\n===================================================\r\n{6}\r\n",
-                    currentAssemblyName, Environment.UserName, CurrentAssemblyName, VersionNumber, Cnt, TheError.Message, TheError.StackTrace, os, ConnectionHelper.HasJet40(), ConnectionHelper.HasJet351(), versionNumber));
+                    CurrentAssemblyName, Environment.UserName, CurrentAssemblyName, VersionNumber, Cnt, TheError.Message, TheError.StackTrace, os, ConnectionHelper.HasJet40(), ConnectionHelper.HasJet351(), jet40ServicePack));
                 TheError = TheError.InnerException;
                 Cnt = Cnt + 1;
             }

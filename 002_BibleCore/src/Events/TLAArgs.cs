@@ -4,7 +4,7 @@ namespace Bible.Core.Events
 {
     public class TLAArgs : EventArgs
     {
-        private string id;
+        private string tla;
 
         public TLAArgs(string TLA)
         {
@@ -13,8 +13,8 @@ namespace Bible.Core.Events
 
         public string TLA
         {
-            get { return id; }
-            set { id = value; }
+            get { return tla; }
+            set { tla = value; }
         }
     }
 }

@@ -44,18 +44,18 @@ namespace Bible.Core.Common
 
         public static Image MakeSolidIconImage(Color Color)
         {
-            Bitmap m_Diagram = new Bitmap(16, 16);
-            Graphics g = Graphics.FromImage(m_Diagram);
+            Bitmap icon = new Bitmap(16, 16);
+            Graphics g = Graphics.FromImage(icon);
 
             g.FillRectangle(new SolidBrush(Color.FromArgb(255, Color)), 0, 0, 16, 16);
 
-            return m_Diagram;
+            return icon;
         }
 
         public static Image MakeNumberIconImage(int number)
         {
-            Bitmap m_Diagram = new Bitmap(16, 16);
-            Graphics g = Graphics.FromImage(m_Diagram);
+            Bitmap icon = new Bitmap(16, 16);
+            Graphics g = Graphics.FromImage(icon);
 
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
             int PosX = 8;
@@ -63,7 +63,7 @@ namespace Bible.Core.Common
 
             g.DrawString(number.ToString(), new Font("Tahoma", 8), Brushes.Red, PosX, 0);
 
-            return m_Diagram;
+            return icon;
         }
     }
 }

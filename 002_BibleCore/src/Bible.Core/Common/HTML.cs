@@ -47,14 +47,12 @@ namespace Bible.Core.Common
 
         public static string CloseButtonHTML()
         {
-            string lines = @"<a href='COMMAND:CLOSE' class='nodecoration'><div class=CloseButton>Close</div></a>";
-            return string.Format(lines);
+            return @"<a href='COMMAND:CLOSE' class='nodecoration'><div class=CloseButton>Close</div></a>";
         }
 
         public static string MapNoticeButtonHTML()
         {
-            string lines = @"<a href='COMMAND:MAPNOTICE' class='nodecoration'><div class=MapNotice>View Bible Map for Chapter</div></a>";
-            return string.Format(lines);
+            return @"<a href='COMMAND:MAPNOTICE' class='nodecoration'><div class=MapNotice>View Bible Map for Chapter</div></a>";
         }
 
         public static string NavButtonsHTML(bool IsRightToLeft, bool ShowDownloadLink)

@@ -5,7 +5,7 @@ namespace Bible.Core.Events
     public class HoverArgs : EventArgs
     {
         #region Data
-        private string ht;
+        private string hoverText;
         #endregion
 
         #region Constructor
@@ -18,8 +18,8 @@ namespace Bible.Core.Events
         #region Properties
         public string HoverText
         {
-            get { return ht; }
-            set { ht = value; }
+            get { return hoverText; }
+            set { hoverText = value; }
         }
         #endregion
     }
