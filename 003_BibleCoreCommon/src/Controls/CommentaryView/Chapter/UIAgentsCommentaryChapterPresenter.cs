@@ -34,8 +34,8 @@ namespace Bible.SmartParts.Controls.CommentaryView.Chapter
             bwGetSearch.DoWork += new DoWorkEventHandler(bwGetSearch_DoWork);
             bwGetSearch.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bwGlobal_RunWorkerCompleted);
 
-            bwLoadChapterPicker.DoWork += new DoWorkEventHandler(bwLoadSearchPicker_DoWork);
-            bwLoadChapterPicker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bwLoadSearchPicker_RunWorkerCompleted);
+            bwLoadChapterPicker.DoWork += new DoWorkEventHandler(bwLoadChapterPicker_DoWork);
+            bwLoadChapterPicker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bwLoadChapterPicker_RunWorkerCompleted);
         }
 
         [EventSubscription("event://Core.ComURLClick", ThreadOption.UserInterface)]
@@ -59,12 +59,12 @@ namespace Bible.SmartParts.Controls.CommentaryView.Chapter
                                 {
                                     this.SetInitalViewState();
 
-                                    string o = item.GetChapter(la.BibleReference.BookID, la.BibleReference.ChapterID);
+                                    string chapterHtml = item.GetChapter(la.BibleReference.BookID, la.BibleReference.ChapterID);
 
                                     if (View.SearchText != "")
-                                        o = HighLightSearchResults.Process(View.SearchText, o);
+                                        chapterHtml = HighLightSearchResults.Process(View.SearchText, chapterHtml);
 
-                                    View.LoadHtmlIntoBrowserViaLocalFile(o);
+                                    View.LoadHtmlIntoBrowserViaLocalFile(chapterHtml);
                                     this.CurrentBibleReference = la.BibleReference;
                                     if (this.View != uc)
                                     {
@@ -223,13 +223,13 @@ namespace Bible.SmartParts.Controls.CommentaryView.Chapter
             }
         }
 
-        void bwLoadSearchPicker_DoWork(object sender, DoWorkEventArgs e)
+        void bwLoadChapterPicker_DoWork(object sender, DoWorkEventArgs e)
         {
             isLoadingChapterPicker = true;
             e.Result = item.GetChapterPickerList();
         }
 
-        void bwLoadSearchPicker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        void bwLoadChapterPicker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {            
             Control c = this.View as Control;
             if (c != null)
@@ -242,7 +242,7 @@ namespace Bible.SmartParts.Controls.CommentaryView.Chapter
                 }
                 else
                 {
-                    c.Invoke(new Core.Delgates.DelegateRunWorkerCompletedEventArgs(bwLoadSearchPicker_RunWorkerCompleted), new object[] { sender, e });
+                    c.Invoke(new Core.Delgates.DelegateRunWorkerCompletedEventArgs(bwLoadChapterPicker_RunWorkerCompleted), new object[] { sender, e });
                 }
             }
         }
@@ -384,7 +384,7 @@ namespace Bible.SmartParts.Controls.CommentaryView.Chapter
         }
 
         [EventSubscription("event://Core.ForceCOMSelected")]
-        public void ForceREFSelected(object sender, TLAArgs e)
+        public void ForceCOMSelected(object sender, TLAArgs e)
         {
             try
             {
@@ -398,7 +398,7 @@ namespace Bible.SmartParts.Controls.CommentaryView.Chapter
                     }
                     else
                     {
-                        c.Invoke(new Core.Delgates.DelegateTLAArgs(ForceREFSelected), new object[] { sender, e });
+                        c.Invoke(new Core.Delgates.DelegateTLAArgs(ForceCOMSelected), new object[] { sender, e });
                     }
                 }
             }
