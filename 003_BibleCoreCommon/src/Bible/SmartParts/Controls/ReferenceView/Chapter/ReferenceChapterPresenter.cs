@@ -35,8 +35,8 @@ namespace Bible.SmartParts.Controls.ReferenceView.Chapter
         {
             bwGetHTML.DoWork += new DoWorkEventHandler(bwGetHTML_DoWork);
             bwGetHTML.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bwGetHTML_RunWorkerCompleted);
-            bwLoadChapterPicker.DoWork += new DoWorkEventHandler(bwLoadSearchPicker_DoWork);
-            bwLoadChapterPicker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bwLoadSearchPicker_RunWorkerCompleted);
+            bwLoadChapterPicker.DoWork += new DoWorkEventHandler(bwLoadChapterPicker_DoWork);
+            bwLoadChapterPicker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bwLoadChapterPicker_RunWorkerCompleted);
             bwGetSearchHTML.DoWork += new DoWorkEventHandler(bwGetSearchHTML_DoWork);
             bwGetSearchHTML.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bwGetHTML_RunWorkerCompleted);
         }
@@ -254,14 +254,14 @@ namespace Bible.SmartParts.Controls.ReferenceView.Chapter
             }
         }
 
-        private void bwLoadSearchPicker_DoWork(object sender, DoWorkEventArgs e)
+        private void bwLoadChapterPicker_DoWork(object sender, DoWorkEventArgs e)
         {
             FireOnStatusMessage("Retrieving List of References");
             isLoadingChapterPicker = true;
             e.Result = item.GetChapterPickerList();
         }
 
-        private void bwLoadSearchPicker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void bwLoadChapterPicker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Check to see if we are executing on the UI thread
             if (View is Control)
@@ -281,7 +281,7 @@ namespace Bible.SmartParts.Controls.ReferenceView.Chapter
                 else
                 {
                     Application.DoEvents();
-                    ((Control)View).Invoke(new DelegateRunWorkerCompletedEventArgs(bwLoadSearchPicker_RunWorkerCompleted), new object[] { sender, e });
+                    ((Control)View).Invoke(new DelegateRunWorkerCompletedEventArgs(bwLoadChapterPicker_RunWorkerCompleted), new object[] { sender, e });
                 }
             }
         }
@@ -306,8 +306,7 @@ namespace Bible.SmartParts.Controls.ReferenceView.Chapter
                             if (br.ChapterID == CurrentBibleReference.ChapterID)
                                 return;
 
-                string file = item.GetChapter(br.BookID, br.ChapterID);
-                e.Result = file;
+                e.Result = item.GetChapter(br.BookID, br.ChapterID);
                 CurrentBibleReference = br;
                 CurrentDisplaySource = DisplaySource.CurrentReference;
             }
@@ -399,16 +398,16 @@ namespace Bible.SmartParts.Controls.ReferenceView.Chapter
                                 case CommandClickType.NEXT:
                                     if (CurrentBibleReference == null)
                                         CurrentBibleReference = BibleReference.GetBibleReference(UserPrefs.Default.Book, UserPrefs.Default.Chapter);
-                                    BibleReference NextbrNext = item.GetNavigationReference(CurrentBibleReference, Bible.Core.Enums.NavigationDirection.Next);
+                                    BibleReference nextReference = item.GetNavigationReference(CurrentBibleReference, Bible.Core.Enums.NavigationDirection.Next);
                                     if (!bwGetHTML.IsBusy)
-                                        bwGetHTML.RunWorkerAsync(NextbrNext);
+                                        bwGetHTML.RunWorkerAsync(nextReference);
                                     break;
                                 case CommandClickType.PREVIOUS:
                                     if (CurrentBibleReference == null)
                                         CurrentBibleReference = BibleReference.GetBibleReference(UserPrefs.Default.Book, UserPrefs.Default.Chapter);
-                                    BibleReference NextbrPrevious = item.GetNavigationReference(CurrentBibleReference, Bible.Core.Enums.NavigationDirection.Previous);
+                                    BibleReference previousReference = item.GetNavigationReference(CurrentBibleReference, Bible.Core.Enums.NavigationDirection.Previous);
                                     if (!bwGetHTML.IsBusy)
-                                        bwGetHTML.RunWorkerAsync(NextbrPrevious);
+                                        bwGetHTML.RunWorkerAsync(previousReference);
                                     break;
                             }
                         }
