@@ -201,7 +201,7 @@ namespace Bible.SmartParts.Controls.CommentaryView.Notes
 
                         FireOnStatusMessage("Retrieving Reference Type: " + e.URL);
 
-                        XtraUserControl activeType = Workspace.ActiveSmartPart as XtraUserControl;
+                        XtraUserControl activeSmartPart = Workspace.ActiveSmartPart as XtraUserControl;
 
                         var links = new LinkAnalyzer(e.URL);
 
@@ -210,12 +210,12 @@ namespace Bible.SmartParts.Controls.CommentaryView.Notes
                             if (links.LinkType == LinkType.COM)
                             {
                                 //  Notes do not use an IFrame so simply load the html straight.
-                                string key = item.GetChapter(links.BibleReference.BookID, links.BibleReference.ChapterID);
-                                View.LoadHtmlIntoBrowserViaLocalFile(key);
+                                string chapterHtml = item.GetChapter(links.BibleReference.BookID, links.BibleReference.ChapterID);
+                                View.LoadHtmlIntoBrowserViaLocalFile(chapterHtml);
                                 CurrentBibleReference = links.BibleReference;
 
                                 //  Am I allready the active control?
-                                if (View != activeType)
+                                if (View != activeSmartPart)
                                 {
                                     Workspace.Activate(View);
                                 }
