@@ -155,7 +155,7 @@ namespace Bible.SmartParts.Controls.CommentaryView.Chapter
                 MoveSelection(+1);
         }
 
-        private void MoveSelection(int index)
+        private void MoveSelection(int step)
         {
             int? currentIndex = null;
 
@@ -163,13 +163,13 @@ namespace Bible.SmartParts.Controls.CommentaryView.Chapter
             if (cboChapter.EditValue != null)
                 currentIndex = this.repChapter.GetDataSourceRowIndex("ChapterReference", cboChapter.EditValue);
 
-            int index2 = -1;
+            int newIndex = -1;
             int count = ((System.Collections.IList)this.repChapter.DataSource).Count;
             if (currentIndex.HasValue)
-                index2 = Math.Max(Math.Min(currentIndex.Value + index, count - 1), 0);
-            else if (index > 0 && count > 0)
-                index2 = 0;
-            cboChapter.EditValue = this.repChapter.GetDataSourceValue("ChapterReference", index2);
+                newIndex = Math.Max(Math.Min(currentIndex.Value + step, count - 1), 0);
+            else if (step > 0 && count > 0)
+                newIndex = 0;
+            cboChapter.EditValue = this.repChapter.GetDataSourceValue("ChapterReference", newIndex);
         }
 
         /// <summary>
