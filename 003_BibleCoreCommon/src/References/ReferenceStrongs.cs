@@ -15,7 +15,7 @@ namespace Bible.SmartParts.Core.References
         public override string GetChapter(int ZeroBasedBookID, int ZeroBasedChapterID)
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
-            string[] arrLongBookNames = (string[])Properties.BookNames.Default.LongBookNames(Properties.UserPrefs.Default.CurrentBibleLanguage);
+            string[] arrLongBookNames = Properties.BookNames.Default.LongBookNames(Properties.UserPrefs.Default.CurrentBibleLanguage);
             string bookName = arrLongBookNames[ZeroBasedBookID];
             sb.Append(HTML.NavButtonsHTML());
             sb.AppendFormat("<h2>{0}<br>{1} <span>{2}", ReferenceInfo.LongName, bookName, ZeroBasedChapterID + 1);
@@ -121,23 +121,18 @@ namespace Bible.SmartParts.Core.References
 
             DataTable dtGreek = GetDataTable(greek);
             DataTable dtHebrew = GetDataTable(hebrew);
-            DataRow dr;
             if (dtGreek != null && dtGreek.Rows.Count > 0)
             {
                 foreach (DataRow drGreek in dtGreek.Rows)
                 {
-                    dr = drGreek;
-
-
-                    FormatOutput(sb, "greek", dr, "Greek", "GreekWords");
+                    FormatOutput(sb, "greek", drGreek, "Greek", "GreekWords");
                 }
             }
             if (dtHebrew != null && dtHebrew.Rows.Count > 0)
             {
                 foreach (DataRow drHebrew in dtHebrew.Rows)
                 {
-                    dr = drHebrew;
-                    FormatOutput(sb, "hebrew", dr, "Hebrew", "HebrewWords");
+                    FormatOutput(sb, "hebrew", drHebrew, "Hebrew", "HebrewWords");
                 }
             }
             sb.Append(HTML.NavButtonsHTML());
@@ -234,13 +229,11 @@ namespace Bible.SmartParts.Core.References
         }
         protected override string getChapterListPickerSQL()
         {
-            string result =
-                @"
+            return @"
 				select distinct 'PLACEHOLDER' as ChapterReference, Book, Chapter 
 				from strongVerse
                 where verse=1 
 				Order by Book,chapter";
-            return result;
         }
         public override BibleReference GetNavigationReference(BibleReference reference, Bible.Core.Enums.NavigationDirection next)
         {
