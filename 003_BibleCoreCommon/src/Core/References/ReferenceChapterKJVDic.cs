@@ -105,17 +105,17 @@ order by book,chapter,verse", Topic.Replace("'", "''"));
                 sbBody.Append("<!-- SEARCH -->");
                 //execute the query
                 DataTable dt = this.GetDataTable(qry);
-                string mordFoundCountText = "";
+                string foundCountText = "";
                 if (dt.Rows.Count < 50)
                 {
-                    mordFoundCountText = dt.Rows.Count.ToString();
+                    foundCountText = dt.Rows.Count.ToString();
                 }
                 else
                 {
-                    mordFoundCountText = "More than 50";
+                    foundCountText = "More than 50";
                 }
 
-                sbBody.AppendFormat("<br><span>Found: {0}</span></h2>", mordFoundCountText);
+                sbBody.AppendFormat("<br><span>Found: {0}</span></h2>", foundCountText);
 
                 //Add the table header
 
