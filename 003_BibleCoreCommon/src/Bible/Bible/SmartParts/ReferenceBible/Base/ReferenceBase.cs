@@ -12,7 +12,7 @@ namespace Bible.SmartParts.Core.References.Base
 {
     public class ReferenceBase : ConnectionBase
     {
-        private ReferenceFileInfo ReferenceFileInfo;
+        private ReferenceFileInfo referenceInfo;
 
         public DataTable GetDataTable(string SQL)
         {
@@ -48,11 +48,11 @@ namespace Bible.SmartParts.Core.References.Base
      
         public ReferenceFileInfo ReferenceInfo
         {
-            get { return ReferenceFileInfo; }
+            get { return referenceInfo; }
             set 
             { 
-                ReferenceFileInfo = value; 
-                Connection = ReferenceFileInfo.Connection; 
+                referenceInfo = value; 
+                Connection = referenceInfo.Connection; 
             }
         }
      
