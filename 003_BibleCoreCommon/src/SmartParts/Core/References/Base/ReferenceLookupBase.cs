@@ -15,7 +15,7 @@ namespace Bible.SmartParts.Core.References.Base
     {
 
         internal DataTable _lookupList = null;
-        protected internal DataTable getLookupList()
+        public virtual DataTable GetLookupList()
         {
             if (_lookupList == null) // make sure we only load this once per use
             {
@@ -23,10 +23,6 @@ namespace Bible.SmartParts.Core.References.Base
                 _lookupList = GetDataTable(SQL);
             }
             return _lookupList;
-        }
-        public virtual DataTable GetLookupList()
-        {
-            return getLookupList();
         }
 
         public string GetBlank()
