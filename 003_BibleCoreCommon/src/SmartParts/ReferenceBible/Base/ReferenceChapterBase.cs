@@ -72,9 +72,9 @@ namespace Bible.SmartParts.Core.References.Base
         public ReferenceNormalBase(EnumAuthor AuthorID)
         {
             Author = AuthorID;
-            string tmp = Enum.GetName(AuthorID.GetType(), AuthorID);
-            this.TableName = "tbl" + tmp;
-            this.TableFieldName = tmp;
+            string authorName = Enum.GetName(AuthorID.GetType(), AuthorID);
+            this.TableName = "tbl" + authorName;
+            this.TableFieldName = authorName;
         }
         #endregion ctor
 
@@ -214,15 +214,13 @@ namespace Bible.SmartParts.Core.References.Base
 
         protected override string getChapterListPickerSQL()
         {
-            string sql = string.Format(@"
+            return string.Format(@"
 		
 				SELECT distinct 'PLACEHOLDER' as ChapterReference ,tblVerseList.book, tblVerseList.chapter, tblVerseTopic.AuthorID
 				FROM tblVerseList 
 				INNER JOIN tblVerseTopic ON tblVerseList.ID = tblVerseTopic.VerseID
 				WHERE AuthorID={0}
 				Order by tblVerseList.book, tblVerseList.chapter", (int)this.Author);
-
-            return sql;
         }
 
         public override Core.Common.BibleReference GetNavigationReference(Core.Common.BibleReference reference, Bible.Core.Enums.NavigationDirection next)
@@ -244,7 +242,7 @@ namespace Bible.SmartParts.Core.References.Base
 
         public override Dictionary<string, string> GetTopicLinkList(string TopicLike)
         {
-            Dictionary<string, string> l = new Dictionary<string,string>();
+            Dictionary<string, string> topicLinks = new Dictionary<string,string>();
             string SQL = string.Format(@"
             select Topic from tblTopic
             where Topic like '{0}%' and
@@ -254,10 +252,9 @@ namespace Bible.SmartParts.Core.References.Base
             foreach (DataRow row in dtTmp.Rows)
             {
                 tmpTopic = (string)row[0];
-                string u = GetHref(tmpTopic, VerseMatrixLinkType.FullName);
-                l.Add(tmpTopic.ToUpper(), u);
+                topicLinks.Add(tmpTopic.ToUpper(), GetHref(tmpTopic, VerseMatrixLinkType.FullName));
             }
-            return l;
+            return topicLinks;
         }
         #endregion methods
     }
