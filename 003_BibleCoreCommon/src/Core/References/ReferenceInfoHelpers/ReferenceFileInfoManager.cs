@@ -18,9 +18,7 @@ namespace Bible.SmartParts.Core.References.ReferenceInfoHelpers
 
         public static ReferenceFileInfo GetNormalReferenceFileInfo(FileInfo fileInfo, OleDbConnection Connection)
         {
-            ReferenceFileInfo refInfo = null;
-
-            refInfo = new ReferenceFileInfo(
+            return new ReferenceFileInfo(
                 "LongName",
                 "ShortName",
                 LanguageType.English,
@@ -30,8 +28,6 @@ namespace Bible.SmartParts.Core.References.ReferenceInfoHelpers
                 false,
                 fileInfo,
                 Connection);
-
-            return refInfo;
         }
 
         public static ReferenceFileInfo GetReferenceFileInfo(FileInfo fileInfo)
