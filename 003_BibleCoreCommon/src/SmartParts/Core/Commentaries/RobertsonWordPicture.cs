@@ -33,20 +33,20 @@ using System.Windows.Forms; namespace Bible.SmartParts.Core.Commentaries
 
       DataTable dt = this.GetDataTable(sql);
 
-      string LabelTune = string.Format(@"<h2>{0}<br>{1} <span>{2}</span></h2>",
+      string heading = string.Format(@"<h2>{0}<br>{1} <span>{2}</span></h2>",
         CommentaryInfo.LongName,
         bookNameLong,
         ZeroBasedChapterID + 1);
       if (dt.Rows.Count == 0)
       {
-        sb.Append(LabelTune);
+        sb.Append(heading);
         sb.Append(GetBlank());
       }
       else
       {
 
         sb.Append(Bible.Core.Common.HTML.NavButtonsHTML());
-        sb.Append(LabelTune);
+        sb.Append(heading);
 
         sb.Append("<table>");
 
