@@ -72,8 +72,7 @@ namespace Bible.SmartParts.Core.Commentaries
                 select top 1 ID 
                 from [tblMain] 
                 where book={0} and chapter={1}", reference.BookID + 1, reference.ChapterID + 1);
-            int? ID = (int?)SqlHelper.ExecuteScalar(Connection, CommandType.Text, sql);
-			return ID;
+            return (int?)SqlHelper.ExecuteScalar(Connection, CommandType.Text, sql);
 		}
 	}
 
