@@ -43,7 +43,7 @@ namespace Bible.SmartParts.Core.Commentaries.CommentaryInfoHelpers
 					DataRow dr = ds.Tables[0].Rows[0];
 					cif = new CommentaryFileInfo(dr["LongName"].ToString(),
 												dr["ShortName"].ToString(),
-												(Bible.Core.Enums.LanguageType) EnumHelper.ConvertFromString<Bible.Core.Enums.LanguageType>(dr["Language"].ToString()),
+												EnumHelper.ConvertFromString<Bible.Core.Enums.LanguageType>(dr["Language"].ToString()),
 												dr["Description"].ToString(),
 												(bool) dr["IsPremiumContent"],
 												(bool) dr["HasOldTestament"],
@@ -61,7 +61,7 @@ namespace Bible.SmartParts.Core.Commentaries.CommentaryInfoHelpers
 					string ln=fileInfo.Name;
 					cif = new CommentaryFileInfo(ln,
 												 ln,
-												(Bible.Core.Enums.LanguageType) 0,
+												Bible.Core.Enums.LanguageType.English,
 												 ln,
 												false, //premium
 												true, //ot
