@@ -21,7 +21,7 @@ namespace Bible.SmartParts.Core.References
             sb.AppendFormat("<h2>{0}<br>{1} <span>{2}", ReferenceInfo.LongName, bookName, ZeroBasedChapterID + 1);
             sb.AppendFormat("<br>Strong's words per verse from KJV</span></h2>");
 
-            List<int> intYoungStrongs = new List<int>();
+            List<int> strongNumbers = new List<int>();
             List<string> strWords = new List<string>();
             string sql = string.Format(
                 @"SELECT  Verse,Strong, Words
@@ -31,15 +31,15 @@ namespace Bible.SmartParts.Core.References
             , ZeroBasedBookID + 1, ZeroBasedChapterID + 1);
             foreach (DataRow dr in GetDataTable(sql).Rows)
             {
-                intYoungStrongs.Clear();
+                strongNumbers.Clear();
                 strWords.Clear();
                 string numbers = dr["Strong"].ToString();
                 foreach (string s in numbers.Split(','))
                 {
-                    int intYoung;
-                    if (int.TryParse(s, out intYoung))
+                    int strongNumber;
+                    if (int.TryParse(s, out strongNumber))
                     {
-                        intYoungStrongs.Add(intYoung);
+                        strongNumbers.Add(strongNumber);
                     }
                 }
                 string words = dr["Words"].ToString();
@@ -51,10 +51,10 @@ namespace Bible.SmartParts.Core.References
 
           
                 sb.AppendFormat("{0}&nbsp;", dr["Verse"]);
-                for (int i = 0; i < intYoungStrongs.Count; i++)
+                for (int i = 0; i < strongNumbers.Count; i++)
                 {
-                    if (intYoungStrongs.Count > i &&  strWords.Count > i)
-                        sb.AppendFormat(@"<a href='{0}'>{1}</a> ", intYoungStrongs[i], strWords[i]);
+                    if (strongNumbers.Count > i &&  strWords.Count > i)
+                        sb.AppendFormat(@"<a href='{0}'>{1}</a> ", strongNumbers[i], strWords[i]);
                 }
                 sb.Append("<br>");
             }
