@@ -15,13 +15,13 @@ namespace Bible.SmartParts.Core.References
         public override string GetChapter(int ZeroBasedBookID, int ZeroBasedChapterID)
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
-            string[] arrLongBookNames = (string[])Properties.BookNames.Default.LongBookNames(Properties.UserPrefs.Default.CurrentBibleLanguage);
+            string[] arrLongBookNames = Properties.BookNames.Default.LongBookNames(Properties.UserPrefs.Default.CurrentBibleLanguage);
             string bookName = arrLongBookNames[ZeroBasedBookID];
             sb.Append(HTML.NavButtonsHTML());
             sb.AppendFormat("<h2>{0}<br>{1} <span>{2}", ReferenceInfo.LongName, bookName, ZeroBasedChapterID + 1);
             sb.AppendFormat("<br>Strong's words per verse from KJV</span></h2>");
 
-            List<int> intYoungStrongs = new List<int>();
+            List<int> strongNumbers = new List<int>();
             List<string> strWords = new List<string>();
             string sql = string.Format(
                 @"SELECT  Verse,Strong, Words
@@ -31,15 +31,15 @@ namespace Bible.SmartParts.Core.References
             , ZeroBasedBookID + 1, ZeroBasedChapterID + 1);
             foreach (DataRow dr in GetDataTable(sql).Rows)
             {
-                intYoungStrongs.Clear();
+                strongNumbers.Clear();
                 strWords.Clear();
                 string numbers = dr["Strong"].ToString();
                 foreach (string s in numbers.Split(','))
                 {
-                    int intYoung;
-                    if (int.TryParse(s, out intYoung))
+                    int strongNumber;
+                    if (int.TryParse(s, out strongNumber))
                     {
-                        intYoungStrongs.Add(intYoung);
+                        strongNumbers.Add(strongNumber);
                     }
                 }
                 string words = dr["Words"].ToString();
@@ -51,10 +51,10 @@ namespace Bible.SmartParts.Core.References
 
           
                 sb.AppendFormat("{0}&nbsp;", dr["Verse"]);
-                for (int i = 0; i < intYoungStrongs.Count; i++)
+                for (int i = 0; i < strongNumbers.Count; i++)
                 {
-                    if (intYoungStrongs.Count > i &&  strWords.Count > i)
-                        sb.AppendFormat(@"<a href='{0}'>{1}</a> ", intYoungStrongs[i], strWords[i]);
+                    if (strongNumbers.Count > i &&  strWords.Count > i)
+                        sb.AppendFormat(@"<a href='{0}'>{1}</a> ", strongNumbers[i], strWords[i]);
                 }
                 sb.Append("<br>");
             }
@@ -121,23 +121,18 @@ namespace Bible.SmartParts.Core.References
 
             DataTable dtGreek = GetDataTable(greek);
             DataTable dtHebrew = GetDataTable(hebrew);
-            DataRow dr;
             if (dtGreek != null && dtGreek.Rows.Count > 0)
             {
                 foreach (DataRow drGreek in dtGreek.Rows)
                 {
-                    dr = drGreek;
-
-
-                    FormatOutput(sb, "greek", dr, "Greek", "GreekWords");
+                    FormatOutput(sb, "greek", drGreek, "Greek", "GreekWords");
                 }
             }
             if (dtHebrew != null && dtHebrew.Rows.Count > 0)
             {
                 foreach (DataRow drHebrew in dtHebrew.Rows)
                 {
-                    dr = drHebrew;
-                    FormatOutput(sb, "hebrew", dr, "Hebrew", "HebrewWords");
+                    FormatOutput(sb, "hebrew", drHebrew, "Hebrew", "HebrewWords");
                 }
             }
             sb.Append(HTML.NavButtonsHTML());
@@ -234,13 +229,11 @@ namespace Bible.SmartParts.Core.References
         }
         protected override string getChapterListPickerSQL()
         {
-            string result =
-                @"
+            return @"
 				select distinct 'PLACEHOLDER' as ChapterReference, Book, Chapter 
 				from strongVerse
                 where verse=1 
 				Order by Book,chapter";
-            return result;
         }
         public override BibleReference GetNavigationReference(BibleReference reference, Bible.Core.Enums.NavigationDirection next)
         {
