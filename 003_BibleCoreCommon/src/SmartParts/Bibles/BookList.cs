@@ -22,11 +22,11 @@ namespace Bible.SmartParts.Core.Bibles
 		{
 			for (int i = 0; i < 66; i++)
 			{
-				Book erw = null;
-				try { erw = new Book(bible, connection, i, bookLanguage); }
+				Book book = null;
+				try { book = new Book(bible, connection, i, bookLanguage); }
 				catch (System.Exception) { }
-				if (erw != null)
-					Add(erw);
+				if (book != null)
+					Add(book);
 			}
 		}
 	}
