@@ -90,7 +90,7 @@ namespace Bible.SmartParts.Core.Bibles
                 for (int c = 0; c < Count; c++)
                 {
                     BibleBase item = this[c];
-                    items.Add(new StringIntDataItem(item.BibleInfo.LongName, (int)c));
+                    items.Add(new StringIntDataItem(item.BibleInfo.LongName, c));
                 }
                 return items;
             }
