@@ -93,8 +93,8 @@ namespace Bible.SmartParts.Core.Common
         DataSet ds = SqlHelper.ExecuteDataset(cn, CommandType.Text, sql);
 
         int verseIndex = 0;
-        var CommentWorkItem = Bible.SmartParts.Core.Commentaries.CommentaryList.Instance;
-        var ReferenceWorkItem = ReferenceList.Instance;
+        var commentaries = Bible.SmartParts.Core.Commentaries.CommentaryList.Instance;
+        var references = ReferenceList.Instance;
 
         DataTable dt = ds.Tables[0];
 
@@ -105,7 +105,7 @@ namespace Bible.SmartParts.Core.Common
 
           #region Commentaries
           //Scan headings looking for availble commentaries
-          foreach (CommentaryBase item in CommentWorkItem)
+          foreach (CommentaryBase item in commentaries)
           {
             if (dt.Columns.Contains(item.CommentaryInfo.TLA))
             {
@@ -118,7 +118,7 @@ namespace Bible.SmartParts.Core.Common
 
           #region References
           //Scan headings looking for availble references
-          foreach (Bible.SmartParts.Core.References.Base.ReferenceBase item in ReferenceWorkItem)
+          foreach (Bible.SmartParts.Core.References.Base.ReferenceBase item in references)
           {
             if (dt.Columns.Contains(item.ReferenceInfo.TLA))
             {
