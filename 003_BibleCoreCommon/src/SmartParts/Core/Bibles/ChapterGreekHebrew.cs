@@ -33,7 +33,7 @@ namespace Bible.SmartParts.Core.Bibles
       var sb = new StringBuilder();
       sb.AppendLine("<table>");
 
-        string tuneLine = @"<tr><td width=50%><b>{0}</b>&nbsp;{1}</td><td width=50%>{2}</td></tr>";
+        string rowFormat = @"<tr><td width=50%><b>{0}</b>&nbsp;{1}</td><td width=50%>{2}</td></tr>";
 
         foreach (DataRow dr in Table1.Rows)
         {
@@ -43,7 +43,7 @@ namespace Bible.SmartParts.Core.Bibles
             string br = string.Format("{0}+{1}:{2}", Bible.SmartParts.Properties.BookNames.Default.ShortBookNames[bookID],(chapterID + 1),verse);
             string text = ApplyHightlightOrRedBibleToRow(dr, dr["Body"].ToString());
             text = string.Format("<a class='nodecoration' name='#{0}' BibleReference='{1}'><span class='{2}'>{3}</span></a>", verse, br, languageClass, text);
-            sb.AppendFormat(tuneLine, verse, text, GetBodyForVerse(Table2, bookID, chapterID, verse.ToString()));
+            sb.AppendFormat(rowFormat, verse, text, GetBodyForVerse(Table2, bookID, chapterID, verse.ToString()));
           }
         }
       
