@@ -127,7 +127,6 @@ namespace Bible.SmartParts.Core.Bibles.Base
 		
 		public static string GetBodyForVerse(DataTable table, int BookID, int ChapterID, string OneBasedVerseID)
 		{
-            string line;
 			foreach (DataRow dr in table.Rows)
 			{
 				if (dr["Verse"].ToString() == OneBasedVerseID)
@@ -136,8 +135,7 @@ namespace Bible.SmartParts.Core.Bibles.Base
 					                                   BookNames.Default.ShortBookNames[BookID],
 					                                   ChapterID + 1,
 					                                   OneBasedVerseID);
-					line =string.Format("<a class='nodecoration' name='#{0}' BibleReference='{1}'>{2}</a>",OneBasedVerseID, bibleReference, dr["Body"]);
-					return line;
+					return string.Format("<a class='nodecoration' name='#{0}' BibleReference='{1}'>{2}</a>",OneBasedVerseID, bibleReference, dr["Body"]);
 				}
 			}
 			return "";
