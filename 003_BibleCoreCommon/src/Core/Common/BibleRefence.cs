@@ -45,14 +45,12 @@ namespace Bible.SmartParts.Core.Common
         
         public static BibleReference GetBibleReference ( int BookID , int ChapterID )
         {
-            BibleReference bRef = new BibleReference( BookID, ChapterID );
-            return bRef;
+            return new BibleReference( BookID, ChapterID );
         }
         
         public static BibleReference GetBibleReference(int BookID, int ChapterID, int VerseID)
         {
-            BibleReference bRef = new BibleReference(BookID, ChapterID, VerseID);
-            return bRef;
+            return new BibleReference(BookID, ChapterID, VerseID);
         }
 
         // Provide BibleReference with a Text reference such as Gen 2:25
