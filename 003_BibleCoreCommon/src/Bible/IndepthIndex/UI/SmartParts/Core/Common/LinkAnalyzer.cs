@@ -84,8 +84,8 @@ namespace Bible.SmartParts.Core.Common
                             }
                             else
                             {
-                                int test = -1;
-                                if (int.TryParse(url, out test))
+                                int strongNumber = -1;
+                                if (int.TryParse(url, out strongNumber))
                                 {
                                     linkType = LinkType.STRONG;
                                     TLA = "STR";
@@ -168,7 +168,7 @@ namespace Bible.SmartParts.Core.Common
             if (linkType != LinkType.Command)
                 return CommandClickType.UnKnown;
 
-            CommandClickType temp = CommandClickType.UnKnown;
+            CommandClickType command = CommandClickType.UnKnown;
 
             Regex regExpr = new Regex(regExCommand);
             Match mMatch = regExpr.Match(url);
@@ -178,15 +178,15 @@ namespace Bible.SmartParts.Core.Common
                 {
                     if (mMatch.Groups["Command"].Value.StartsWith("INTERFAITH"))
                     {
-                        temp = CommandClickType.INTERFAITH;
+                        command = CommandClickType.INTERFAITH;
                     }
                     else
                     {
-                        temp = (CommandClickType)Enum.Parse(typeof(CommandClickType), mMatch.Groups["Command"].Value);
+                        command = (CommandClickType)Enum.Parse(typeof(CommandClickType), mMatch.Groups["Command"].Value);
                     }
                 }
             }
-            return temp;
+            return command;
         }
 
 
@@ -199,7 +199,7 @@ namespace Bible.SmartParts.Core.Common
             if (linkType != LinkType.COM)
                 return null;
 
-            string temp = null;
+            string commentaryID = null;
 
             Regex regExpr = new Regex(regExCOM);
             Match mMatch = regExpr.Match(url);
@@ -211,7 +211,7 @@ namespace Bible.SmartParts.Core.Common
                 }
                 if ((mMatch.Groups["Value"] != null) && mMatch.Groups["Value"].Success)
                 {
-                    temp = mMatch.Groups["Value"].Value;
+                    commentaryID = mMatch.Groups["Value"].Value;
                 }
             }
             else
@@ -224,7 +224,7 @@ namespace Bible.SmartParts.Core.Common
                     TLA = mMatch.Groups["Type"].Value;
                 }
             }
-            return temp;
+            return commentaryID;
         }
         public string ReferenceID
         {
@@ -235,7 +235,7 @@ namespace Bible.SmartParts.Core.Common
             if (linkType != LinkType.REF)
                 return null;
 
-            string temp = null;
+            string referenceID = null;
 
             Regex regExpr = new Regex(regExREF);
             Match mMatch = regExpr.Match(url);
@@ -247,7 +247,7 @@ namespace Bible.SmartParts.Core.Common
                 }
                 if ((mMatch.Groups["Value"] != null) && mMatch.Groups["Value"].Success)
                 {
-                    temp = mMatch.Groups["Value"].Value;
+                    referenceID = mMatch.Groups["Value"].Value;
                 }
             }
             else
@@ -260,7 +260,7 @@ namespace Bible.SmartParts.Core.Common
                     TLA = mMatch.Groups["Type"].Value;
                 }
             }
-            return temp;
+            return referenceID;
         }
         public int StrongID
         {
