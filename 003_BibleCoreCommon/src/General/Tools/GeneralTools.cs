@@ -38,8 +38,7 @@ namespace Bible.SmartParts.Core.Common
         public static bool IsNumeric(object Expression)
         {
             double retNum;
-            bool isNum = Double.TryParse(Expression.ToString(), System.Globalization.NumberStyles.Integer, null, out retNum);
-            return isNum;
+            return Double.TryParse(Expression.ToString(), System.Globalization.NumberStyles.Integer, null, out retNum);
         }
 
         public static bool IsGuid(object inValue)
@@ -83,7 +82,6 @@ namespace Bible.SmartParts.Core.Common
 
         public static int HexToInt(string hexstr)
         {
-            int RetVal;
             int result = 0;
             hexstr = hexstr.ToUpper();
             char[] ch = hexstr.ToCharArray();
@@ -104,9 +102,8 @@ namespace Bible.SmartParts.Core.Common
                     break;
                 }
             }
-            RetVal = result;
 
-            return RetVal;
+            return result;
         }
 
         public static string IntToHex(int hexint)
@@ -136,16 +133,16 @@ namespace Bible.SmartParts.Core.Common
 
         public static string IntToHex(int hexint, int length)
         {
-            string horgstr = IntToHex(hexint);
-            string temp = "";
-            if (horgstr.Length < length)
+            string hex = IntToHex(hexint);
+            string padding = "";
+            if (hex.Length < length)
             {
-                for (int i = 0; i < (length - horgstr.Length); i++)
+                for (int i = 0; i < (length - hex.Length); i++)
                 {
-                    temp = temp + "0";
+                    padding = padding + "0";
                 }
             }
-            return temp + horgstr;
+            return padding + hex;
         }
 
         public static Color HexToColor(string hexString)
@@ -158,10 +155,10 @@ namespace Bible.SmartParts.Core.Common
             if (hexString.StartsWith("#") && (hexString.Length == 7))
             {
                 R = HexToInt(hexString.Substring(1, 2));
-                B = HexToInt(hexString.Substring(3, 2));
-                G = HexToInt(hexString.Substring(5, 2));
+                G = HexToInt(hexString.Substring(3, 2));
+                B = HexToInt(hexString.Substring(5, 2));
 
-                aColor = Color.FromArgb(R, B, G);
+                aColor = Color.FromArgb(R, G, B);
 
             }
             else
