@@ -234,9 +234,9 @@ namespace Bible.SmartParts.BaseControls
                             {
                                 Bible.SmartParts.Core.Common.CSS.RefreshCSS();
                                 node.parentNode.removeChild(node);
-                                string className = doc2.body.innerHTML;
+                                string bodyHTML = doc2.body.innerHTML;
 
-                                LoadHtmlIntoBrowserViaLocalFile(Bible.SmartParts.Core.Common.CSS.GetStyleCSS() + className);
+                                LoadHtmlIntoBrowserViaLocalFile(Bible.SmartParts.Core.Common.CSS.GetStyleCSS() + bodyHTML);
                             }
                         }
                     }
@@ -271,19 +271,19 @@ namespace Bible.SmartParts.BaseControls
               
                 if (shouldAllowNavigation == false)
                 {
-                    LinkAnalyzer s;
+                    LinkAnalyzer linkAnalyzer;
                     string lnk;
                     if (uriResult != null)
                     {
                         lnk = uriResult.AbsoluteUri;
-                        s = new LinkAnalyzer(uriResult.AbsoluteUri);
+                        linkAnalyzer = new LinkAnalyzer(uriResult.AbsoluteUri);
                     }
                     else 
                     {
-                        s = new LinkAnalyzer(url);
+                        linkAnalyzer = new LinkAnalyzer(url);
                         lnk = url;
                     }
-                    switch (s.LinkType)
+                    switch (linkAnalyzer.LinkType)
                     {
                         case SmartParts.Core.Common.LinkType.Bible:
                             OnBibleURLClicked(this, new UrlArgs(lnk));
@@ -468,7 +468,7 @@ namespace Bible.SmartParts.BaseControls
         public void ShowWarningMessage(string message)
         {
             IHTMLDocument2 doc = this.browser.WebbrowserObject.Document as IHTMLDocument2;
-            string blah = string.Format("<div class=warningbox id=warning>{0}</div>", message);
+            string messageHTML = string.Format("<div class=warningbox id=warning>{0}</div>", message);
             if (doc != null)
             {
                 IHTMLElementCollection collAnchors = doc.all as IHTMLElementCollection;
@@ -486,7 +486,7 @@ namespace Bible.SmartParts.BaseControls
                 }
             }
             if (doc != null)
-                doc.body.insertAdjacentHTML("afterBegin", blah);
+                doc.body.insertAdjacentHTML("afterBegin", messageHTML);
 
         }
 
@@ -495,9 +495,9 @@ namespace Bible.SmartParts.BaseControls
             if (IsHandleCreated && Browser.IsHandleCreated)
             {
                 IHTMLDocument2 doc = this.browser.WebbrowserObject.Document as IHTMLDocument2;
-                string blah = string.Format("<div class=infobox id=infoBox>{0}</div>", message);
+                string messageHTML = string.Format("<div class=infobox id=infoBox>{0}</div>", message);
                 if (doc != null)
-                    doc.body.insertAdjacentHTML("afterBegin", blah);
+                    doc.body.insertAdjacentHTML("afterBegin", messageHTML);
             }
         }
 
@@ -506,9 +506,9 @@ namespace Bible.SmartParts.BaseControls
             if (IsHandleCreated && Browser.IsHandleCreated)
             {
                 IHTMLDocument2 doc = this.browser.WebbrowserObject.Document as IHTMLDocument2;
-                string blah = string.Format("<div class=successbox id=successbox>{0}</div>", message);
+                string messageHTML = string.Format("<div class=successbox id=successbox>{0}</div>", message);
                 if (doc != null)
-                    doc.body.insertAdjacentHTML("afterBegin", blah);
+                    doc.body.insertAdjacentHTML("afterBegin", messageHTML);
             }
         }
 
@@ -608,8 +608,7 @@ namespace Bible.SmartParts.BaseControls
             {
                 if (string.IsNullOrEmpty(m_bibleReferenceUnderMouse) == false)
                 {
-                    BibleReference returner = BibleReference.GetBibleReference(m_bibleReferenceUnderMouse);
-                    return returner;
+                    return BibleReference.GetBibleReference(m_bibleReferenceUnderMouse);
                 }
                 else return null;
             }
@@ -621,12 +620,12 @@ namespace Bible.SmartParts.BaseControls
             {
                 bool isHTML = TextType == SmartParts.BaseControls.TextType.HTML;
 
-                string a = browser.GetSelectedText(true, isHTML);
-                if (!string.IsNullOrEmpty(a))
+                string selectedText = browser.GetSelectedText(true, isHTML);
+                if (!string.IsNullOrEmpty(selectedText))
                     if (isHTML)
-                        ClipBoardHelper.CopyHtmlToClipBoard(a);
+                        ClipBoardHelper.CopyHtmlToClipBoard(selectedText);
                     else
-                        System.Windows.Forms.Clipboard.SetText(a, TextDataFormat.Text);
+                        System.Windows.Forms.Clipboard.SetText(selectedText, TextDataFormat.Text);
             }
             catch (Exception ex) { ReportError.Show("Base HTML Copy", ex); }
         }
@@ -637,19 +636,19 @@ namespace Bible.SmartParts.BaseControls
             {
                 bool isHTML = TextType == SmartParts.BaseControls.TextType.HTML;
 
-                string a;
+                string text;
                 
                 if (isHTML)
                 {
-                    a = browser.GetSource(true);
-                    if (!string.IsNullOrEmpty(a))
-                        ClipBoardHelper.CopyHtmlToClipBoard(a);
+                    text = browser.GetSource(true);
+                    if (!string.IsNullOrEmpty(text))
+                        ClipBoardHelper.CopyHtmlToClipBoard(text);
                 }
                 else
                 {
-                    a = browser.GetText(true);
-                    if (!string.IsNullOrEmpty(a))
-                        System.Windows.Forms.Clipboard.SetText(a, TextDataFormat.Text);
+                    text = browser.GetText(true);
+                    if (!string.IsNullOrEmpty(text))
+                        System.Windows.Forms.Clipboard.SetText(text, TextDataFormat.Text);
                 }
             }
             catch (Exception ex) { ReportError.Show("CopyAll", ex); }
@@ -679,10 +678,10 @@ namespace Bible.SmartParts.BaseControls
             {
                 try
                 {
-                    string a = browser.GetText(true);
-                    StreamWriter b = File.CreateText(saveFileDialog1.FileName);
-                    b.Write(a);
-                    b.Close();
+                    string text = browser.GetText(true);
+                    StreamWriter writer = File.CreateText(saveFileDialog1.FileName);
+                    writer.Write(text);
+                    writer.Close();
                     Process.Start(saveFileDialog1.FileName);
                 }
                 catch { XtraMessageBox.Show("Unable to save. Please check that you have enough rights to that folder.", "Error"); }
