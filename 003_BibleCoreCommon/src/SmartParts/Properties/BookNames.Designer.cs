@@ -17,7 +17,7 @@ namespace Bible.SmartParts.Properties {
 
         private List<string> _shortBookNames3 = null;
 
-        private List<string> _MediumBookNamesString = null;
+        private List<string> _mediumBookNames = null;
 
         private static readonly int[] chaptersPerBook = new int[] { 50,  40,  27,  36,  34,  24,  21,   4,  31,  24,  22,  25,  29,  36,  10,  13,  10,  42, 150,  31,  12,   8,  66,  52,   5,  48,  12,  14,   3,   9,   1,   4,   7,   3,   3,   3,   2,  14,   4,  28,  16,  24,  21,  28,  16,  16,  13,   6,   6,   4,   4,   5,   3,   6,   4,   3,   1,  13,   5,   5,   3,   5,   1,   1,   1,  22 };
 
@@ -118,16 +118,16 @@ namespace Bible.SmartParts.Properties {
         {
             get
             {
-                if (_MediumBookNamesString == null)
+                if (_mediumBookNames == null)
                 {
                     lock (defaultInstance)
                     {
-                        if (_MediumBookNamesString == null)
-                            _MediumBookNamesString = new List<string>(MediumBookNamesString.Split(','));
+                        if (_mediumBookNames == null)
+                            _mediumBookNames = new List<string>(MediumBookNamesString.Split(','));
                     }
                 }
 
-                return _MediumBookNamesString;
+                return _mediumBookNames;
             }
         }
 
