@@ -107,21 +107,21 @@ namespace Bible.SmartParts.Core.Bibles.VerseRangeHelpers
                 Book = Bible.SmartParts.Properties.BookNames.Default.LongBookNames(LanguageType.English)[bookID];
             }
 
-            string GT = "";
-            string LT = "";
+            string openDelimiter = "";
+            string closeDelimiter = "";
 
             switch (referenceDelimiterType)
             {
                 case BibleReferenceDelimiterType.Round:
                     {
-                        GT = "(";
-                        LT = ")";
+                        openDelimiter = "(";
+                        closeDelimiter = ")";
                         break;
                     }
                 case BibleReferenceDelimiterType.Square:
                     {
-                        GT = "[";
-                        LT = "]";
+                        openDelimiter = "[";
+                        closeDelimiter = "]";
                         break;
                     }
                 default:
@@ -132,7 +132,7 @@ namespace Bible.SmartParts.Core.Bibles.VerseRangeHelpers
 
             if (showBibleReference)
             {
-                Ref = string.Format("{0}{1} {2}:{3}{4} ", GT, Book, chapterID + 1, verseID + 1, LT);
+                Ref = string.Format("{0}{1} {2}:{3}{4} ", openDelimiter, Book, chapterID + 1, verseID + 1, closeDelimiter);
             }
 
             string Res;
