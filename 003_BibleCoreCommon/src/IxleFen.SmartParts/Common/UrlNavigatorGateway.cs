@@ -20,7 +20,7 @@ namespace Bible.SmartParts.Core.Common {
             // Google syndication has to be there for ads to be displayed.
             // file:// is for local .htm files that we wish to display
             var AllowRequest = false;
-            if (uri.OriginalString.Contains("AAANAMEAAA")) {
+            if (uri.OriginalString.Contains(Bible.Constants.DisplayValues.HrefNAME)) {
                 AllowRequest = true;
             } else {
                 Uri result;
