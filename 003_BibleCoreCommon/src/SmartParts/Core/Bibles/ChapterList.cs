@@ -38,9 +38,9 @@ namespace Bible.SmartParts.Core.Bibles
         /// </summary>
         private void Initialize()
         {
-            int chapter = Properties.BookNames.Default.ChaptersPerBook[bookID];
+            int chapterCount = Properties.BookNames.Default.ChaptersPerBook[bookID];
 
-            for (int index = 0; index < chapter; index++)
+            for (int index = 0; index < chapterCount; index++)
             {
                 switch (language)
                 {
