@@ -37,7 +37,7 @@ namespace Bible.SmartParts.Controls.DownloadCenter
                 View.ShowAdWebPage(ConfigurationManager.AppSettings["DownloadResourcesWelcomeURL"]);
                 timer.Enabled = true;
                 timer.Interval = 500; //.5 second delay
-                timer.Tick += (object e, EventArgs m) => { PopulateForm(); };
+                timer.Tick += (object sender, EventArgs args) => { PopulateForm(); };
                 timer.Start();
             }
             catch (Exception ex)
