@@ -136,8 +136,8 @@ namespace Bible.SmartParts.Controls.MainFormCommandListener
                         break;
 
                     case "Command://ShellCommands.MAPS.Maps":
-                        GeoCodedMapWorkItem llk = RootWorkItem.WorkItems.AddNew<GeoCodedMapWorkItem>();
-                        llk.ShowInWindow(new BibleReference(UserPrefs.Default.Book, UserPrefs.Default.Chapter));
+                        GeoCodedMapWorkItem gmw = RootWorkItem.WorkItems.AddNew<GeoCodedMapWorkItem>();
+                        gmw.ShowInWindow(new BibleReference(UserPrefs.Default.Book, UserPrefs.Default.Chapter));
                         break;
 
                     case "Command://ShellCommands.MAPS.HistoricalPictureMaps":
