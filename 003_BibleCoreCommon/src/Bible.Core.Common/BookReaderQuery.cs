@@ -4,7 +4,6 @@ namespace Bible.SmartParts.Controls.BookReader
 {
     public class BookReaderQuery
     {
-        private readonly BookReaderItem bookReader;
         private BookSearchEnum scope;
         private string searchText;
         private BookReaderItem bookReaderItem;
