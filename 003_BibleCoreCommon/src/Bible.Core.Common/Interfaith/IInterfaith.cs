@@ -11,6 +11,6 @@ namespace Bible.SmartParts.Controls.Interfaith
         void SetSearchHTML(string HTML);
         String SearchText { get; }
         String SelectedPath { get; }
-        void ScrollIntoView(string s);
+        void ScrollIntoView(string anchor);
     }
 }

@@ -108,9 +108,9 @@ namespace Bible.SmartParts.Controls.Interfaith
             }
         }
 
-        public void ScrollIntoView(string s)
+        public void ScrollIntoView(string anchor)
         {
-            htmlText.NamedLinkScrollIntoView(s.TrimStart('#'));
+            htmlText.NamedLinkScrollIntoView(anchor.TrimStart('#'));
         }
 
         #endregion
