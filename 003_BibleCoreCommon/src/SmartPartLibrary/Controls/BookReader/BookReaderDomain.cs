@@ -33,7 +33,7 @@ namespace Bible.SmartParts.Controls.BookReader
 
                 foreach (BookReaderItem info in this.BookReaderItems)
                 {
-                    if (info.LongName.ToString().ToUpper() == BookName.ToString().ToUpper())
+                    if (info.LongName.ToUpper() == BookName.ToUpper())
                     {
                         return info;
                     }
