@@ -28,16 +28,16 @@ namespace Bible.SmartParts.Controls.Bookmark
         }
          
         [CreateNew]
-        public XtraWindowWorkspace SearchWindow
+        public XtraWindowWorkspace DisplayWindow
         {
-            get { return searchWindow; }
-            set { searchWindow = value; }
+            get { return displayWindow; }
+            set { displayWindow = value; }
         }
         #endregion
 
         #region Fields
         private WorkItem parentWorkItem;
-        private XtraWindowWorkspace searchWindow;
+        private XtraWindowWorkspace displayWindow;
 
         private BookmarkView view;
         #endregion
@@ -47,15 +47,15 @@ namespace Bible.SmartParts.Controls.Bookmark
         {
             view = Items.AddNew<BookmarkView>();
 
-            XtraWindowSmartPartInfo searchWindowInfo = new XtraWindowSmartPartInfo();
-            searchWindowInfo.Dock = DockStyle.Fill;
-            searchWindowInfo.Name = "Bible Chapter Bookmarks";
-            searchWindowInfo.StartPosition = FormStartPosition.CenterScreen;
-            searchWindowInfo.Title = "Bible Chapter Bookmarks";
-            searchWindowInfo.ControlBox = true;
-            searchWindowInfo.Icon = Bible.SmartParts.Properties.Resources.Info1;
+            XtraWindowSmartPartInfo smartPartInfo = new XtraWindowSmartPartInfo();
+            smartPartInfo.Dock = DockStyle.Fill;
+            smartPartInfo.Name = "Bible Chapter Bookmarks";
+            smartPartInfo.StartPosition = FormStartPosition.CenterScreen;
+            smartPartInfo.Title = "Bible Chapter Bookmarks";
+            smartPartInfo.ControlBox = true;
+            smartPartInfo.Icon = Bible.SmartParts.Properties.Resources.Info1;
 
-            this.SearchWindow.Show(view, searchWindowInfo);
+            this.DisplayWindow.Show(view, smartPartInfo);
         }
         #endregion
 
