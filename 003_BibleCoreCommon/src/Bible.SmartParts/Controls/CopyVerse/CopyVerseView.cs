@@ -43,14 +43,14 @@ namespace Bible.SmartParts.Controls.CopyVerse
 
         private void UpdateReferenceDisplayText()
         {
-            BibleReference From = BibleReference.GetBibleReference(string.Format("{0} {1}:{2}",
+            BibleReference fromReference = BibleReference.GetBibleReference(string.Format("{0} {1}:{2}",
                this.cboBookFrom.EditValue, this.cboChapterFrom.EditValue, this.cboVerseFrom.EditValue));
-            BibleReference To = BibleReference.GetBibleReference(string.Format("{0} {1}:{2}",
+            BibleReference toReference = BibleReference.GetBibleReference(string.Format("{0} {1}:{2}",
              this.cboBookTo.EditValue, this.cboChapterTo.EditValue, this.cboVerseTo.EditValue));
 
-            if (From != null)
-                this.txtFrom.Text = From.TextBibleReferenceForDisplay;
-            if (To != null)
+            if (fromReference != null)
+                this.txtFrom.Text = fromReference.TextBibleReferenceForDisplay;
+            if (toReference != null)
                 this.txtTo.Text = BibleReference.GetBibleReference(string.Format("{0} {1}:{2}",
                 this.cboBookTo.EditValue, this.cboChapterTo.EditValue, this.cboVerseTo.EditValue)).TextBibleReferenceForDisplay;
         }
