@@ -248,7 +248,7 @@ namespace Bible.SmartParts.Controls.HistoricalMaps
             this.Controls.Add(this.barDockControlTop);
             this.Name = "HMapView";
             this.Size = new System.Drawing.Size(894, 620);
-            this.Load += new EventHandler(DevotionalView_Load);
+            this.Load += new EventHandler(HMapView_Load);
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repTopic)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lstVerses)).EndInit();

@@ -48,8 +48,8 @@ namespace Bible.SmartParts.Controls.HistoricalMaps
         }
         #endregion
 
-        #region DevotionalView_Load
-        private void DevotionalView_Load(object sender, EventArgs e)
+        #region HMapView_Load
+        private void HMapView_Load(object sender, EventArgs e)
         {
             htmlBaseView.browser.NavToBlank();
             VisibilityOfButtons();
