@@ -14,11 +14,11 @@ namespace Bible.SmartParts.Controls.HistoricalAtlas
 
         public AtlasDomain()
         {
-            string p = Path.Combine(FolderHelper.LocalApplicationData, "maps");
-            string f = Path.Combine(p, "HistoricalAtlas.bix");
-            if (File.Exists(f))
+            string folder = Path.Combine(FolderHelper.LocalApplicationData, "maps");
+            string fileName = Path.Combine(folder, "HistoricalAtlas.bix");
+            if (File.Exists(fileName))
             {
-                Connection = ConnectionHelper.GetConnection(f);
+                Connection = ConnectionHelper.GetConnection(fileName);
             }
         }
 

@@ -17,10 +17,10 @@ namespace Bible.SmartParts.Controls.HistoricalAtlas
             try
             {
                 string desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-                string f = Path.Combine(desktop, Title + ".doc");
-                string p = Path.Combine(desktop, Title + ".jpg");
-                Image.Save(p);
-                StreamWriter sw = File.CreateText(f);
+                string docFile = Path.Combine(desktop, Title + ".doc");
+                string jpgFile = Path.Combine(desktop, Title + ".jpg");
+                Image.Save(jpgFile);
+                StreamWriter sw = File.CreateText(docFile);
                 sw.Write(Title + "\n" + Details);
                 sw.Close();
             }

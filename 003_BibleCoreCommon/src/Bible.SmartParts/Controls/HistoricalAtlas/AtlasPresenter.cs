@@ -39,12 +39,12 @@ namespace Bible.SmartParts.Controls.HistoricalAtlas
         {
             try
             {
-                int ib = e.ID;
-                ShowItem(ib);
+                int id = e.ID;
+                ShowItem(id);
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
-                throw new Exception("On Atlas Info", x);
+                throw new Exception("On Atlas Info", ex);
             }
         }
 
@@ -54,19 +54,19 @@ namespace Bible.SmartParts.Controls.HistoricalAtlas
         {
             try
             {
-                AtlasItem at = domain.GetItem(id);
-                String ww = Path.Combine(FolderHelper.LocalApplicationData, "oktodelete");
-                String sk = string.Format("{0}.jpg", at.Title).Trim();
-                sk = sk.Replace(" ", "_");
-                sk = sk.Replace("'", "");
-                ww = Path.Combine(ww, sk);
-                at.Image.Save(ww);
+                AtlasItem item = domain.GetItem(id);
+                String strPath = Path.Combine(FolderHelper.LocalApplicationData, "oktodelete");
+                String strFile = string.Format("{0}.jpg", item.Title).Trim();
+                strFile = strFile.Replace(" ", "_");
+                strFile = strFile.Replace("'", "");
+                strPath = Path.Combine(strPath, strFile);
+                item.Image.Save(strPath);
                 Application.DoEvents();
-                View.ShowItem(at,sk);
+                View.ShowItem(item,strFile);
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
-                throw new Exception("private void ShowItem(int id)", x);
+                throw new Exception("private void ShowItem(int id)", ex);
             }
         }
 
