@@ -17,10 +17,10 @@ namespace Bible.SmartParts.Controls
 
         protected PictureListDomain(string FileName)
         {
-            string f = Path.Combine(Path.Combine(FolderHelper.LocalApplicationData, "maps"), FileName);
-            if (File.Exists(f))
+            string path = Path.Combine(Path.Combine(FolderHelper.LocalApplicationData, "maps"), FileName);
+            if (File.Exists(path))
             {
-                connection = ConnectionHelper.GetConnection(f);
+                connection = ConnectionHelper.GetConnection(path);
             }
         }
 

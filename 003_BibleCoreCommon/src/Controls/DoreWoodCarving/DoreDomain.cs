@@ -67,9 +67,9 @@ namespace Bible.SmartParts.Controls.DoreWoodCarving
             DoreItem thedore = new DoreItem();
             string sql = "Select top 1 ID,Title,Reference,Details,Picture from tblMain where ID=" + ID;
             DataTable dt = GetDataTable(sql);
-            byte[] bb = new byte[0];
-            bb = (byte[])dt.Rows[0]["Picture"];
-            System.IO.MemoryStream ms = new System.IO.MemoryStream(bb);
+            byte[] img = new byte[0];
+            img = (byte[])dt.Rows[0]["Picture"];
+            System.IO.MemoryStream ms = new System.IO.MemoryStream(img);
             thedore.Image = Image.FromStream(ms);
             thedore.Title = dt.Rows[0]["Title"].ToString();
             thedore.LinkHTML = dt.Rows[0]["Details"].ToString();

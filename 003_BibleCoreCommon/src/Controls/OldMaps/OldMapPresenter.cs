@@ -53,14 +53,14 @@ namespace Bible.SmartParts.Controls.OldMaps
             try
             {
                 OldMapItem mapItem = domain.GetOldMap(id);
-                string folder = Path.Combine(FolderHelper.LocalApplicationData,"oktodelete");
-                string filePath = string.Format( "{0}.jpg", mapItem.Title ).Trim();
-                filePath = filePath.Replace ( " ", "_" );
-                filePath = filePath.Replace ( "'", "" );
-                folder = Path.Combine( folder, filePath );
-                mapItem.Image.Save(folder);
+                string path = Path.Combine(FolderHelper.LocalApplicationData,"oktodelete");
+                string fileName = string.Format( "{0}.jpg", mapItem.Title ).Trim();
+                fileName = fileName.Replace ( " ", "_" );
+                fileName = fileName.Replace ( "'", "" );
+                path = Path.Combine( path, fileName );
+                mapItem.Image.Save(path);
                 Application.DoEvents();
-                View.ShowOldMap ( mapItem, filePath );
+                View.ShowOldMap ( mapItem, fileName );
             }
             catch ( Exception ex )
             {

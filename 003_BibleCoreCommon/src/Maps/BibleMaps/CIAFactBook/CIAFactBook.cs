@@ -41,10 +41,10 @@ namespace Bible.SmartParts.Controls.CIAFactBook
         {
             if (IsInstalled)
             {
-                CIAView CIAEditor = new CIAView();
-                if (SmartParts.ContainsObject(CIAEditor))
-                    SmartParts.Remove(CIAEditor);
-                SmartParts.Add(CIAEditor);
+                CIAView view = new CIAView();
+                if (SmartParts.ContainsObject(view))
+                    SmartParts.Remove(view);
+                SmartParts.Add(view);
 
                 CABDevExpress.SmartPartInfos.XtraWindowSmartPartInfo info = new CABDevExpress.SmartPartInfos.XtraWindowSmartPartInfo();
                 info.Dock = DockStyle.Fill;
@@ -54,7 +54,7 @@ namespace Bible.SmartParts.Controls.CIAFactBook
                 info.ControlBox = true;
                 info.Icon = global::Bible.SmartParts.Properties.Resources.FILE_TEXT;
                 info.WindowState = FormWindowState.Maximized;
-                DisplayWindow.Show(CIAEditor, info);
+                DisplayWindow.Show(view, info);
             }
             else
             {
