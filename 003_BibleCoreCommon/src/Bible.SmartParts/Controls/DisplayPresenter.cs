@@ -58,16 +58,16 @@ namespace Bible.SmartParts.Controls
             if (LA.LinkType == LinkType.UnKnown)
                 return;
            
-            string t = "";
-            string s = "";
+            string title = "";
+            string body = "";
             switch (LA.LinkType)
             {
                
                 case LinkType.Bible:
                     if (LA.BibleReference != null)
                     {
-                        t = string.Format("{0}  {1}", LA.BibleReference.TextBibleReferenceForDisplay, BibleList.Current.BibleInfo.LongName);
-                        s = BibleList.Current.GetVerseRange(LA.BibleReference);
+                        title = string.Format("{0}  {1}", LA.BibleReference.TextBibleReferenceForDisplay, BibleList.Current.BibleInfo.LongName);
+                        body = BibleList.Current.GetVerseRange(LA.BibleReference);
                     }
                     break;
 
@@ -75,9 +75,9 @@ namespace Bible.SmartParts.Controls
 
                     if (LA.Commentary != null)
                     {
-                        t = LA.Commentary.CommentaryInfo.LongName;
+                        title = LA.Commentary.CommentaryInfo.LongName;
                         
-                        s = " Click link for full text.";
+                        body = " Click link for full text.";
                     }
                     break;
 
@@ -85,18 +85,18 @@ namespace Bible.SmartParts.Controls
 
                     if (LA.Reference != null)
                     {
-                        t = LA.Reference.ReferenceInfo.LongName;
-                        s = " Click link for full text.";
+                        title = LA.Reference.ReferenceInfo.LongName;
+                        body = " Click link for full text.";
                     }
                     break;
 
                 case LinkType.STRONG:
-                    t = "Strong's Reference: #" + LA.StrongID;
-                    s = " Click link for full text.";
+                    title = "Strong's Reference: #" + LA.StrongID;
+                    body = " Click link for full text.";
                     break;
             }
-            if (t != "")
-                StaticHintManager.ShowSuperTip(t, HTMLStripper.StripHTMLTags(s));
+            if (title != "")
+                StaticHintManager.ShowSuperTip(title, HTMLStripper.StripHTMLTags(body));
 		}
 
 		#endregion
