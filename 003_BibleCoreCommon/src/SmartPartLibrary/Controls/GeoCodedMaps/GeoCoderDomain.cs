@@ -184,8 +184,7 @@ namespace Bible.SmartParts.Controls.GeoCodedMapsView
             List<GeoEntry> geoEntires = GetGeoEntries(SQL);
 
 
-            string html = GeoTemplate.GetHTML(geoEntires, reference.TextBibleReferenceLargeForDisplay);
-            return html;
+            return GeoTemplate.GetHTML(geoEntires, reference.TextBibleReferenceLargeForDisplay);
         }
 
         private List<GeoEntry> GetGeoEntries(string sql)
@@ -211,8 +210,7 @@ namespace Bible.SmartParts.Controls.GeoCodedMapsView
                 locationID);
 
             List<GeoEntry> geoEntires = GetGeoEntries(sql);
-            string html = GeoTemplate.GetHTML(geoEntires, geoEntires[0].Name);
-            return html;
+            return GeoTemplate.GetHTML(geoEntires, geoEntires[0].Name);
         }
 
 

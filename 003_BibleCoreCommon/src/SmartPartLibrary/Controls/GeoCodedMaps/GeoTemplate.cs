@@ -25,20 +25,19 @@ namespace Bible.SmartParts.Controls.GeoCodedMapsView
         private static string RemoteScripts()
         {
 
-            string scripts = @"
+            return @"
                 <script src='http://maps.google.com/maps?file=api&amp;v=2&amp;key=YOUR_GOOGLE_MAPS_API_KEY' type='text/javascript'></script>
                 <script src='MapLabeledMarker.js' type='text/javascript'></script>
                 <script src='MapMarkerManager.js' type='text/javascript'></script>
                 <script src='MapFunctions.js' type='text/javascript'></script>                
                 <link href='MapStyle.css' rel='stylesheet' type='text/css' />";
-            return scripts;
         }
 
 
 
         private static string Body(string Title)
         {
-            string html = String.Format(@"
+            return String.Format(@"
 <body class='sidebar-right'>
 	<div id='toolbar'>
 		<img src='Map.png' valign=center /><b class=MapTitle>{0}</b>
@@ -62,8 +61,6 @@ Mouse Wheel
 	</div>
 </body>'",
  Title);
-
-            return html;
 
         }
 

@@ -128,8 +128,7 @@ namespace Bible.SmartParts.Controls.GeoCodedMapsView
                     if (cboChapter.EditValue != null)
                     {
                         int ChapterID = (int)cboChapter.EditValue;
-                        Bible.SmartParts.Core.Common.BibleReference reference = new Bible.SmartParts.Core.Common.BibleReference(BookID, ChapterID);
-                        return reference;
+                        return new Bible.SmartParts.Core.Common.BibleReference(BookID, ChapterID);
                     }
                     else
                     {
