@@ -73,8 +73,8 @@ namespace Bible.SmartParts.Controls.DoreWoodCarving
             thedore.Image = Image.FromStream(ms);
             thedore.Title = dt.Rows[0]["Title"].ToString();
             thedore.LinkHTML = dt.Rows[0]["Details"].ToString();
-            LinkAnalyzer l = new LinkAnalyzer (dt.Rows[0]["Reference"].ToString());
-            thedore.Reference = string.Format("{0}<br>{1}",dt.Rows[0]["Reference"],BibleList.Current.GetVerseRange(l.BibleReference));
+            LinkAnalyzer link = new LinkAnalyzer (dt.Rows[0]["Reference"].ToString());
+            thedore.Reference = string.Format("{0}<br>{1}",dt.Rows[0]["Reference"],BibleList.Current.GetVerseRange(link.BibleReference));
             return thedore;
         }
 

@@ -265,7 +265,7 @@ namespace Bible.SmartParts.Controls.HistoricalMaps
         {
             int y = 0;
 
-            foreach (KeyValuePair<string, FileInfo> D in Files)
+            foreach (KeyValuePair<string, FileInfo> file in Files)
             {
                 try
                 {
@@ -276,7 +276,7 @@ namespace Bible.SmartParts.Controls.HistoricalMaps
                     hl.Location = new System.Drawing.Point(5, (y * (17)));
                     hl.Name = "hyperLinkEdit2";
                     hl.Size = new System.Drawing.Size(283, 20);
-                    hl.EditValue = D.Key;
+                    hl.EditValue = file.Key;
                     hl.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
                     hl.BackColor = System.Drawing.Color.Transparent;
                     hl.OpenLink += delegate (object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e)
