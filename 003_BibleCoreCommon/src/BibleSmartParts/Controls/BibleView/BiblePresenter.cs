@@ -31,7 +31,7 @@ namespace Bible.SmartParts.Controls.BibleView
         #region Members
 
         private readonly BackgroundWorker bwGetHTML = new BackgroundWorker();
-        BibleBase item;
+        BibleBase bible;
         IWorkspace workspace = null;
         BibleWorkItem parentWorkItem;
         #endregion
@@ -82,7 +82,7 @@ namespace Bible.SmartParts.Controls.BibleView
         [ServiceDependency(Required = true)]
         public BibleBase Bible
         {
-            set { this.item = value; }
+            set { this.bible = value; }
         }
         #region Events
 
@@ -294,14 +294,14 @@ namespace Bible.SmartParts.Controls.BibleView
             {
                 CurrentDisplaySource = DisplaySource.CurrentReference;
                 string htmlDoc = "";
-                if (item.Books.Count >= bRef.BookID + 1)
+                if (bible.Books.Count >= bRef.BookID + 1)
                 {
                     if (bRef.BookID > -1)
                     {
-                        if (item.Books[bRef.BookID].Chapters.Count >= bRef.ChapterID + 1)
+                        if (bible.Books[bRef.BookID].Chapters.Count >= bRef.ChapterID + 1)
                         {
                             //Set local Bible ref to just created BibleReference
-                            htmlDoc = item.Books[bRef.BookID].Chapters[bRef.ChapterID].GetChapterHTML(Properties.UserPrefs.Default.VerseDisplayFormat);
+                            htmlDoc = bible.Books[bRef.BookID].Chapters[bRef.ChapterID].GetChapterHTML(Properties.UserPrefs.Default.VerseDisplayFormat);
                             //Save Reference...
                             Properties.UserPrefs.Default.Book = bRef.BookID;
                             Properties.UserPrefs.Default.Chapter = bRef.ChapterID;
@@ -324,7 +324,7 @@ namespace Bible.SmartParts.Controls.BibleView
                 {
                     CurrentBibleReference = null;
                     CurrentDisplaySource = DisplaySource.Search;
-                    e.Result = item.GetSearch(query);
+                    e.Result = bible.GetSearch(query);
                 }
             }
 
@@ -402,7 +402,7 @@ namespace Bible.SmartParts.Controls.BibleView
             string selectedText = View.SelectedText;
             string color = Properties.UserPrefs.Default.CurrentHighlightColor;
 
-            HighlightResult result = item.Books[Properties.UserPrefs.Default.Book].Chapters[Properties.UserPrefs.Default.Chapter].HighLightVerse(selectedText, color);
+            HighlightResult result = bible.Books[Properties.UserPrefs.Default.Book].Chapters[Properties.UserPrefs.Default.Chapter].HighLightVerse(selectedText, color);
 
             //Get results on UI Thread
             while (bwGetHTML.IsBusy) Application.DoEvents();
@@ -442,7 +442,7 @@ namespace Bible.SmartParts.Controls.BibleView
         [CommandHandler("Command://CommandsBibleView.ClearChapterHighlights")]
         public void OnClearHighlightChapter(object sender, EventArgs e)
         {
-            item.Books[Properties.UserPrefs.Default.Book].Chapters[Properties.UserPrefs.Default.Chapter].ClearChapterHighlightVerses();
+            bible.Books[Properties.UserPrefs.Default.Book].Chapters[Properties.UserPrefs.Default.Chapter].ClearChapterHighlightVerses();
 
             //Get results on Non UI thread
             if (!bwGetHTML.IsBusy) bwGetHTML.RunWorkerAsync(CurrentBibleReference);
@@ -494,7 +494,7 @@ namespace Bible.SmartParts.Controls.BibleView
                     //nav to next chapter
                     case CommandClickType.NEXT:
                         //Go to next reference
-                        BibleReference nRef = item.GetNavigationReference(CurrentBibleReference, global::Bible.Core.Enums.NavigationDirection.Next);
+                        BibleReference nRef = bible.GetNavigationReference(CurrentBibleReference, global::Bible.Core.Enums.NavigationDirection.Next);
                         if (nRef != null)
                             CurrentBibleReference = nRef;
 
@@ -504,7 +504,7 @@ namespace Bible.SmartParts.Controls.BibleView
                     //nav to previous chapter
                     case CommandClickType.PREVIOUS:
                         //Go to prev reference
-                        BibleReference pRef = item.GetNavigationReference(CurrentBibleReference, global::Bible.Core.Enums.NavigationDirection.Previous);
+                        BibleReference pRef = bible.GetNavigationReference(CurrentBibleReference, global::Bible.Core.Enums.NavigationDirection.Previous);
                         if (pRef != null)
                             CurrentBibleReference = pRef;
 
