@@ -99,7 +99,7 @@ namespace Bible.SmartParts.Controls.BibleSearchView
         {
             SetSearch(Parameters.Text, Parameters.BibleID, Parameters.BookFrom, Parameters.BookTo);
         }
-        public void SetSearch(string SearchWord, int? BookID, int? ZeroBasedBookFROM, int? ZeroBasedBookTO)
+        public void SetSearch(string SearchWord, int? ZeroBasedBibleID, int? ZeroBasedBookFROM, int? ZeroBasedBookTO)
         {
             this.View.SetStatusMessage("Searching...");
 
@@ -108,7 +108,7 @@ namespace Bible.SmartParts.Controls.BibleSearchView
             BibleSearchParameters Parameters = new BibleSearchParameters();
             Parameters.BookFrom = ZeroBasedBookFROM.Value;
             Parameters.BookTo = ZeroBasedBookTO.Value;
-            Parameters.BibleID = BookID.Value;
+            Parameters.BibleID = ZeroBasedBibleID.Value;
             Parameters.Text = SearchWord;
 
             SearchResultWorkItem.Show(View.SearchResultWorkSpace, Parameters);
