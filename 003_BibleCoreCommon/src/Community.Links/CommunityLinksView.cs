@@ -134,7 +134,7 @@ namespace Bible.SmartParts.Controls.CommunityLinksView
                     string[] bookNames = Properties.BookNames.Default.English.Split(',');   
                     string url = Config.BibleCommunityBaseUrl;
                     int seed = (int)(DateTime.Now.Ticks % int.MaxValue);
-                    Random rand = new Random((Int32)seed);
+                    Random rand = new Random(seed);
                     int bookNumber = rand.Next(0, bookNames.Length);
                     string fullAddress = url + bookNames[bookNumber].Replace(' ','_') + ".htm";
                     Uri uri;
