@@ -37,12 +37,12 @@ namespace Bible.SmartParts.Controls.BibleView
                     Services.Add<BibleBase>( Bible );
                     BibleView bView = Items.AddNew<BibleView>();
 
-                    XtraTabSmartPartInfo writer = new XtraTabSmartPartInfo( Bible.BibleInfo.ShortName,
+                    XtraTabSmartPartInfo info = new XtraTabSmartPartInfo( Bible.BibleInfo.ShortName,
                                                                             Bible.BibleInfo.Description );
-                    writer.Tooltip = Bible.BibleInfo.LongName;
-                    writer.Image = global::Bible.SmartParts.Properties.Resources.OpenBook1 as System.Drawing.Image;
+                    info.Tooltip = Bible.BibleInfo.LongName;
+                    info.Image = global::Bible.SmartParts.Properties.Resources.OpenBook1;
                     
-                    Workspace.Show( bView, writer );
+                    Workspace.Show( bView, info );
                 }
                 catch ( Exception ex ) {
                     ReportError.Show("Error in Show(IWorkspace Workspace,Bible Bible)",ex);
