@@ -173,7 +173,7 @@ namespace Bible.BibleMax
 
         private void WireUpCommands()
         {
-            btnDevotionalSelectDay.EditValueChanged += delegate(object e, EventArgs i)
+            btnDevotionalSelectDay.EditValueChanged += delegate(object sender, EventArgs e)
             {
                 if (btnDevotionalSelectDay.EditValue is DateTime)
                     OnDevotionalDateCommand(this, new Core.Events.DateArgs((DateTime)btnDevotionalSelectDay.EditValue));
@@ -231,7 +231,7 @@ namespace Bible.BibleMax
         /// </summary>
         private void AddSkinsChooser()
         {
-            Bible.Core.CommonUI.BaseControls.SkinMenu sm = new SkinMenu(barStatus);
+            new SkinMenu(barStatus);
         }
         /// <summary>
         /// Update the status message
