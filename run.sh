@@ -9,7 +9,7 @@ DATA="$XDG_DATA_HOME/BibleMax"
 if [ -x data/install.sh ] && [ ! -d "$DATA/bibles" ]; then
     data/install.sh "$DATA"
 fi
-# --- issue 11: the stand-in of the maker's web site (stubs/site: download list and package, sign-up, CD offer,
+# --- the stand-in of the maker's web site (stubs/site: download list and package, sign-up, CD offer,
 # community and help pages) on http://localhost:8765/, in the background until the program (this process, after exec) ends ---
 SITE_PID=$(stubs/site/start.sh --until $$)
 [ -z "$SITE_PID" ] || echo "The site stand-in serves http://localhost:8765/ (process $SITE_PID)."

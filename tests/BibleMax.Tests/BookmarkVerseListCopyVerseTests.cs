@@ -29,7 +29,7 @@ using Xunit;
 namespace BibleMax.Tests
 {
     /// <summary>
-    /// Bookmarks, My Verse Lists and Copy/Export Verses (issue 8): each window as the CAB stand-in builds it,
+    /// Bookmarks, My Verse Lists and Copy/Export Verses: each window as the CAB stand-in builds it,
     /// on the installed sample data (Data/personal.mdb's Bookmark table, other/MyVerseLists.bix, the KJV),
     /// then the rules they rest on. One class: the tests share the data folder and the user's choices.
     /// </summary>
