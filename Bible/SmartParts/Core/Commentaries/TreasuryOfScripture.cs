@@ -30,7 +30,7 @@ namespace Bible.SmartParts.Core.Commentaries
                                 CommentaryInfo.LongName, bookName, ZeroBasedChapterID + 1);
             foreach (DataRow dr in GetDataTable(sql).Rows)
                 sb.AppendFormat("<tr><td><a href='#{0}{1}'>{2}:{1}</a></td><td>{3}</td></tr>",
-                                "AAANAMEAAA", dr["verse"], ZeroBasedChapterID + 1, dr["body"]);
+                                Bible.Constants.DisplayValues.HrefNAME, dr["verse"], ZeroBasedChapterID + 1, dr["body"]);
             sb.Append("</table><hr>");
             //Now do the detail    
             sb.Append(FormatResultsTSK(sqlDetail, ZeroBasedBookID,ZeroBasedChapterID, false));
@@ -64,7 +64,7 @@ namespace Bible.SmartParts.Core.Commentaries
                                    dr["body"]);
                 else
                     sb.AppendFormat("<tr><td nowrap><a name='{0}{1}' class=nodecoration>{2} {3}:{1}</a></td><td valign='top'>{4}</td></tr>",
-                                   "AAANAMEAAA", dr["verse"], bookName, ZeroBasedChapterID + 1, dr["body"]);
+                                   Bible.Constants.DisplayValues.HrefNAME, dr["verse"], bookName, ZeroBasedChapterID + 1, dr["body"]);
             }
             sb.Append("</table>");
             return sb.ToString();

@@ -79,25 +79,25 @@ namespace Bible.SmartParts.Controls.Pickers.VerseTreePicker
         Dictionary<int, int?> versesForBook = Bible.GetListofVersesForBook(this.WorkItem.Reference); 
         int BookID = this.WorkItem.Reference.BookID;
 
-        foreach (KeyValuePair<int, int?> kvpvv in versesForBook)
+        foreach (KeyValuePair<int, int?> versesOfChapter in versesForBook)
         {
           int ChapterGlobal = MyIdentity++;
-          BibleReference mybr = new BibleReference(BookID, kvpvv.Key, 0);
+          BibleReference chapterReference = new BibleReference(BookID, versesOfChapter.Key, 0);
           table.Rows.Add(
                           new object[] {
                                     ChapterGlobal,
                                     -1,
                                     0,
-                                    (kvpvv.Key+1).ToString(),
+                                    (versesOfChapter.Key+1).ToString(),
                                     BookID,
-                                    kvpvv.Key,
+                                    versesOfChapter.Key,
                                     0
-                                      ,mybr.UniqueIDOfReference
+                                      ,chapterReference.UniqueIDOfReference
                           }
                       );
-          for (int b = 1; b < (kvpvv.Value.HasValue ? (kvpvv.Value + 1) : 0); b++)
+          for (int b = 1; b < (versesOfChapter.Value.HasValue ? (versesOfChapter.Value + 1) : 0); b++)
           {
-            BibleReference mybr1 = new BibleReference(BookID, kvpvv.Key, b - 1);
+            BibleReference verseReference = new BibleReference(BookID, versesOfChapter.Key, b - 1);
             table.Rows.Add(
                             new object[] {
                                           MyIdentity++,
@@ -105,9 +105,9 @@ namespace Bible.SmartParts.Controls.Pickers.VerseTreePicker
                                           1,
                                           b,
                                           BookID,
-                                          kvpvv.Key,
+                                          versesOfChapter.Key,
                                           b-1
-                                          ,mybr1.UniqueIDOfReference
+                                          ,verseReference.UniqueIDOfReference
                             }
                         );
           }
